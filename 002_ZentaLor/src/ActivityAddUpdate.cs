@@ -25,6 +25,7 @@ using Android.Runtime;
 
 using Android.Content.PM;
 using Android.Provider;
+using Android.Speech;
 
 namespace ZentaLor 
 {

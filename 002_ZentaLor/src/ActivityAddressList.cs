@@ -5,6 +5,7 @@ using Android.App;
 using Android.Content;
 using Android.Content.PM;
 using Android.OS;
+using Environment = System.Environment;
 using Android.Runtime;
 using Android.Support.V7.App;
 using Android.Util;

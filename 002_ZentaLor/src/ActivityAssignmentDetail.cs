@@ -22,7 +22,6 @@ using Android.Webkit;
 using Android.Widget;
 
 using ZentaLor.RepoMobileWS;
-using ZentaLor.SharedLibrary;
 using Java.Security;
 using Java.Util;
 using Java.IO;
@@ -176,8 +175,8 @@ namespace ZentaLor
 
             objassignmentRequest = new RepoMobileWS.Assignment_Request();
             objassignmentRequest.AssignmentID = Intent.GetStringExtra("AssignmentID");
-            objassignmentRequest.OCID = SharedLibrary.SharedLibrary.intCompanyID;
-            objassignmentRequest.OLID = SharedLibrary.SharedLibrary.intLocationID;
+            objassignmentRequest.OCID = SharedLibrary.intCompanyID;
+            objassignmentRequest.OLID = SharedLibrary.intLocationID;
             // Completion handlers are subscribed once in OnCreate, on the shared web service
             // object. Every Get*Async call in this class reports back through one of them.
             ZentaLorWebService.GetAssignmentCompleted += new RepoMobileWS.GetAssignmentCompletedEventHandler(GetAssignmentAsync_Complete);
@@ -386,11 +385,11 @@ namespace ZentaLor
         /// </summary>
         private void StartGetAssignmentWebServiceCall()
         {
-            ZentaLorWebService.GetAssignmentAsync(SharedLibrary.SharedLibrary.strUserToken, objassignmentRequest);
+            ZentaLorWebService.GetAssignmentAsync(SharedLibrary.strUserToken, objassignmentRequest);
 
             if (CheckForPermission(900055))
             {
-                ZentaLorWebService.Get_AssignmentsPaycardAsync(SharedLibrary.SharedLibrary.strUserToken, Intent.GetStringExtra("AssignmentID"), "All");
+                ZentaLorWebService.Get_AssignmentsPaycardAsync(SharedLibrary.strUserToken, Intent.GetStringExtra("AssignmentID"), "All");
             }
         }
 
@@ -446,7 +445,7 @@ namespace ZentaLor
                         // also uses the assignment's own AssignmentID.
                         debtorAddressRequest = new RepoMobileWS.DebtorAddresses_Request();
                         debtorAddressRequest.AssignmentID = objassignment.AssignmentID;
-                        ZentaLorWebService.GetAssignmentAddressesAsync(SharedLibrary.SharedLibrary.strUserToken, debtorAddressRequest);
+                        ZentaLorWebService.GetAssignmentAddressesAsync(SharedLibrary.strUserToken, debtorAddressRequest);
                         break;
                     case 1:
                         Toast.MakeText(Application, e.Result.StatusMessage, ToastLength.Short).Show();
@@ -633,7 +632,7 @@ namespace ZentaLor
             objdebtorRequest = new RepoMobileWS.Debtor_Request();
             objdebtorRequest.AssignmentID = objassignment.AssignmentID;
             objdebtorRequest.DebtorType = 10000;
-            ZentaLorWebService.GetDebtorAsync(SharedLibrary.SharedLibrary.strUserToken, objdebtorRequest);
+            ZentaLorWebService.GetDebtorAsync(SharedLibrary.strUserToken, objdebtorRequest);
         }
 
         /// <summary>
@@ -655,7 +654,7 @@ namespace ZentaLor
                         PopulateDebtorList(e.Result.RPMDebtorItem);
                         foreach(var debtorItem in e.Result.RPMDebtorItem)
                         {
-                            ZentaLorWebService.GetUsersCustomRunListsAsync(SharedLibrary.SharedLibrary.strUserToken, SharedLibrary.SharedLibrary.intUserID);
+                            ZentaLorWebService.GetUsersCustomRunListsAsync(SharedLibrary.strUserToken, SharedLibrary.intUserID);
                         }
                         break;
                     case 1:
@@ -745,7 +744,7 @@ namespace ZentaLor
         {
             objassetRequest = new RepoMobileWS.Asset_Request();
             objassetRequest.AssignmentID = objassignment.AssignmentID;
-            ZentaLorWebService.GetAssetAsync(SharedLibrary.SharedLibrary.strUserToken, objassetRequest);
+            ZentaLorWebService.GetAssetAsync(SharedLibrary.strUserToken, objassetRequest);
         }
 
         private void GetAssetAsync_Completed(object sender, GetAssetCompletedEventArgs e)
@@ -768,7 +767,7 @@ namespace ZentaLor
                         {
                             RepoMobileWS.AssetVoluntarySurrenderItem volSurrenderFormCountRequest = new RepoMobileWS.AssetVoluntarySurrenderItem();
                             volSurrenderFormCountRequest.AssetID = e.Result.RPMAssetItem[0].AssetID;
-                            ZentaLorWebService.GetVoluntarySurrenderFormCountAsync(SharedLibrary.SharedLibrary.strUserToken, volSurrenderFormCountRequest);
+                            ZentaLorWebService.GetVoluntarySurrenderFormCountAsync(SharedLibrary.strUserToken, volSurrenderFormCountRequest);
                         }
                         break;
                     case 1:
@@ -1121,8 +1120,8 @@ namespace ZentaLor
                                 RepoMobileWS.LotDispositionStatusChange_Request changeLotStatusRequest = new RepoMobileWS.LotDispositionStatusChange_Request();
                                 changeLotStatusRequest.NewLotDispositionStatus = 1;
                                 changeLotStatusRequest.AssignmentID = objassignment.AssignmentID;
-                                changeLotStatusRequest.Note = "Sent to New Inventory By: " + SharedLibrary.SharedLibrary.strUserName;
-                                ZentaLorWebService.ChangeLotStatusAsync(SharedLibrary.SharedLibrary.strUserToken, changeLotStatusRequest);
+                                changeLotStatusRequest.Note = "Sent to New Inventory By: " + SharedLibrary.strUserName;
+                                ZentaLorWebService.ChangeLotStatusAsync(SharedLibrary.strUserToken, changeLotStatusRequest);
                             }
                             else
                             {
@@ -1340,7 +1339,7 @@ namespace ZentaLor
                         googleMapIntent.PutExtras(dAolbundle);
                         // The addresses reach the map screen through a static field, not the
                         // intent, so the field must be set before StartActivity.
-                        SharedLibrary.SharedLibrary.googleAddresses = googleAddresses;
+                        SharedLibrary.googleAddresses = googleAddresses;
                         StartActivity(googleMapIntent);
                         
                     }
@@ -1416,7 +1415,7 @@ namespace ZentaLor
                 isBusy.SetMessage("Invalidating...");
                 isBusy.Show();
                 ZentaLorWebService.InvalidateAddressAsync
-                    (SharedLibrary.SharedLibrary.strUserToken, selectedDebtorAddress.DebtorAddressID, selectedDebtorAddress.AssignmentID, promptResult.Text);
+                    (SharedLibrary.strUserToken, selectedDebtorAddress.DebtorAddressID, selectedDebtorAddress.AssignmentID, promptResult.Text);
             }
             else
             {
@@ -1457,9 +1456,9 @@ namespace ZentaLor
             {
                 request.CustomRunListID = selectedCustomRunListItem.strID;
             }
-            request.UsersID = SharedLibrary.SharedLibrary.intUserID;
+            request.UsersID = SharedLibrary.intUserID;
             request.DebtorAddressID = selectedDebtorAddress.DebtorAddressID;
-            ZentaLorWebService.AddAddressToRunListAsync(SharedLibrary.SharedLibrary.strUserToken, request);
+            ZentaLorWebService.AddAddressToRunListAsync(SharedLibrary.strUserToken, request);
         }
 
         private void InvalidateAddress_Completed(object sender, RepoMobileWS.InvalidateAddressCompletedEventArgs e)
@@ -1598,7 +1597,7 @@ namespace ZentaLor
         {
             objadjusterRequest = new AssignmentAdjuster_Request();
             objadjusterRequest.AssignmentID = objassignment.AssignmentID;
-            ZentaLorWebService.GetAssignmentAdjustersAsync(SharedLibrary.SharedLibrary.strUserToken, objadjusterRequest);
+            ZentaLorWebService.GetAssignmentAdjustersAsync(SharedLibrary.strUserToken, objadjusterRequest);
         }
 
         private void GetAssignmentAdjustersAsync_Completed(object sender, GetAssignmentAdjustersCompletedEventArgs e)
@@ -1672,7 +1671,7 @@ namespace ZentaLor
         {
             objrepresentativeRequest = new AssignmentRepresentative_Request();
             objrepresentativeRequest.AssignmentID = objassignment.AssignmentID;
-            ZentaLorWebService.GetAssignmentRepresentativeAsync(SharedLibrary.SharedLibrary.strUserToken, objrepresentativeRequest);
+            ZentaLorWebService.GetAssignmentRepresentativeAsync(SharedLibrary.strUserToken, objrepresentativeRequest);
         }
 
         private void GetAssignmentRepresentativesAsync_Completed(object sender, GetAssignmentRepresentativeCompletedEventArgs e)
@@ -1746,7 +1745,7 @@ namespace ZentaLor
         {
             objassignmentupdatesRequest = new AssignmentUpdates_Request();
             objassignmentupdatesRequest.AssignmentID = objassignment.AssignmentID;
-            ZentaLorWebService.GetAssignmentUpdatesAsync(SharedLibrary.SharedLibrary.strUserToken, objassignmentupdatesRequest);
+            ZentaLorWebService.GetAssignmentUpdatesAsync(SharedLibrary.strUserToken, objassignmentupdatesRequest);
         }
 
         private void GetAssignmentUpdatesAsync_Completed(object sender, GetAssignmentUpdatesCompletedEventArgs e)

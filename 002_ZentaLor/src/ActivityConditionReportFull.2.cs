@@ -12,7 +12,6 @@ using Android.Content.PM;
 
 namespace ZentaLor
 {
-    [Activity(Label = "", WindowSoftInputMode = SoftInput.StateHidden, ConfigurationChanges = Android.Content.PM.ConfigChanges.Orientation | Android.Content.PM.ConfigChanges.KeyboardHidden)]
     partial class ActivityConditionReportFull : ActivityZentaLor
     {
         /// <summary>

@@ -14,7 +14,6 @@ using Android.Widget;
 using Java.IO;
 using Java.Util;
 
-using ZentaLor.ZentaLorWebServiceLibrary;
 
 using static Android.Provider.Settings;
 

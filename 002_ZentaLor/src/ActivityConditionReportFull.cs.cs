@@ -1,6 +1,5 @@
 namespace ZentaLor
 {
-    using BrivaNoControl;
     using System;
 
     using Android.App;
@@ -9,11 +8,6 @@ namespace ZentaLor
     using Android.Widget;
     using Android.Views;
     using Android.Support.V4.App;
-    using Repositories;
-    using Services;
-    using Repositories.AssignedCompanyData;
-    using Models.AssignedCompanyData;
-    using Utilities;
     using Android.Support.V4.Content;
     using Android.Content.PM;
     using Android.Locations;

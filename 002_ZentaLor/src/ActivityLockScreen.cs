@@ -17,7 +17,6 @@ using Android.Util;
 using Java.Util;
 
 using ZentaLor.RepoMobileWS;
-using ZentaLor.Objects;
 
 
 

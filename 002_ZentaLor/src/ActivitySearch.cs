@@ -13,6 +13,7 @@ using Android.Widget;
 
 using ZXing;
 using ZXing.Mobile;
+using Result = Android.App.Result;
 
 namespace ZentaLor
 {

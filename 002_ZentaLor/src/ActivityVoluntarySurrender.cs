@@ -20,13 +20,13 @@ using Android.Locations;
 
 using ZXing.Mobile;
 using ZXing;
+using Result = Android.App.Result;
 
 using SignaturePad;
 
 using Nito;
 
 using ZentaLor.RepoMobileWS;
-using ZentaLor.Collections;
 
 namespace ZentaLor
 {

@@ -9,7 +9,6 @@ using Android.Graphics.Drawables;
 
 using ZentaLor.RepoMobileWS;
 
-using ZentaLor.Collections;
 
 namespace ZentaLor
 {

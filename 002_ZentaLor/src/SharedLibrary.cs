@@ -7,7 +7,6 @@ using Android.Views;
 using Android.Widget;
 using Android.Locations;
 using ZentaLor.RepoMobileWS;
-using Hockeyapp.Helpers;
 using Android.Gms.Maps.Model;
 using Android.Graphics;
 using System.Net.NetworkInformation;
@@ -23,7 +22,7 @@ namespace ZentaLor
     /// Every member is static, so this state is shared by all activities and lasts only as long as
     /// the app process. If Android kills the process, it all returns to its defaults.
     /// </summary>
-    class SharedLibrary : Application
+    partial class SharedLibrary : Application
     {
         /// <summary>
         /// Xamarin.Android needs this constructor to build the managed peer when Java creates the
