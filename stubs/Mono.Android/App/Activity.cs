@@ -65,7 +65,6 @@ namespace Android.App {
 
 		public Intent Intent { get; set; }
 		public bool IsFinishing { get; internal set; }
-		public bool IsDestroyed => State == States.Destroyed;
 		public ScreenOrientation RequestedOrientation { get; set; }
 		public Application Application => Host.Application;
 		public LayoutInflater LayoutInflater => LayoutInflater.From (this);

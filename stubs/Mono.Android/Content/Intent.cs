@@ -63,7 +63,6 @@ namespace Android.Content {
 
 		public Intent PutExtra (string name, string value) => Put (name, value);
 		public Intent PutExtra (string name, int value) => Put (name, value);
-		public Intent PutExtra (string name, long value) => Put (name, value);
 		public Intent PutExtra (string name, bool value) => Put (name, value);
 		public Intent PutExtra (string name, IParcelable value) => Put (name, value);
 
@@ -78,7 +77,6 @@ namespace Android.Content {
 
 		public string GetStringExtra (string name) => Get (name) as string;
 		public int GetIntExtra (string name, int defaultValue) => Get (name) is int v ? v : defaultValue;
-		public long GetLongExtra (string name, long defaultValue) => Get (name) is long v ? v : defaultValue;
 		public bool GetBooleanExtra (string name, bool defaultValue) => Get (name) is bool v ? v : defaultValue;
 		public IParcelable GetParcelableExtra (string name) => Get (name) as IParcelable;
 		public IList<string> GetStringArrayListExtra (string name) => Get (name) as IList<string>;

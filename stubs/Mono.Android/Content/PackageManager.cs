@@ -56,10 +56,17 @@ namespace Android.Content.PM {
 
 		PackageManager () { }
 
+		static System.Reflection.Assembly manifestOf;
+		static XElement manifest;
+
 		static XElement Manifest ()
 		{
-			var file = Host.AppAssembly == null ? null : Path.Combine (Path.GetDirectoryName (Host.AppAssembly.Location), "Properties", "AndroidManifest.xml");
-			return file != null && File.Exists (file) ? XDocument.Load (file).Root : null;
+			if (manifestOf != Host.AppAssembly) {
+				var file = Host.AppAssembly == null ? null : Path.Combine (Path.GetDirectoryName (new System.Uri (Host.AppAssembly.CodeBase).LocalPath), "Properties", "AndroidManifest.xml");
+				manifest = file != null && File.Exists (file) ? XDocument.Load (file).Root : null;
+				manifestOf = Host.AppAssembly;
+			}
+			return manifest;
 		}
 
 		// The package attribute of the app's manifest, else the app assembly's name.

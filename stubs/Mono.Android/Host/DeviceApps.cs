@@ -107,7 +107,11 @@ namespace Android.App {
 					if ((int) response.StatusCode / 100 == 3 && location != null) {
 						url = Regex.IsMatch (location, "^[A-Za-z][A-Za-z0-9+.-]*:") ? location : new System.Uri (new System.Uri (url), location).ToString ();
 						if (!IsWeb (url.Substring (0, url.IndexOf (':')).ToLowerInvariant ())) {
-							StartActivity (null, new Intent (Intent.ActionView, Android.Net.Uri.Parse (url)).AddCategory (Intent.CategoryBrowsable), -1);
+							try {
+								StartActivity (null, new Intent (Intent.ActionView, Android.Net.Uri.Parse (url)).AddCategory (Intent.CategoryBrowsable), -1);
+							} catch (ActivityNotFoundException) {
+								// Nothing on the device opens that address: the browser just stays.
+							}
 							return null;
 						}
 						continue;
@@ -140,7 +144,7 @@ namespace Android.App {
 				if (!a.TryGetValue ("name", out var name))
 					continue;
 				a.TryGetValue ("type", out var type);
-				string value = type == "password" ? credentials.Item2 : type == "text" || type == "email" ? credentials.Item1 : a.TryGetValue ("value", out var v) ? v : "";
+				string value = type == "password" ? credentials.Item2 : type == null || type == "text" || type == "email" ? credentials.Item1 : a.TryGetValue ("value", out var v) ? v : "";
 				fields.Add (WebUtility.UrlEncode (name) + "=" + WebUtility.UrlEncode (value));
 			}
 			body = string.Join ("&", fields);

@@ -17,7 +17,8 @@ namespace Android.App {
 
 		public static Assembly AppAssembly { get; private set; }
 		public static Application Application { get; private set; }
-		public static bool Running => Application != null;
+		// False once the app's process has ended (Stop, Process.KillProcess).
+		public static bool Running { get; private set; }
 
 		// Tried first for an intent that names no component; a handler that returns true has taken it
 		// (the binding's Java side uses this for the sign-in redirect, as AppAuth's RedirectUriReceiverActivity).
@@ -39,6 +40,7 @@ namespace Android.App {
 				var appType = types.FirstOrDefault (t => typeof (Application).IsAssignableFrom (t) && !t.IsAbstract);
 				Application = appType == null ? new Application () : (Application) Activator.CreateInstance (appType, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic,
 					null, new object [] { IntPtr.Zero, JniHandleOwnership.DoNotTransfer }, null);
+				Running = true;
 				Application.OnCreate ();
 				var main = types.First (t => t.GetCustomAttributes<ActivityAttribute> ().Any (a => a.MainLauncher));
 				StartActivity (Application, new Intent (Intent.ActionMain).SetClass (Application, main).AddFlags (ActivityFlags.NewTask), -1);
@@ -70,7 +72,7 @@ namespace Android.App {
 				stack.Clear ();
 			services.Clear ();
 			receivers.Clear ();
-			Application = null;
+			Running = false;
 			StopLooper ();
 		}
 
@@ -161,7 +163,7 @@ namespace Android.App {
 			lock (stack)
 				stack.Add (activity);
 			activity.PerformCreate (null);
-			if (activity.IsFinishing)
+			if (activity.IsFinishing || !Running)
 				return;
 			activity.PerformStart ();
 			activity.PerformResume ();

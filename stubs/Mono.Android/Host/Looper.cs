@@ -62,6 +62,8 @@ namespace Android.App {
 		{
 			SynchronizationContext.SetSynchronizationContext (new MainContext ());
 			foreach (var work in q.GetConsumingEnumerable ()) {
+				if (q.IsAddingCompleted)
+					break;
 				Interlocked.Increment (ref busy);
 				try {
 					work ();
@@ -75,6 +77,8 @@ namespace Android.App {
 
 		internal static void Report (Exception e)
 		{
+			if (!Running)
+				return;
 			lock (Errors)
 				Errors.Add (e);
 			Console.Error.WriteLine ("Unhandled exception: " + e);

@@ -21,13 +21,10 @@ namespace Android.OS {
 		public void PutBoolean (string key, bool value) => Map [key] = value;
 		public void PutParcelable (string key, IParcelable value) => Map [key] = value;
 		public string GetString (string key) => Map.TryGetValue (key, out var v) ? v as string : null;
-		public int GetInt (string key) => GetInt (key, 0);
 		public int GetInt (string key, int defaultValue) => Map.TryGetValue (key, out var v) && v is int i ? i : defaultValue;
-		public bool GetBoolean (string key) => Map.TryGetValue (key, out var v) && v is bool b && b;
-		public bool ContainsKey (string key) => Map.ContainsKey (key);
 	}
 
-	public enum BuildVersionCodes { Kitkat = 19, Lollipop = 21, M = 23, N = 24, O = 26, P = 28 }
+	public enum BuildVersionCodes { Lollipop = 21, M = 23, N = 24, O = 26 }
 
 	public static partial class Build {
 		public static partial class VERSION {
@@ -90,7 +87,7 @@ namespace Android.OS {
 	}
 
 	[Flags]
-	public enum WakeLockFlags { Partial = 1, Full = 26 }
+	public enum WakeLockFlags { Partial = 1 }
 
 	public sealed partial class PowerManager : Java.Lang.Object {
 		internal static readonly PowerManager Instance = new PowerManager ();

@@ -26,7 +26,7 @@ namespace Android.Runtime {
 			set { lock (consts) { app = value; consts.Clear (); strings = null; } }
 		}
 
-		public static string ResourcesDirectory => Path.Combine (Path.GetDirectoryName (AppAssembly.Location), "Resources");
+		public static string ResourcesDirectory => Path.Combine (Path.GetDirectoryName (new System.Uri (AppAssembly.CodeBase).LocalPath), "Resources");
 
 		static IEnumerable<Type> SafeTypes (Assembly a)
 		{
