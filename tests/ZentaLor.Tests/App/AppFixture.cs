@@ -1,11 +1,15 @@
 using System;
 using System.Linq;
 using Android.App;
+using Android.Content;
+using Android.Views;
+using Android.Widget;
 using Servers;
 
 namespace ZentaLor.Tests.App
 {
-	// The servers on a free loopback port, with the app's hosts mapped to it, and the app started on the device stand-in.
+	// The servers on a free loopback port, with the app's hosts mapped to it, and the app on the device stand-in,
+	// driven as a user would: tap, type, pick, back. Every call waits until the UI thread and the web calls are idle.
 	public sealed class AppFixture : IDisposable
 	{
 		public readonly Server Server = new Server();
@@ -15,6 +19,8 @@ namespace ZentaLor.Tests.App
 			int port = Server.Start(0);
 			foreach (var host in new[] { "dgw.example", "identity.example", "maps.googleapis.com" })
 				DeviceSettings.MapHost(host, "127.0.0.1:" + port);
+			lock (Toast.Shown) Toast.Shown.Clear();
+			lock (Dialog.Open) Dialog.Open.Clear();
 		}
 
 		// Starts the app as the launcher does and signs in through the device browser; returns the screen it ends on.
@@ -23,12 +29,58 @@ namespace ZentaLor.Tests.App
 			DeviceSettings.SignInUser = user;
 			DeviceSettings.SignInPassword = password ?? user + "123";
 			Host.Start(typeof(ActivityLogin).Assembly);
-			Host.WaitFor(() => !(Host.Top is ActivitySplash) && !(Host.Top is ActivityLogin) || Toasts.Any(), 30000);
+			Host.WaitFor(() => !(Host.Top is ActivitySplash) && !(Host.Top is ActivityLogin) || Toasts.Any() || Dialogs.Any(), 30000);
+			return Idle();
+		}
+
+		public static Activity Idle()
+		{
 			Host.WaitIdle();
 			return Host.Top;
 		}
 
-		public static string[] Toasts => Android.Widget.Toast.Shown.ToArray();
+		public static string[] Toasts { get { lock (Toast.Shown) return Toast.Shown.ToArray(); } }
+		public static string LastToast => Toasts.LastOrDefault();
+		public static Dialog[] Dialogs { get { lock (Dialog.Open) return Dialog.Open.ToArray(); } }
+		public static AlertDialog LastDialog => Dialogs.OfType<AlertDialog>().LastOrDefault(d => !(d is ProgressDialog));
+
+		public static T View<T>(int id) where T : View => Host.Run(() => Host.Top.FindViewById<T>(id));
+
+		public static Activity Tap(View view)
+		{
+			Host.Run(() => { Host.Top?.OnUserInteraction(); view.PerformClick(); });
+			return Idle();
+		}
+
+		public static Activity Tap(int id) => Tap(View<View>(id));
+
+		// Taps a button of the newest dialog (DialogButtonType.Positive, Negative or Neutral).
+		public static Activity Tap(DialogButtonType button) => Tap(LastDialog.GetButton((int)button));
+
+		// Picks a row of the newest dialog's list (AlertDialog.Builder.SetAdapter).
+		public static Activity PickDialogRow(int position) => PickRow(LastDialog.ListView, position);
+
+		public static void Type(int id, string text) => Host.Run(() => View<TextView>(id).Text = text);
+
+		public static Activity Pick(int id, int position)
+		{
+			Host.Run(() => View<AbsSpinner>(id).SetSelection(position));
+			return Idle();
+		}
+
+		public static Activity PickRow(AdapterView list, int position)
+		{
+			Host.Run(() => list.PerformItemClick(position));
+			return Idle();
+		}
+
+		public static Activity PickRow(int id, int position) => PickRow(View<AdapterView>(id), position);
+
+		public static Activity Back()
+		{
+			Host.Back();
+			return Idle();
+		}
 
 		public void Dispose()
 		{
