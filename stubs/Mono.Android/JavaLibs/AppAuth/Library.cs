@@ -291,7 +291,7 @@ namespace JavaLibs.AppAuth {
 		internal static void Background (Func<Action> work)
 		{
 			var ctx = SynchronizationContext.Current;
-			ThreadPool.QueueUserWorkItem (_ => {
+			Android.App.Host.Background (() => {
 				var done = work ();
 				if (ctx != null)
 					ctx.Post (x => done (), null);
