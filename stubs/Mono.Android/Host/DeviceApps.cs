@@ -27,6 +27,7 @@ namespace Android.App {
 			new DeviceApp { Action = MediaStore.ActionImageCapture, Packages = () => DeviceSettings.Camera ? new [] { "com.android.camera" } : new string [0], Run = TakePhoto },
 			new DeviceApp { Action = Intent.ActionGetContent, Takes = i => i.Type?.StartsWith ("image/") == true, Packages = () => new [] { "com.android.gallery3d" }, Run = PickImage },
 			new DeviceApp { Action = Intent.ActionCall, Takes = i => i.Data?.Scheme == "tel", Packages = () => new [] { "com.android.server.telecom" }, Run = Call },
+			new DeviceApp { Action = "com.google.zxing.client.android.SCAN", Packages = () => DeviceSettings.Scanner ? new [] { "com.google.zxing.client.android" } : new string [0], Run = Scan },
 		};
 
 		// Numbers dialled through ACTION_CALL, newest last.
@@ -155,6 +156,20 @@ namespace Android.App {
 		{
 			return Regex.Matches (tag, "([\\w-]+)\\s*=\\s*\"([^\"]*)\"").Cast<Match> ()
 				.GroupBy (a => a.Groups [1].Value.ToLowerInvariant ()).ToDictionary (g => g.Key, g => WebUtility.HtmlDecode (g.First ().Groups [2].Value));
+		}
+
+		// The barcode scanner app: decodes the configured picture with ZXing.Net; no picture or no code in it is a cancelled scan.
+		static Intent Scan (Intent intent)
+		{
+			if (DeviceSettings.ScanImage == null)
+				return null;
+			var reader = new ZXing.BarcodeReader ();
+			if (intent.GetStringExtra ("SCAN_MODE") == "QR_CODE_MODE")
+				reader.Options.PossibleFormats = new [] { ZXing.BarcodeFormat.QR_CODE };
+			ZXing.Result result;
+			using (var image = new System.Drawing.Bitmap (DeviceSettings.ScanImage))
+				result = reader.Decode (image);
+			return result == null ? null : new Intent ().PutExtra ("SCAN_RESULT", result.Text).PutExtra ("SCAN_RESULT_FORMAT", result.BarcodeFormat.ToString ());
 		}
 
 		// Writes the configured (or a generated) picture to the EXTRA_OUTPUT file.

@@ -13,8 +13,8 @@ namespace Android.App {
 		static readonly Dictionary<string, string> hosts = new Dictionary<string, string> ();
 		static readonly HostMap map = new HostMap ();
 
-		public static bool Tablet, Online = true, Camera = true, Geocoder = true, LocationEnabled = true;
-		public static string CameraImage, GalleryImage, SignInUser, SignInPassword, AndroidId, RegistrationId, Directory;
+		public static bool Tablet, Online = true, Camera = true, Scanner = true, Geocoder = true, LocationEnabled = true;
+		public static string CameraImage, GalleryImage, ScanImage, SignInUser, SignInPassword, AndroidId, RegistrationId, Directory;
 		public static int SdkInt = 26, GlEsVersion = 0x30000;
 		// Installed browsers (package names); none when empty.
 		public static List<string> Browsers = new List<string> { "com.android.chrome" };
@@ -46,6 +46,8 @@ namespace Android.App {
 			Geocoder = Flag ("GEOCODER", true);
 			CameraImage = Get ("CAMERA_IMAGE");
 			GalleryImage = Get ("GALLERY_IMAGE");
+			Scanner = Flag ("SCANNER", true);
+			ScanImage = Get ("SCAN_IMAGE");
 			SignInUser = Get ("SIGNIN_USER");
 			SignInPassword = Get ("SIGNIN_PASSWORD");
 			Directory = Get ("DEVICE_DIR") ?? Path.Combine (Path.GetTempPath (), "zentalor-device");

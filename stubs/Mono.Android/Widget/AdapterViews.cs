@@ -131,7 +131,7 @@ namespace Android.Widget {
 	}
 
 	// Selection as Android keeps it: ItemSelected is posted to the UI thread and fires once for the
-	// position current then, when it differs from the one last reported.
+	// position current then, when it differs from the one last reported and the adapter has that row.
 	public abstract partial class AbsSpinner : AdapterView {
 		int selected = InvalidPosition, reported = InvalidPosition;
 		bool posted, force;
@@ -186,7 +186,7 @@ namespace Android.Widget {
 				force = false;
 				if (f || selected != reported) {
 					reported = selected;
-					if (selected != InvalidPosition)
+					if (selected != InvalidPosition && selected < Count)
 						FireItemSelected (selected);
 				}
 			};

@@ -21,6 +21,7 @@ namespace ZentaLor.Tests.App
 				DeviceSettings.MapHost(host, "127.0.0.1:" + port);
 			lock (Toast.Shown) Toast.Shown.Clear();
 			lock (Dialog.Open) Dialog.Open.Clear();
+			lock (Host.Errors) Host.Errors.Clear();
 		}
 
 		// Starts the app as the launcher does and signs in through the device browser; returns the screen it ends on.
