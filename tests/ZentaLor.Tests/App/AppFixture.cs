@@ -22,6 +22,8 @@ namespace ZentaLor.Tests.App
 			lock (Toast.Shown) Toast.Shown.Clear();
 			lock (Dialog.Open) Dialog.Open.Clear();
 			lock (Host.Errors) Host.Errors.Clear();
+			// A new process: no web service client (and none of its handlers) left from the last run.
+			typeof(ActivityZentaLor).GetField("sharedWebService", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
 		}
 
 		// Starts the app as the launcher does and signs in through the device browser; returns the screen it ends on.
