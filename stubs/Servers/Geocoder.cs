@@ -13,11 +13,18 @@ namespace Servers
 		static string[] Words(string s) =>
 			new string((s ?? "").ToLowerInvariant().Select(c => char.IsLetterOrDigit(c) ? c : ' ').ToArray()).Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
 
+		/// <summary>The words of a place's address and the name of its state (the app asks for "Illinois" where the place says "IL").</summary>
+		string[] PlaceWords(string address)
+		{
+			var w = Words(address);
+			return w.Concat(Store.Rows("States").Where(s => w.Contains(((string)s.Attribute("StateCode") ?? "").ToLowerInvariant())).SelectMany(s => Words((string)s.Attribute("StateName")))).ToArray();
+		}
+
 		/// <summary>The Places whose address holds every word of the address asked for.</summary>
 		Response Geocode(Request r)
 		{
 			var q = r.QueryArgs.TryGetValue("address", out var a) ? Words(a) : new string[0];
-			var matches = q.Length == 0 ? new XElement[0] : Store.Rows("Places").Where(p => !q.Except(Words((string)p.Attribute("Address"))).Any()).ToArray();
+			var matches = q.Length == 0 ? new XElement[0] : Store.Rows("Places").Where(p => !q.Except(PlaceWords((string)p.Attribute("Address"))).Any()).ToArray();
 			var doc = new XElement("GeocodeResponse", new XElement("status", q.Length == 0 ? "INVALID_REQUEST" : matches.Length == 0 ? "ZERO_RESULTS" : "OK"),
 				matches.Select(p => new XElement("result",
 					new XElement("type", (string)p.Attribute("Type") ?? "street_address"),

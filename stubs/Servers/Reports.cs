@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
-using System.Reflection;
 using System.Xml;
 using System.Xml.Linq;
 
@@ -11,10 +10,8 @@ namespace Servers
 {
 	public partial class WebService
 	{
-		static readonly FieldInfo argsElement = typeof(Args).GetField("x", BindingFlags.NonPublic | BindingFlags.Instance);
-
-		/// <summary>The simple members an object parameter was sent with (Args keeps its element to itself).</summary>
-		static IEnumerable<XElement> Sent(Args o) => ((XElement)argsElement.GetValue(o)).Elements().Where(e => !e.HasElements);
+		/// <summary>The simple members an object parameter was sent with.</summary>
+		static IEnumerable<XElement> Sent(Args o) => o.Sent.Where(e => !e.HasElements);
 
 		/// <summary>An asset of one of the user's company's assignments.</summary>
 		XElement CompanyAsset(XElement user, string id)

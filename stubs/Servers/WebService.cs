@@ -16,6 +16,8 @@ namespace Servers
 
 		public Args(XElement x) { this.x = x; }
 
+		/// <summary>Every member element sent, in order.</summary>
+		public IEnumerable<XElement> Sent => x?.Elements() ?? Enumerable.Empty<XElement>();
 		XElement El(string name) => x?.Elements().FirstOrDefault(e => e.Name.LocalName == name);
 		public bool Has(string name) => El(name) != null;
 		public string this[string name] => El(name)?.Value;
@@ -58,13 +60,16 @@ namespace Servers
 			if (call == null) return Fault("soap:Client", "The request has no SOAP body.");
 			var name = call.Name.LocalName;
 			var action = (r.Header("SOAPAction") ?? "").Trim('"');
+			// A Bare method (SoapParameterStyle.Bare): the body holds the parameters themselves and the SOAPAction names the method.
+			bool bare = action.StartsWith(T.NamespaceName) && action != T.NamespaceName + name && methods.ContainsKey(action.Substring(T.NamespaceName.Length));
+			if (bare) call = new XElement(T + (name = action.Substring(T.NamespaceName.Length)), call.Parent.Elements());
 			if (call.Name.Namespace != T || !methods.TryGetValue(name, out var method) || action != "" && action != T.NamespaceName + name)
 				return Fault("soap:Client", "Server did not recognize the value of HTTP Header SOAPAction: " + action + ".");
 			object result;
 			try { result = method.Invoke(this, new object[] { new Args(call) }); }
 			catch (TargetInvocationException ex) when (ex.InnerException is InvalidSession) { result = Status(3, "Invalid Session"); }
 			catch (TargetInvocationException ex) { return Fault("soap:Server", ex.InnerException.Message); }
-			var body = new XElement(T + name + "Response", result == null ? null : new XElement(T + name + "Result", result));
+			var body = bare ? new XElement(T + name + "Result", result) : new XElement(T + name + "Response", result == null ? null : new XElement(T + name + "Result", result));
 			return new Response(200, "text/xml; charset=utf-8", Envelope(body));
 		}
 

@@ -100,7 +100,13 @@ namespace Android.App {
 		}
 
 		sealed class HostMap : IWebRequestCreate {
-			public WebRequest Create (System.Uri uri) => WebRequest.CreateDefault (MapUri (uri));
+			// Each host keeps its own connections, as hosts on different machines do.
+			public WebRequest Create (System.Uri uri)
+			{
+				var request = WebRequest.CreateDefault (MapUri (uri));
+				request.ConnectionGroupName = uri.Host;
+				return request;
+			}
 		}
 	}
 }
