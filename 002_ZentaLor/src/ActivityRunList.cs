@@ -987,9 +987,8 @@ namespace ZentaLor
             if (runListAdapter != null && runListAdapter.Count > 0)
             {
                 txtMenuTitle.Text = "Loading Map...";
-                // The array is sized to the full list, but the loop below stops after 30 items, so
-                // with 45 items the slots from 30 to 44 stay null.
-                GoogleAddressItem[] googleAddresses = new GoogleAddressItem[runListAdapter.Count];
+                // The loop below stops after 30 items, so the array holds at most 30.
+                GoogleAddressItem[] googleAddresses = new GoogleAddressItem[Math.Min(runListAdapter.Count, 30)];
                 GoogleAddressItem objGoogleAddress;
 
                 int i = 0;

@@ -62,7 +62,7 @@ namespace Servers
 		IEnumerable<XElement> RunListEntries(XElement user, string id) =>
 			store.Rows("RunListItems").Where(r => A(r, "UsersID") == A(user, "UserID") && (A(r, "CustomRunListID") ?? "") == (id ?? ""));
 
-		/// <summary>The request's list (null CustomRunListID: the default list); null when it names no list of the user.</summary>
+		/// <summary>The request's list (null CustomRunListID: the default list); null when it names no list of the user (GetRunList: an empty list).</summary>
 		string RequestedRunList(XElement user, Args q)
 		{
 			var id = q?["CustomRunListID"] ?? "";
@@ -73,7 +73,7 @@ namespace Servers
 		{
 			var user = User(a);
 			var id = RequestedRunList(user, a.Obj("pobjRunListRequest"));
-			if (id == null) return Status(1, "Custom run list not found");
+			if (id == null) return Status(0, "Custom run list not found");
 			var rows = RunListEntries(user, id).OrderBy(r => Utc(r, "RunDate"))
 				.Select(r => new { r, address = store.Find("Addresses", "DebtorAddressID", A(r, "DebtorAddressID")) })
 				.Where(p => p.address != null).Select(p => RunListRow(p.r, p.address)).ToList();

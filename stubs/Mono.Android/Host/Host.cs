@@ -65,12 +65,14 @@ namespace Android.App {
 			Kill ();
 		}
 
-		// The process ends (Process.KillProcess): no more callbacks.
+		// The process ends (Process.KillProcess): no more callbacks. Its threads would die with it; the services'
+		// OnDestroy ends their loops, as this process lives on.
 		public static void Kill ()
 		{
 			lock (stack)
 				stack.Clear ();
-			services.Clear ();
+			foreach (var type in services.Keys.ToArray ())
+				DestroyService (type);
 			receivers.Clear ();
 			Running = false;
 			StopLooper ();

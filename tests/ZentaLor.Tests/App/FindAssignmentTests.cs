@@ -25,7 +25,7 @@ namespace ZentaLor.Tests.App
 		static string Title => View<TextView>(Resource.Id.txtPageTitle).Text;
 		static string OpenedAssignment => Host.Top.Intent.GetStringExtra("AssignmentID");
 
-		static string QrImage(string text)
+		internal static string QrImage(string text)
 		{
 			var path = Path.Combine(Path.GetTempPath(), "zentalor-qr-" + text + ".png");
 			using (var image = new ZXing.BarcodeWriter { Format = ZXing.BarcodeFormat.QR_CODE, Options = { Width = 240, Height = 240 } }.Write(text))
