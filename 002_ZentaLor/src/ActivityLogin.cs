@@ -60,6 +60,7 @@ namespace ZentaLor
             ZentaLorWebService.UserLoginOKTACompleted += OktaUser_LoginComplete;        
             ZentaLorWebService.GetMenuItemsCompleted += ZentaLorWebService_GetMenuItemsComplete;            
             ZentaLorWebService.PasswordResetCompleted += ZentaLorWebService_PasswordResetCompleted;
+            ZentaLorWebService.UserLoginNewCompleted += ZentaLorWebService_UserLoginComplete;
 
 
             isReturnFromEULA = false;
@@ -527,7 +528,7 @@ namespace ZentaLor
                 //Get Devices unique Android_ID
                 string deviceID = Android.Provider.Settings.Secure.GetString(Application.ContentResolver, Android.Provider.Settings.Secure.AndroidId);
 
-                ZentaLorWebService.UserLoginNewAsync(txtLoginID.Text, strsha, true, deviceID, 2);
+                ZentaLorWebService.UserLoginNewAsync(txtAdminlogin.Text, strsha, true, deviceID, 2);
                 isBusy.SetMessage("Processing...");
                 isBusy.Show();
 
@@ -574,7 +575,6 @@ namespace ZentaLor
                     case 1:
 
                         Toast.MakeText(Application, e.Result.StatusMessage, ToastLength.Long).Show();
-                        txtLoginID.RequestFocus();
 
                         if (isBusy != null)
                         {
@@ -664,8 +664,6 @@ namespace ZentaLor
                     //Success
                     case 0:
                         Toast.MakeText(this.Application, e.Result.StatusMessage, ToastLength.Long).Show();
-                        txtLoginID.Text = "";
-                        txtPassword.Text = "";
                         break;
                     //Error
                     case 1:

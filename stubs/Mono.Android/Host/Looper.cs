@@ -108,11 +108,15 @@ namespace Android.App {
 				return func ();
 			T result = default (T);
 			ExceptionDispatchInfo error = null;
+			var q = Queue ();
 			using (var done = new ManualResetEventSlim ()) {
 				Post (() => {
 					try { result = func (); } catch (Exception e) { error = ExceptionDispatchInfo.Capture (e); } finally { done.Set (); }
 				});
-				done.Wait ();
+				// When the process ends meanwhile, the work is dropped and nothing is waited for.
+				while (!done.Wait (50))
+					if (q.IsAddingCompleted)
+						return result;
 			}
 			error?.Throw ();
 			return result;

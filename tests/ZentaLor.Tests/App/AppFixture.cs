@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using Android.App;
 using Android.Content;
 using Android.Views;
@@ -22,8 +23,20 @@ namespace ZentaLor.Tests.App
 			lock (Toast.Shown) Toast.Shown.Clear();
 			lock (Dialog.Open) Dialog.Open.Clear();
 			lock (Host.Errors) Host.Errors.Clear();
-			// A new process: no web service client (and none of its handlers) left from the last run.
-			typeof(ActivityZentaLor).GetField("sharedWebService", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
+			NewProcess();
+		}
+
+		// Each test is a new app process: the app's statics (the shared web-service client and its subscribers, the
+		// session in SharedLibrary) start afresh, as when Android starts the process.
+		static void NewProcess()
+		{
+			foreach (var type in typeof(ActivityLogin).Assembly.GetTypes().Where(t => !t.ContainsGenericParameters))
+			{
+				foreach (var field in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+					if (!field.IsLiteral && !field.IsInitOnly)
+						field.SetValue(null, null);
+				type.TypeInitializer?.Invoke(null, null);
+			}
 		}
 
 		// Starts the app as the launcher does and signs in through the device browser; returns the screen it ends on.
