@@ -1949,7 +1949,7 @@ namespace ZentaLor
         private void btnUpdates_Click(Object IntentSender, EventArgs er)
         {
             swipeHandler.SetCurrentScrollPosition(1400);
-            assignmentViewFlipper.DisplayedChild = 7;
+            assignmentViewFlipper.DisplayedChild = assignmentViewFlipper.ChildCount - 1;
             swipeHandler.SetSelectedButton();
         }
         //================ END BUTTON CLICK EVENTS ================

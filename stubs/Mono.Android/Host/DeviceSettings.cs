@@ -15,6 +15,8 @@ namespace Android.App {
 
 		public static bool Tablet, Online = true, Camera = true, Scanner = true, Geocoder = true, LocationEnabled = true;
 		public static string CameraImage, GalleryImage, ScanImage, SignInUser, SignInPassword, AndroidId, RegistrationId, Directory;
+		// The phone's language and region (formats dates, numbers and currency on the UI thread).
+		public static string Locale;
 		public static int SdkInt = 26, GlEsVersion = 0x30000;
 		// Installed browsers (package names); none when empty.
 		public static List<string> Browsers = new List<string> { "com.android.chrome" };
@@ -50,6 +52,7 @@ namespace Android.App {
 			ScanImage = Get ("SCAN_IMAGE");
 			SignInUser = Get ("SIGNIN_USER");
 			SignInPassword = Get ("SIGNIN_PASSWORD");
+			Locale = Get ("LOCALE") ?? "en-US";
 			Directory = Get ("DEVICE_DIR") ?? Path.Combine (Path.GetTempPath (), "zentalor-device");
 			AndroidId = Get ("ANDROID_ID") ?? Hash (global::System.Environment.MachineName).Substring (0, 16);
 			RegistrationId = "APA91b" + Hash (AndroidId).Substring (0, 24);

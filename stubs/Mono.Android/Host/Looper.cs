@@ -61,6 +61,7 @@ namespace Android.App {
 		static void Loop (BlockingCollection<Action> q)
 		{
 			SynchronizationContext.SetSynchronizationContext (new MainContext ());
+			Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo (DeviceSettings.Locale);
 			foreach (var work in q.GetConsumingEnumerable ()) {
 				if (q.IsAddingCompleted)
 					break;
