@@ -15,6 +15,7 @@ namespace ZentaLor
     public class ActivityConditionReportPartial : ActivityZentaLor
     {
 		int intCompanyRestrictionTypeID = 0;
+		bool boolReportRequested = false;
 		TextView txtMenuTitle;
 		string strAssignmentID;
 		string strAssetID;
@@ -129,6 +130,8 @@ namespace ZentaLor
 
             txtRepoFee = FindViewById<EditText>(Resource.Id.txtRepoFee);
             txtStorageFee = FindViewById<EditText>(Resource.Id.txtStorageFee);
+            txtRepoFeeLabel = FindViewById<TextView>(Resource.Id.txtCrRepoFeeLabel);
+            txtStorageFeeLabel = FindViewById<TextView>(Resource.Id.txtCrStorageFeeLabel);
 
             // Restriction type 16 marks companies that also record repo and storage fees. The same
             // check gates loading and sending the two fee values.
@@ -137,10 +140,9 @@ namespace ZentaLor
                 showRepoAndStorageFee();
             }
 
-            // Loads any saved report for this asset and assignment. Its reply fills the form using
-            // the adapters built above.
+            // Any saved report for this asset and assignment is loaded once the state list is in
+            // (GetValidStates_Completed). Its reply fills the form using the adapters built above.
             ZentaLorWebService.GetConditionReportCarTruckNewCompleted += new RepoMobileWS.GetConditionReportCarTruckNewCompletedEventHandler(GetConditionReportCarTruckNew_Completed);
-			ZentaLorWebService.GetConditionReportCarTruckNewAsync(SharedLibrary.strUserToken, strAssetID, strAssignmentID);
         }
 
         protected override void OnPause()
@@ -455,6 +457,7 @@ namespace ZentaLor
                 return error_message;
             }
 
+            if (this.intCompanyRestrictionTypeID != 16) return error_message;
 
             if (txtRepoFee.Text.Length == 0)
             {
@@ -551,6 +554,11 @@ namespace ZentaLor
                 {
                     case 0:
                         populateValidStates(e.Result.ValidStateItem);
+                        if (!boolReportRequested)
+                        {
+                            boolReportRequested = true;
+                            ZentaLorWebService.GetConditionReportCarTruckNewAsync(SharedLibrary.strUserToken, strAssetID, strAssignmentID);
+                        }
                         break;
                     case 1:
                         Toast.MakeText(Application, e.Result.StatusMessage, ToastLength.Long).Show();

@@ -597,7 +597,7 @@ namespace ZentaLor.RepoMobileWS {
             if ((this.GetAssetRecoveryInformationOperationCompleted == null)) {
                 this.GetAssetRecoveryInformationOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetAssetRecoveryInformationOperationCompleted);
             }
-			base.InvokeAsync("GetAssetRecoveryInformation", new object[] {
+			this.InvokeAsync("GetAssetRecoveryInformation", new object[] {
 						pstrUserToken,
 						pstrAssetID}, this.GetAssetRecoveryInformationOperationCompleted, userState);
         }
@@ -628,7 +628,7 @@ namespace ZentaLor.RepoMobileWS {
             if ((this.AssetRecoveryFullOperationCompleted == null)) {
                 this.AssetRecoveryFullOperationCompleted = new System.Threading.SendOrPostCallback(this.OnAssetRecoveryFullOperationCompleted);
             }
-			base.InvokeAsync("AssetRecoveryFull", new object[] {
+			this.InvokeAsync("AssetRecoveryFull", new object[] {
 						pstrUserToken,
 						pobjRecoverAssetRequest}, this.AssetRecoveryFullOperationCompleted, userState);
         }
@@ -659,7 +659,7 @@ namespace ZentaLor.RepoMobileWS {
             if ((this.AssetPendingRecoveryOperationCompleted == null)) {
                 this.AssetPendingRecoveryOperationCompleted = new System.Threading.SendOrPostCallback(this.OnAssetPendingRecoveryOperationCompleted);
             }
-			base.InvokeAsync("AssetPendingRecovery", new object[] {
+			this.InvokeAsync("AssetPendingRecovery", new object[] {
 						pstrUserToken,
 						pobjRecoverAssetRequest}, this.AssetPendingRecoveryOperationCompleted, userState);
         }
@@ -691,7 +691,7 @@ namespace ZentaLor.RepoMobileWS {
             if ((this.GetConditionReportCarTruckNewOperationCompleted == null)) {
                 this.GetConditionReportCarTruckNewOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetConditionReportCarTruckNewOperationCompleted);
             }
-			base.InvokeAsync("GetConditionReportCarTruckNew", new object[] {
+			this.InvokeAsync("GetConditionReportCarTruckNew", new object[] {
 						pstrUserToken,
 						pstrAssetID,
 						pstrAssignmentID}, this.GetConditionReportCarTruckNewOperationCompleted, userState);

@@ -145,14 +145,19 @@ namespace Android.Widget {
 		public Java.Lang.Object SelectedItem => GetItemAtPosition (selected);
 		public View SelectedView => GetRowView (selected);
 
+		// A negative position leaves the selection as it is (Android's layout skips it).
 		public void SetSelection (int position)
 		{
+			if (position < 0)
+				return;
 			selected = position;
 			Post (false);
 		}
 
 		public void SetSelection (int position, bool animate)
 		{
+			if (position < 0)
+				return;
 			selected = position;
 			if (selected != reported) {
 				reported = selected;
