@@ -4,6 +4,7 @@ using Android.Content;
 using Android.Widget;
 using Xunit;
 using static ZentaLor.Tests.App.AppFixture;
+using static ZentaLor.Tests.App.Assignment;
 using static ZentaLor.Tests.App.RunListTests;
 
 namespace ZentaLor.Tests.App
@@ -29,7 +30,7 @@ namespace ZentaLor.Tests.App
 			{
 				app.Start("agent");
 				lock (Host.Errors) Host.Errors.Clear();
-				Assert.IsType<ActivityAddressListSearch>(Open(900045));
+				Assert.IsType<ActivityAddressListSearch>(Menu(900045));
 				Assert.Equal(new[] { 7, 8, 5, 9 }, new[] { Resource.Id.spinnerState, Resource.Id.spinnerAddressType, Resource.Id.spinnerAssignmentType, Resource.Id.spinnerAddressSource }.Select(Rows));
 				Assert.IsType<ActivityAddressList>(Search("Shelbyville", ""));
 				Assert.Equal(6, Rows(List));
@@ -37,7 +38,7 @@ namespace ZentaLor.Tests.App
 
 				foreach (var (id, screen) in new[] { (900048, typeof(ActivityGoogleMapV2)), (900052, typeof(ActivityAssignmentDetail)), (900064, typeof(ActivityProximityUpdate)) })
 				{
-					Assert.IsType(screen, RowAction(List, 0, id));
+					Assert.IsType(screen, Action(List, 0, id));
 					Assert.IsType<ActivityAddressList>(Back());
 				}
 				Assert.IsType<ActivityGoogleMapV2>(Tap(Resource.Id.btnMapAll));
@@ -48,19 +49,19 @@ namespace ZentaLor.Tests.App
 				Assert.Contains("Drove by the address, vehicle not seen.", LastDialog.Message);
 				Tap(DialogButtonType.Positive);
 
-				RowAction(List, 0, 900047);
+				Action(List, 0, 900047);
 				Assert.Equal("Select Run List", LastDialog.Title);
 				PickDialogRow(1);
 				Assert.Equal("Address added to Monday North", LastToast);
 				Assert.Contains("Monday North", Row(List, 0));
-				RowAction(List, 0, 900049);
+				Action(List, 0, 900049);
 				PickDialogRow(1);
 				Assert.Equal("Address removed from Monday North", LastToast);
 
-				RowAction(List, 0, 900046);
+				Action(List, 0, 900046);
 				Tap(DialogButtonType.Positive);
 				Assert.Equal("Invaldate reason required", LastToast);
-				RowAction(List, 0, 900046);
+				Action(List, 0, 900046);
 				Reason("Moved away");
 				Tap(DialogButtonType.Positive);
 				Assert.Equal("Address Invalidated", LastToast);
@@ -77,7 +78,7 @@ namespace ZentaLor.Tests.App
 			{
 				app.Start("agent");
 				lock (Host.Errors) Host.Errors.Clear();
-				Open(900045);
+				Menu(900045);
 				Assert.IsType<ActivityAddressListSearch>(Search("Spring#", ""));
 				Assert.Equal("Search input contains invalid characters please use only 0-9 and A-Z", LastToast);
 				Assert.IsType<ActivityAddressListSearch>(Search("", "627"));
@@ -139,7 +140,7 @@ namespace ZentaLor.Tests.App
 				lock (app.Server.Store)
 					if (fault == "states") app.Server.Store.Table("States").RemoveAll();
 				if (fault == "stop") app.Server.Stop();
-				Assert.IsType<ActivityMainMenu>(Open(900045));
+				Assert.IsType<ActivityMainMenu>(Menu(900045));
 				Assert.Contains(toast, Toasts);
 			}
 		}

@@ -18,9 +18,10 @@ namespace ZentaLor.Tests.App
 			return PickRow(Resource.Id.Main_ListView, 0);
 		}
 
-		// Picks the main menu item with this id.
+		// Picks the main menu item with this id, once the menu has its tiles.
 		public static Activity Menu(int menuItemId)
 		{
+			Xunit.Assert.True(Host.WaitFor(() => Host.Top?.FindViewById<GridView>(Resource.Id.gridView1)?.Adapter != null), "No menu on " + Host.Top);
 			var menu = View<GridView>(Resource.Id.gridView1);
 			return PickRow(menu, Host.Run(() => Enumerable.Range(0, menu.Count).First(i => ((MenuItemListAdapter)menu.Adapter).GetItemAtPosition(i).MenuItemID == menuItemId)));
 		}

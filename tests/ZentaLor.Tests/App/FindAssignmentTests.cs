@@ -6,6 +6,7 @@ using Android.Content;
 using Android.Widget;
 using Xunit;
 using static ZentaLor.Tests.App.AppFixture;
+using static ZentaLor.Tests.App.Assignment;
 
 namespace ZentaLor.Tests.App
 {
@@ -13,13 +14,6 @@ namespace ZentaLor.Tests.App
 	[Collection("Host")]
 	public class FindAssignmentTests
 	{
-		static Activity Menu(int menuItemId)
-		{
-			var grid = View<GridView>(Resource.Id.gridView1);
-			var tiles = (MenuItemListAdapter)grid.Adapter;
-			return PickRow(grid, Enumerable.Range(0, tiles.Count).First(i => tiles.GetItemAtPosition(i).MenuItemID == menuItemId));
-		}
-
 		static SearchListAdapter Results => (SearchListAdapter)View<ListView>(Resource.Id.Main_ListView).Adapter;
 		static string[] Identities => Results.searchResultItems.Select(r => r.AssignmentIdentity.ToString()).ToArray();
 		static string Title => View<TextView>(Resource.Id.txtPageTitle).Text;

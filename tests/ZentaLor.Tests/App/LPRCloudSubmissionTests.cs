@@ -3,6 +3,7 @@ using Android.App;
 using Android.Content;
 using Xunit;
 using static ZentaLor.Tests.App.AppFixture;
+using static ZentaLor.Tests.App.Assignment;
 using static ZentaLor.Tests.App.RunListTests;
 
 namespace ZentaLor.Tests.App
@@ -38,7 +39,7 @@ namespace ZentaLor.Tests.App
 			{
 				DeviceSettings.SetLocation(39.7817, -89.6501, 10);
 				app.Start("agent");
-				Assert.IsType<ActivityLPRCloudSubmission>(Open(900022));
+				Assert.IsType<ActivityLPRCloudSubmission>(Menu(900022));
 				Assert.Equal(7, Rows(Resource.Id.spinnerPlateState));
 				Fill("Ford", "F-150", 1, "abc-123");
 				Assert.IsType<ActivityMainMenu>(Submit(true));
@@ -58,7 +59,7 @@ namespace ZentaLor.Tests.App
 			using (var app = new AppFixture())
 			{
 				app.Start("agent");
-				Open(900022);
+				Menu(900022);
 				Fill("Ford", "F-150", 2, "---");
 				Assert.IsType<ActivityLPRCloudSubmission>(Submit(false));
 				Assert.Equal(new[] { "License Plate# is a required field." }, Toasts.Distinct());
@@ -98,7 +99,7 @@ namespace ZentaLor.Tests.App
 			{
 				DeviceSettings.SetLocation(39.7817, -89.6501, 500);
 				app.Start("agent");
-				Open(900022);
+				Menu(900022);
 				Fill("Ford", "F-150", 1, "ABC123");
 				if (stopServer) app.Server.Stop();
 				else lock (app.Server.Store) app.Server.Store.Sessions.Clear();

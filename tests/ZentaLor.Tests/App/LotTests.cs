@@ -6,6 +6,7 @@ using Android.Views;
 using Android.Widget;
 using Xunit;
 using static ZentaLor.Tests.App.AppFixture;
+using static ZentaLor.Tests.App.Assignment;
 
 namespace ZentaLor.Tests.App
 {
@@ -15,13 +16,6 @@ namespace ZentaLor.Tests.App
 		const string CommFailed = "WebService Error: Communication with server failed please retry";
 		const int Location = Resource.Id.lot_overview_list_location, Lot = Resource.Id.lot_overview_list_lot_address,
 			Status = Resource.Id.lot_overview_list_status, Units = Resource.Id.lot_overview_listview;
-
-		// Taps the main menu tile of a menu item.
-		internal static Activity Menu(int itemId)
-		{
-			var grid = View<GridView>(Resource.Id.gridView1);
-			return PickRow(grid, Host.Run(() => Enumerable.Range(0, grid.Count).First(i => ((MenuItemListAdapter)grid.Adapter).GetItemAtPosition(i).MenuItemID == itemId)));
-		}
 
 		internal static string Text(int id) => Host.Run(() => View<TextView>(id).Text);
 		internal static string RowText(int listId, int row, int id) => Host.Run(() => View<AdapterView>(listId).GetRowView(row).FindViewById<TextView>(id).Text);

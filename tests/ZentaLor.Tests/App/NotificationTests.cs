@@ -7,6 +7,7 @@ using Android.Content;
 using Android.Views;
 using Xunit;
 using static ZentaLor.Tests.App.AppFixture;
+using static ZentaLor.Tests.App.Assignment;
 using static ZentaLor.Tests.App.LotTests;
 
 namespace ZentaLor.Tests.App

@@ -6,6 +6,7 @@ using Android.Views;
 using Android.Widget;
 using Xunit;
 using static ZentaLor.Tests.App.AppFixture;
+using static ZentaLor.Tests.App.Assignment;
 
 namespace ZentaLor.Tests.App
 {
@@ -20,29 +21,6 @@ namespace ZentaLor.Tests.App
 
 		internal static int Rows(int listId) => Host.Run(() => View<AdapterView>(listId).Count);
 
-		// Opens a main menu item by its MenuItemID.
-		internal static Activity Open(int menuItemId)
-		{
-			Assert.True(Host.WaitFor(() => Host.Top?.FindViewById<GridView>(Resource.Id.gridView1)?.Adapter != null), "No menu on " + Host.Top);
-			var grid = View<GridView>(Resource.Id.gridView1);
-			var adapter = (MenuItemListAdapter)grid.Adapter;
-			return PickRow(grid, Enumerable.Range(0, adapter.Count).First(i => adapter.GetItemAtPosition(i).MenuItemID == menuItemId));
-		}
-
-		// Picks the newest dialog's action by its MenuItemID.
-		internal static Activity Action(int menuItemId)
-		{
-			var list = LastDialog.ListView;
-			var adapter = (MenuListAdapter)list.Adapter;
-			return PickRow(list, Enumerable.Range(0, adapter.Count).First(i => adapter.GetItemAtPosition(i).MenuItemID == menuItemId));
-		}
-
-		internal static Activity RowAction(int listId, int row, int menuItemId)
-		{
-			PickRow(listId, row);
-			return Action(menuItemId);
-		}
-
 		[Fact]
 		public void RunListShowsTheDefaultListAndItsRowActions()
 		{
@@ -50,7 +28,7 @@ namespace ZentaLor.Tests.App
 			{
 				app.Start("agent");
 				lock (Host.Errors) Host.Errors.Clear();
-				Assert.IsType<ActivityRunList>(Open(900026));
+				Assert.IsType<ActivityRunList>(Menu(900026));
 				Assert.Equal(3, Rows(Resource.Id.lstvRunList));
 				Assert.Contains("Run Order: 1", Row(Resource.Id.lstvRunList, 0));
 				Assert.Contains("Assign Num: 1001", Row(Resource.Id.lstvRunList, 0));
@@ -59,7 +37,7 @@ namespace ZentaLor.Tests.App
 				foreach (var (id, screen) in new[] { (900032, typeof(ActivityGoogleMapV2)), (900053, typeof(ActivityAssignmentDetail)),
 					(900061, typeof(ActivityAddUpdate)), (900065, typeof(ActivityProximityUpdate)) })
 				{
-					Assert.IsType(screen, RowAction(Resource.Id.lstvRunList, 0, id));
+					Assert.IsType(screen, Action(Resource.Id.lstvRunList, 0, id));
 					Assert.IsType<ActivityRunList>(Back());
 				}
 				Assert.IsType<ActivityRepoOrder>(Tap(View<AdapterView>(Resource.Id.lstvRunList).GetRowView(1).FindViewById(Resource.Id.imgRepoOrder)));
@@ -67,19 +45,19 @@ namespace ZentaLor.Tests.App
 				Assert.IsType<ActivityGoogleMapV2>(Tap(Resource.Id.mymapAll));
 				Assert.IsType<ActivityRunList>(Back());
 
-				RowAction(Resource.Id.lstvRunList, 0, 900033);
+				Action(Resource.Id.lstvRunList, 0, 900033);
 				Assert.Contains("Assign Num: 1001", LastDialog.Message);
 				Tap(DialogButtonType.Negative);
 
-				RowAction(Resource.Id.lstvRunList, 0, 900059);
+				Action(Resource.Id.lstvRunList, 0, 900059);
 				Tap(DialogButtonType.Positive);
 				Assert.Equal("Invaldate reason required", LastToast);
-				RowAction(Resource.Id.lstvRunList, 0, 900059);
+				Action(Resource.Id.lstvRunList, 0, 900059);
 				Host.Run(() => ((EditText)LastDialog.FindViewById(Resource.Id.edtTxtUpdatePropMsg)).Text = "Moved out");
 				Tap(DialogButtonType.Positive);
 				Assert.Equal("Address Invalidated", LastToast);
 
-				RowAction(Resource.Id.lstvRunList, 2, 900030);
+				Action(Resource.Id.lstvRunList, 2, 900030);
 				Assert.Equal("Address removed from Default Run List", LastToast);
 				Assert.Equal(2, Rows(Resource.Id.lstvRunList));
 				lock (app.Server.Store)
@@ -95,7 +73,7 @@ namespace ZentaLor.Tests.App
 			{
 				app.Start("agent");
 				lock (Host.Errors) Host.Errors.Clear();
-				Open(900026);
+				Menu(900026);
 				const int spinner = Resource.Id.spCustomRunListDropDown;
 				Assert.Equal(5, Rows(spinner));
 				Pick(spinner, 3);
@@ -139,7 +117,7 @@ namespace ZentaLor.Tests.App
 						app.Server.Store.Add("RunListItems", new XElement("RunListItem", new XAttribute("RunListID", "t" + i),
 							new XAttribute("UsersID", "101"), new XAttribute("CustomRunListID", ""),
 							new XAttribute("DebtorAddressID", "da1005-1"), new XAttribute("RunDate", "2026-02-01T08:00:00")));
-				Open(900026);
+				Menu(900026);
 				Assert.Equal("Results Truncated", LastDialog.Title);
 				Assert.Equal("Your results have been limited to 200.", LastDialog.Message);
 				Tap(DialogButtonType.Positive);
@@ -153,15 +131,15 @@ namespace ZentaLor.Tests.App
 					app.Server.Store.Find("RunListItems", "RunListID", "rl1").Remove();
 					app.Server.Store.Find("Addresses", "DebtorAddressID", "da1002-1").SetAttributeValue("AddressStatusID", 2);
 				}
-				RowAction(Resource.Id.lstvRunList, 0, 900030);
+				Action(Resource.Id.lstvRunList, 0, 900030);
 				Assert.Equal("The address is not on Default Run List", LastToast);
-				RowAction(Resource.Id.lstvRunList, 2, 900059);
+				Action(Resource.Id.lstvRunList, 2, 900059);
 				Host.Run(() => ((EditText)LastDialog.FindViewById(Resource.Id.edtTxtUpdatePropMsg)).Text = "Gone");
 				Assert.IsType<ActivityRunList>(Tap(DialogButtonType.Positive));
 				Assert.Equal("Address is already invalid", LastToast);
 
 				lock (app.Server.Store) app.Server.Store.Sessions.Clear();
-				RowAction(Resource.Id.lstvRunList, 1, 900030);
+				Action(Resource.Id.lstvRunList, 1, 900030);
 				Assert.False(Host.Running);
 			}
 		}
@@ -176,7 +154,7 @@ namespace ZentaLor.Tests.App
 				app.Start("agent");
 				app.Server.Stop();
 				DeviceSettings.Online = online;
-				Assert.IsType<ActivityMainMenu>(Open(900026));
+				Assert.IsType<ActivityMainMenu>(Menu(900026));
 				Assert.Equal(toast, LastToast);
 			}
 		}
