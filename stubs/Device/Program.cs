@@ -15,10 +15,12 @@ namespace Device
 {
 	static class Program
 	{
-		const string Help = "commands: type ID TEXT | tap ID | pick ID ROW | button positive|negative|neutral | row N (dialog list) | back | quit";
+		const string Help = "commands: type ID TEXT | tap ID | pick ID ROW | button positive|negative|neutral | row N (dialog list) | back"
+			+ " | push TYPE IDENTITY TITLE|MESSAGE (a GCM message) | notification N (tap it) | boot | quit";
 
 		static readonly BlockingCollection<string> answers = new BlockingCollection<string> ();
 		static volatile int wanted;
+		static volatile bool quitting;
 		static int toasts, notifications, calls;
 
 		static int Main (string [] args)
@@ -30,6 +32,15 @@ namespace Device
 				return Tuple.Create (answers.Take (), answers.Take ());
 			};
 			Host.Start (app);
+			// The app may end its own process (Process.KillProcess); the device program ends with it.
+			new System.Threading.Thread (() => {
+				while (Host.Running)
+					System.Threading.Thread.Sleep (200);
+				if (!quitting) {
+					Console.WriteLine ("the app ended its process");
+					Environment.Exit (0);
+				}
+			}) { IsBackground = true }.Start ();
 			Console.WriteLine (Help);
 			while (true) {
 				if (wanted == 0) {
@@ -51,7 +62,10 @@ namespace Device
 					Console.WriteLine ("! " + (e.InnerException ?? e).Message);
 				}
 			}
+			quitting = true;
 			Host.Stop ();
+			// The app's service threads (e.g. a sleeping poll) end with the process, as on a phone.
+			Environment.Exit (0);
 			return 0;
 		}
 
@@ -78,7 +92,7 @@ namespace Device
 			toasts = Toast.Shown.Count;
 			lock (NotificationManager.Posted)
 				foreach (var n in NotificationManager.Posted.Skip (notifications))
-					Console.WriteLine ("notification: " + n.ContentTitle + " | " + n.ContentText);
+					Console.WriteLine ("notification: " + n.ContentTitle + " | " + n.ContentText + "  (notification " + NotificationManager.Posted.IndexOf (n) + ")");
 			notifications = NotificationManager.Posted.Count;
 			foreach (var number in Host.Calls.Skip (calls))
 				Console.WriteLine ("dialer: calling " + number);
@@ -119,7 +133,9 @@ namespace Device
 
 		static void Do (string [] words)
 		{
-			Host.Top?.OnUserInteraction ();
+			// Showing the screen again, a push, a notification tap and a boot are no touch on the screen.
+			if (!new [] { "", "push", "notification", "boot" }.Contains (words [0]))
+				Host.Top?.OnUserInteraction ();
 			switch (words [0]) {
 			case "type":
 				((TextView) Find (words [1])).Text = words.Length > 2 ? words [2] : "";
@@ -141,6 +157,27 @@ namespace Device
 				Dialogs ().First (d => d.ListView != null).ListView.PerformItemClick (int.Parse (words [1]));
 				break;
 			case "":
+				break;
+			case "push":
+				// TYPE IDENTITY TITLE|MESSAGE, with the extras Google's messaging service delivers to ServiceGCMHandler.
+				var rest = (words.Length > 2 ? words [2] : "").Split (new [] { ' ' }, 2);
+				var parts = (rest.Length > 1 ? rest [1] : "").Split (new [] { '|' }, 2);
+				var push = new Android.OS.Bundle ();
+				push.PutString ("pushnotificationtype", words.Length > 1 ? words [1] : "");
+				push.PutString ("assignmentidentity", rest [0]);
+				push.PutString ("title", parts [0].Trim ());
+				push.PutString ("message", parts.Length > 1 ? parts [1].Trim () : "");
+				push.PutString ("regid", DeviceSettings.RegistrationId);
+				Host.Push (push);
+				break;
+			case "notification":
+				Notification tapped;
+				lock (NotificationManager.Posted)
+					tapped = NotificationManager.Posted [int.Parse (words [1])];
+				NotificationManager.Tap (tapped);
+				break;
+			case "boot":
+				Host.SendBroadcast (new Intent ("android.intent.action.BOOT_COMPLETED"));
 				break;
 			case "back":
 				Host.Top?.OnBackPressed ();

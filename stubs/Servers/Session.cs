@@ -40,7 +40,7 @@ namespace Servers
 			bool admin = (int?)user.Attribute("CalmetecAdmin") == 1;
 			if (admin && !adminPassed) return Status(0, "Admin Challenge", E("CalmetecAdmin", 1));
 			var company = store.Find("Companies", "CompanyID", (string)user.Attribute("CompanyID"));
-			if (!admin && (string)company?.Attribute("Billing") != "Paid") return Status(1, "Billing Error: User is not Authorized To use TelroTia");
+			if ((string)company?.Attribute("Billing") != "Paid") return Status(1, "Billing Error: User is not Authorized To use TelroTia");
 			if ((bool?)user.Attribute("PasswordExpired") == true)
 				return Status(4, "Password Expired", E("LoginToken", store.NewSession(user, deviceId, true).Token));
 

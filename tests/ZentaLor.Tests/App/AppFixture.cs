@@ -18,6 +18,8 @@ namespace ZentaLor.Tests.App
 		public AppFixture()
 		{
 			int port = Server.Start(0);
+			// The test's own call: the company its users sign in with has paid (every seeded company is unpaid).
+			Server.Store.Find("Companies", "CompanyID", "10").SetAttributeValue("Billing", "Paid");
 			foreach (var host in new[] { "dgw.example", "identity.example", "maps.googleapis.com" })
 				DeviceSettings.MapHost(host, "127.0.0.1:" + port);
 			lock (Toast.Shown) Toast.Shown.Clear();
