@@ -37,6 +37,10 @@ namespace Android.App {
 		// Asked for the user name and password when the browser meets a sign-in form and DeviceSettings has none.
 		public static Func<string, Tuple<string, string>> AskSignIn;
 
+		// Told of each device app as it finishes, with the intent that started it (the binding's Java side uses this
+		// to see the browser left without a redirect, as AppAuth's AuthorizationManagementActivity does).
+		internal static event Action<Intent> AppFinished;
+
 		// Puts an app on the device (e.g. a barcode scanner): run gets the intent and returns the result data, or null for Canceled.
 		public static void InstallApp (string action, string package, Func<Intent, Intent> run)
 		{
@@ -62,6 +66,7 @@ namespace Android.App {
 				try {
 					data = app.Run (intent);
 				} finally {
+					AppFinished?.Invoke (intent);
 					Post (() => Resume (caller, requestCode, data == null ? Result.Canceled : Result.Ok, data));
 				}
 			});

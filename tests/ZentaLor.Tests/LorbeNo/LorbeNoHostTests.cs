@@ -75,5 +75,34 @@ namespace ZentaLor.Tests.LorbeNo
 				DeviceSettings.Load();
 			}
 		}
+
+		[Fact] // jobs 3 and 9: the user leaves the browser; no browser the matcher allows
+		public async Task CancelsWhenTheBrowserIsLeftAndFindsNoneExcluded()
+		{
+			var config = await server.Configuration();
+			Host.Start(typeof(SignInActivity).Assembly);
+			try
+			{
+				Host.WaitIdle();
+				DeviceSettings.SignInUser = null;
+				var activity = Host.Top;
+				var service = new AuthorizationService(activity);
+				var left = await Returned(() => service.PerformAuthorizationRequest(SignInServer.Request(config),
+					PendingIntent.GetActivity(activity, 0, new Intent(activity, typeof(SignInActivity)), 0),
+					PendingIntent.GetActivity(activity, 1, new Intent(activity, typeof(SignInActivity)).PutExtra("canceled", true), 0)));
+				Assert.True(left.GetBooleanExtra("canceled", false));
+				Assert.Equal(1, AuthorizationException.FromIntent(left).Code);
+				Assert.Null(await Returned(() => activity.StartActivityForResult(service.GetAuthorizationRequestIntent(SignInServer.Request(config)), 8)));
+
+				var none = new AuthorizationService(activity, new AppAuthConfiguration.Builder().SetBrowserMatcher(new BrowserBlacklist(AnyBrowserMatcher.Instance)).Build());
+				Assert.Throws<ActivityNotFoundException>(() => none.PerformAuthorizationRequest(SignInServer.Request(config), null));
+				Assert.Throws<ActivityNotFoundException>(() => none.GetAuthorizationRequestIntent(SignInServer.Request(config)));
+			}
+			finally
+			{
+				Host.Stop();
+				DeviceSettings.Load();
+			}
+		}
 	}
 }

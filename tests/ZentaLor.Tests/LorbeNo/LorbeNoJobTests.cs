@@ -163,6 +163,19 @@ namespace ZentaLor.Tests.LorbeNo
 			Assert.False(chrome.ChangeUseCustomTab(false).UseCustomTab.BooleanValue());
 		}
 
+		[Fact] // job 9: a signature's hash in the form of the Browsers.* constants (URL-safe Base64 of SHA-512, padded)
+		public void HashesSignaturesAsTheBrowsersConstants()
+		{
+			var bytes = System.Text.Encoding.UTF8.GetBytes("CN=com.android.chrome");
+			string hash;
+			using (var sha = System.Security.Cryptography.SHA512.Create())
+				hash = Convert.ToBase64String(sha.ComputeHash(bytes)).Replace('+', '-').Replace('/', '_');
+			var generated = BrowserDescriptor.GenerateSignatureHash(new Android.Content.PM.Signature(bytes));
+			Assert.Equal(hash, generated);
+			Assert.Equal(Browsers.Firefox.SignatureHash.Length, generated.Length);
+			Assert.EndsWith("==", generated);
+		}
+
 		[Fact] // job 10: through the device's host map
 		public async Task OpensConnectionsThroughTheHostMap()
 		{

@@ -64,26 +64,41 @@ namespace JavaLibs.AppAuth {
 			builder ["additionalParameters"] = Map (rest);
 		}
 
-		// A request whose browser step is under way: Deliver takes the intent carrying the response or the error.
+		// A request whose browser step is under way: Deliver takes the intent carrying the response or the error,
+		// Cancel the one carrying the user-cancelled error when the browser (opened on Uri) finishes without a redirect.
 		class PendingAuthorization {
 			public JavaObject Request;
-			public Action<Intent> Deliver;
+			public string Uri;
+			public Action<Intent> Deliver, Cancel;
 		}
 
 		static readonly List<PendingAuthorization> pending = new List<PendingAuthorization> ();
 		static readonly Dictionary<int, Tuple<JavaObject, JavaObject>> managed = new Dictionary<int, Tuple<JavaObject, JavaObject>> ();
 		const string ManagementAction = "net.lorbeno.appauth.AUTHORIZE";
 
-		static void OpenBrowser (JavaObject service, JavaObject request, Action<Intent> deliver)
+		static void OpenBrowser (JavaObject service, JavaObject request, Action<Intent> deliver, Action<Intent> cancel)
 		{
 			var intent = BrowserIntent (service, request);
 			lock (pending)
-				pending.Add (new PendingAuthorization { Request = request, Deliver = deliver });
+				pending.Add (new PendingAuthorization { Request = request, Uri = intent.Data.ToString (), Deliver = deliver, Cancel = cancel });
 			((Context) service ["context"]).StartActivity (intent);
 		}
 
+		// The browser app has finished: a request still pending on its page got no redirect, the user left it.
+		static void BrowserFinished (Intent intent)
+		{
+			PendingAuthorization p;
+			lock (pending) {
+				p = pending.LastOrDefault (x => x.Uri == intent.Data?.ToString ());
+				if (p == null)
+					return;
+				pending.Remove (p);
+			}
+			p.Cancel (new Intent ().PutExtra (ExtraException, new JSONObject (ToJson (Error (General, UserCanceled, "User cancelled flow"))).ToString ()));
+		}
+
 		// AuthorizationManagementActivity, as a device app: started for a result, it opens the browser and
-		// returns the response (or error) intent once the redirect comes back.
+		// returns the response (or error) intent once the redirect comes back, or a cancelled result once the browser is left without one.
 		static Intent Manage (Intent intent)
 		{
 			Tuple<JavaObject, JavaObject> job;
@@ -92,7 +107,7 @@ namespace JavaLibs.AppAuth {
 					return null;
 			Intent result = null;
 			using (var done = new System.Threading.ManualResetEvent (false)) {
-				OpenBrowser (job.Item1, job.Item2, fill => { result = fill; done.Set (); });
+				OpenBrowser (job.Item1, job.Item2, fill => { result = fill; done.Set (); }, fill => done.Set ());
 				done.WaitOne (TimeSpan.FromMinutes (10));
 			}
 			return result;
@@ -109,10 +124,9 @@ namespace JavaLibs.AppAuth {
 		{
 			CheckNotDisposed (service);
 			var intent = new Intent (Intent.ActionView, AuthorizationUri (request));
-			var browser = SelectBrowser ((Context) service ["context"], ((JavaObject) service ["clientConfiguration"]) ["browserMatcher"]);
-			if (browser != null)
-				intent.SetPackage ((string) browser ["packageName"]);
-			return intent;
+			var browser = SelectBrowser ((Context) service ["context"], ((JavaObject) service ["clientConfiguration"]) ["browserMatcher"])
+				?? throw new ActivityNotFoundException ("No browser the browser matcher allows is installed");
+			return intent.SetPackage ((string) browser ["packageName"]);
 		}
 
 		static void DefineAuthorization ()
@@ -160,6 +174,7 @@ namespace JavaLibs.AppAuth {
 
 			Host.IntentHandlers.Add (ReceiveRedirect);
 			Host.InstallApp (ManagementAction, "net.lorbeno.appauth", Manage);
+			Host.AppFinished += BrowserFinished;
 			Def ("browser/CustomTabManager");
 			Def ("AuthorizationService")
 				.On ("<init>", (s, a) => {
@@ -172,7 +187,7 @@ namespace JavaLibs.AppAuth {
 				.On ("dispose", (s, a) => { s ["disposed"] = true; return null; })
 				.On ("createCustomTabsIntentBuilder", (s, a) => { CheckNotDisposed (s); return new Android.Support.CustomTabs.CustomTabsIntent.Builder (); })
 				.On ("getAuthorizationRequestIntent", (s, a) => {
-					CheckNotDisposed (s);
+					BrowserIntent (s, (JavaObject) a [0]);
 					var job = Tuple.Create (s, (JavaObject) a [0]);
 					lock (managed)
 						managed [job.Item2.Handle.ToInt32 ()] = job;
@@ -180,7 +195,8 @@ namespace JavaLibs.AppAuth {
 				})
 				.On ("performAuthorizationRequest", (s, a) => {
 					var completed = (PendingIntent) a [1];
-					OpenBrowser (s, (JavaObject) a [0], fill => completed.Send ((Context) s ["context"], Result.Ok, fill));
+					var canceled = a.Length > 2 ? a [2] as PendingIntent : null;
+					OpenBrowser (s, (JavaObject) a [0], fill => completed.Send ((Context) s ["context"], Result.Ok, fill), fill => canceled?.Send ((Context) s ["context"], Result.Canceled, fill));
 					return null;
 				})
 				.On ("performTokenRequest", (s, a) => {

@@ -12,10 +12,11 @@ namespace JavaLibs.AppAuth {
 	internal static partial class Library {
 		const string MatchesSig = "(Lnet/lorbeno/appauth/browser/BrowserDescriptor;)Z";
 
+		// URL-safe Base64 with its padding, as the Browsers.* constants are written.
 		static string SignatureHash (Signature signature)
 		{
 			using (var sha = SHA512.Create ())
-				return Base64Url (sha.ComputeHash (signature.ToByteArray ()));
+				return Convert.ToBase64String (sha.ComputeHash (signature.ToByteArray ())).Replace ('+', '-').Replace ('/', '_');
 		}
 
 		static JavaObject Descriptor (string package, object hashes, string version, bool customTab) =>

@@ -23,7 +23,7 @@ namespace JavaLibs.AppAuth {
 		internal const string P = "net/lorbeno/appauth/";
 		// AuthorizationException types, and the codes of the errors the library itself raises.
 		internal const int General = 0, AuthorizationError = 1, TokenError = 2, RegistrationError = 4;
-		internal const int InvalidDiscoveryDocument = 0, NetworkError = 3, ServerError = 4, JsonError = 5;
+		internal const int InvalidDiscoveryDocument = 0, UserCanceled = 1, NetworkError = 3, ServerError = 4, JsonError = 5;
 		// OAuth error names per exception type; their index gives the code (type * 1000 + index).
 		static readonly Dictionary<int, string []> oauthErrors = new Dictionary<int, string []> {
 			[AuthorizationError] = "invalid_request unauthorized_client access_denied unsupported_response_type invalid_scope server_error temporarily_unavailable client_error other state_mismatch".Split (' '),
