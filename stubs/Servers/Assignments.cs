@@ -239,7 +239,8 @@ namespace Servers
 			if (r == null) return Status(1, "Assignment not found");
 			var assets = RowsOf("Assets", r).Where(s => string.IsNullOrEmpty(q["AssetID"]) || A(s, "AssetID") == q["AssetID"]).ToList();
 			if (assets.Count == 0) return Status(1, "No assets found for this assignment");
-			return Status(0, "Success", Arr("RPMAssetItem", "AssetItem", assets.Select(s => Members(s))));
+			return Status(0, "Success", Arr("RPMAssetItem", "AssetItem", assets.Select(s => new object[] { Members(s),
+				E("OdometerTypeName", Lookup("OdometerTypes", "OdometerTypeID", A(s, "OdometerTypeID"), "OdometerTypeName")) })));
 		}
 
 		/// <summary>Code 1 (a form may be taken) while the asset has no voluntary surrender form yet, else 0.</summary>
@@ -274,7 +275,7 @@ namespace Servers
 			return Status(0, addresses.Count + " Addresses", Arr("RPMDebtorAddressItem", "DebtorAddressItem", AddressItems(addresses)));
 		}
 
-		/// <summary>The addresses of a debtor (DebtorID), else of the assignment's debtors, optionally of one address type.</summary>
+		/// <summary>The addresses of a debtor (DebtorID), else of the assignment's debtors, optionally of one address type ("", "All" or 10000: every type).</summary>
 		public object GetDebtorAddresses(Args a)
 		{
 			var user = User(a);
@@ -284,7 +285,7 @@ namespace Servers
 			if (r == null) return Status(1, debtor == null && !string.IsNullOrEmpty(q?["DebtorID"]) ? "Debtor not found" : "Assignment not found");
 			string type = q["AddressType"];
 			var addresses = RowsOf("Addresses", r).Where(x => (debtor == null || A(x, "DebtorID") == A(debtor, "DebtorID"))
-				&& (string.IsNullOrEmpty(type) || type == "10000" || A(x, "AddressTypeID") == type)).ToList();
+				&& (string.IsNullOrEmpty(type) || type == "10000" || type.Equals("All", StringComparison.OrdinalIgnoreCase) || A(x, "AddressTypeID") == type)).ToList();
 			return Status(0, addresses.Count + " Addresses", Arr("RPMDebtorAddressItem", "DebtorAddressItem", AddressItems(addresses)));
 		}
 
@@ -384,7 +385,7 @@ namespace Servers
 			s => s == "4" ? "Assignment is already on hold" : s == "7" ? "A closed assignment cannot be placed on hold" : null, 4, "Assignment Placed on Hold");
 
 		public object ReactivateAssignment(Args a) => ChangeStatus(a, "pobjReactivateAssignmentRequest", "ReactivateNote", "Reactivate",
-			s => s == "4" || s == "7" || s == "9" ? null : "Only held, closed or rejected assignments can be reactivated", 3, "Assignment Reactivated");
+			s => s == "4" || s == "7" || s == "9" ? null : "Only held, closed or rejected assignments can be reactivated", 2, "Assignment Reactivated");
 
 		// Dispatch / transfer (C7)
 

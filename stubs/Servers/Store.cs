@@ -5,6 +5,7 @@ using System.Globalization;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Xml.Linq;
 
 namespace Servers
@@ -28,7 +29,16 @@ namespace Servers
 		public readonly XElement Root;
 		public readonly Dictionary<string, Session> Sessions = new Dictionary<string, Session>();
 
-		public Store(string path) { Root = XElement.Load(path); }
+		/// <summary>Loads the tables. A date written "today", "today-N" or "today+N" in place of the ISO date (e.g. today-5T09:15:00) is the day the server starts, or N days before or after it.</summary>
+		public Store(string path)
+		{
+			Root = XElement.Load(path);
+			foreach (var c in Root.Descendants().Attributes())
+			{
+				var m = Regex.Match(c.Value, @"^today([+-]\d+)?(T\d\d:\d\d:\d\d)?$");
+				if (m.Success) c.Value = DateTime.Today.AddDays(m.Groups[1].Success ? int.Parse(m.Groups[1].Value) : 0).ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) + m.Groups[2].Value;
+			}
+		}
 
 		public string Setting(string name) => (string)Root.Element("Settings")?.Attribute(name);
 		public int SettingInt(string name, int fallback) => int.TryParse(Setting(name), out var v) ? v : fallback;

@@ -202,7 +202,7 @@ namespace ZentaLor.Tests.App
 		[Theory]
 		[InlineData("1002", 3, "txtCloseReasonNote", "btnCloseAssignment_imgview", "Close", "Assignment Closed", "Closed", "Assignment is already closed")]
 		[InlineData("1001", 4, "txtHoldReasonNote", "btnHoldAssign", "Hold", "Assignment Placed on Hold", "Hold", "Assignment is already on hold")]
-		[InlineData("1004", 5, "txtReactivateReasonNote", "buttonReactivateAssignment", "Reactivate", "Assignment Reactivated", "Active",
+		[InlineData("1004", 5, "txtReactivateReasonNote", "buttonReactivateAssignment", "Reactivate", "Assignment Reactivated", "New",
 			"Only held, closed or rejected assignments can be reactivated")]
 		public void ChangeStatusNeedsAReasonOfSixCharacters(string identity, int action, string note, string button, string what, string done, string status, string refused)
 		{

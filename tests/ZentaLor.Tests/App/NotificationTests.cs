@@ -35,8 +35,6 @@ namespace ZentaLor.Tests.App
 		}
 
 		static XElement Find(XElement store, string table, string column, string value) => store.Element(table).Elements().First(r => (string)r.Attribute(column) == value);
-		static void AssignedAt(XElement store, string identity, DateTime when) =>
-			Find(store, "Assignments", "AssignmentIdentity", identity).SetAttributeValue("AssignmentDate", XmlConvert.ToString(when, "yyyy-MM-ddTHH:mm:ss"));
 		static void Grant(XElement store, string role, string items) => Find(store, "Roles", "Name", role).SetAttributeValue("MenuItems", items);
 		static string[] CountTexts() => Counts.Select(Text).ToArray();
 
@@ -45,7 +43,7 @@ namespace ZentaLor.Tests.App
 		{
 			using (var app = new AppFixture())
 			{
-				Assert.IsType<ActivityNotificationsMenu>(Notifications(app, "agent", s => AssignedAt(s, "1003", DateTime.Now)));
+				Assert.IsType<ActivityNotificationsMenu>(Notifications(app, "agent"));
 				Assert.Equal(new[] { ViewStates.Visible, ViewStates.Visible, ViewStates.Gone, ViewStates.Gone, ViewStates.Visible }, Buttons.Select(b => View<View>(b).Visibility).ToArray());
 				Assert.Equal(new[] { "1", "1", "2" }, CountTexts().Where((t, i) => i != 2 && i != 3));
 
@@ -66,7 +64,7 @@ namespace ZentaLor.Tests.App
 			using (var app = new AppFixture())
 			{
 				Notifications(app, "manager");
-				Assert.Equal(new[] { "0", "3", "2", "6", "1" }, CountTexts());
+				Assert.Equal(new[] { "2", "3", "2", "2", "1" }, CountTexts());
 				app.Server.Stop();
 				Tap(Refresh);
 				Assert.Equal(Enumerable.Repeat("(Err)", 5), CountTexts());
@@ -83,17 +81,20 @@ namespace ZentaLor.Tests.App
 			}
 		}
 
+		// The seeds' dates follow the day the servers start: each period (today, 24 h, week, month) lists the agent's new assignments.
 		[Fact]
 		public void F2_NewAssignmentsByPeriodOpenTheDetail()
 		{
 			using (var app = new AppFixture())
 			{
-				Notifications(app, "agent", s => AssignedAt(s, "1003", DateTime.Now.AddDays(-3)));
+				Notifications(app, "agent");
 				Assert.IsType<ActivityNewAssignmentsNotificaitons>(Tap(Buttons[0]));
-				Assert.Equal("0(New Assign)", Text(Resource.Id.txtMenuTitleNew));
-				Assert.Equal("0(New Assign)", LastToast);
-				Pick(Resource.Id.spinnerNewAssignmentNotificationsType, 2);
 				Assert.Equal("1(New Assign)", Text(Resource.Id.txtMenuTitleNew));
+				foreach (var (period, title) in new[] { (1, "1(New Assign)"), (2, "2(New Assign)"), (3, "3(New Assign)") })
+				{
+					Pick(Resource.Id.spinnerNewAssignmentNotificationsType, period);
+					Assert.Equal(title, Text(Resource.Id.txtMenuTitleNew));
+				}
 				Assert.Equal("Assign Num: 1003", RowText(Resource.Id.notificationsListNew, 0, Resource.Id.txtAssignmentIdentity));
 				Assert.IsType<ActivityAssignmentDetail>(PickRow(Resource.Id.notificationsListNew, 0));
 			}
@@ -102,7 +103,7 @@ namespace ZentaLor.Tests.App
 		[Theory]
 		[InlineData(1, "3(First Updates)")]
 		[InlineData(2, "2(Update Requests)")]
-		[InlineData(3, "6(Overdue Assign)")]
+		[InlineData(3, "2(Overdue Assign)")]
 		public void F3_F4_F5_ListOpensTheAssignmentDetail(int screen, string title)
 		{
 			using (var app = new AppFixture())
@@ -110,6 +111,8 @@ namespace ZentaLor.Tests.App
 				Notifications(app, "manager");
 				Tap(Buttons[screen]);
 				Assert.Equal(title, Text(Lists[screen].title));
+				// 1007's last update is 20 days before the day the servers start: 12 or 13 days overdue, by the time of day.
+				if (screen == 3) Assert.Matches("^Days Overdue: 1[23]$", RowText(Lists[screen].list, 0, Resource.Id.intDaysOverDue));
 				Assert.IsType<ActivityAssignmentDetail>(PickRow(Lists[screen].list, 0));
 			}
 		}

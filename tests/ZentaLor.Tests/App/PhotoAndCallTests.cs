@@ -146,17 +146,13 @@ namespace ZentaLor.Tests.App
 			}
 		}
 
+		// The seeded user limited: its role lacks 900014 and 900015; 1011 is its own assignment.
 		[Fact]
 		public void C15_WithoutTheCallPermissionsTheRowsSayDenied()
 		{
 			using (var app = new AppFixture())
 			{
-				lock (app.Server.Store)
-				{
-					var agent = app.Server.Store.Find("Roles", "Name", "Agent");
-					agent.SetAttributeValue("MenuItems", ((string)agent.Attribute("MenuItems")).Replace("900014 ", "").Replace("900015 ", ""));
-				}
-				Assignment.Open(app, "1001");
+				Assignment.Open(app, "1011", "limited");
 				PickRow(Resource.Id.adjusterDetailsList, 0);
 				Assert.Equal("Adjuster Actions Permission: Denied" + Environment.NewLine + "Contact your manager or system admin to request this permission", LastToast);
 				PickRow(Resource.Id.repDetailsList, 0);
@@ -174,6 +170,7 @@ namespace ZentaLor.Tests.App
 				Assignment.Action(Resource.Id.assetDetailsList, 0, 900013);
 				Assert.Equal("Asset Info", LastDialog.Title);
 				Assert.StartsWith(string.Join(Environment.NewLine, "VIN: 1HGCM82633A004352", "License: AB12345", "Year: 2019", "Make: Honda", "Model: Accord", "Color: Silver"), LastDialog.Message);
+				Assert.Contains("Odometer Type: Actual" + Environment.NewLine, LastDialog.Message);
 				Assert.Contains("Door Key Code: K4410" + Environment.NewLine + "Keys: Codes on file", LastDialog.Message);
 			}
 		}

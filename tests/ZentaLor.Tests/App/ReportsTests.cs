@@ -78,7 +78,7 @@ namespace ZentaLor.Tests.App
 				Assert.Equal("Are you currently at the recovery address?", LastDialog.Message);
 				Tap(DialogButtonType.Positive);
 				Assert.Equal("Storage lot required", LastToast);
-				PickDate(Resource.Id.button_recoveryDate, new DateTime(2026, 1, 5));
+				PickDate(Resource.Id.button_recoveryDate, DateTime.Today.AddDays(-6));
 				Submit("Recovery date/time is earlier than received date/time");
 				PickDate(Resource.Id.button_recoveryDate, DateTime.Today.AddDays(1));
 				Submit("Recovery date/time cannot be in the future");
@@ -164,7 +164,7 @@ namespace ZentaLor.Tests.App
 			using (var app = new AppFixture())
 			{
 				Assert.IsType<ActivityVoluntarySurrender>(AssetAction(app, "agent", "1003", 900056));
-				Assert.Equal("Peter Novak", View<TextView>(Resource.Id.textDebtorName).Text);
+				Assert.Equal("Peter Novak|615 W Monroe St |Springfield, IL 62704", string.Join("|", new[] { Resource.Id.textDebtorName, Resource.Id.textDebtorAddress, Resource.Id.textDebtorCityStateZip }.Select(id => View<TextView>(id).Text)));
 				Type(Resource.Id.textVoluntarySurrenderStatement, "Debtor handed over both keys");
 				Type(Resource.Id.textDebtorEmail, "pnovak@example.com");
 				Tap(Resource.Id.buttonSubmitVolSurrender);
@@ -289,7 +289,7 @@ namespace ZentaLor.Tests.App
 			}
 		}
 
-		// The required selections in order, then the lender's fee rule (restriction 16).
+		// The required selections in order, then the lender's fee rule (1011's client is seeded with restriction 16).
 		[Theory]
 		[InlineData(true)]
 		[InlineData(false)]
@@ -297,8 +297,7 @@ namespace ZentaLor.Tests.App
 		{
 			using (var app = new AppFixture())
 			{
-				lock (app.Server.Store) app.Server.Store.Find("Lenders", "CompanyID", "500").SetAttributeValue("CompanyRestrictionType", 16);
-				AssetAction(app, "manager", "1002", 900044, tablet);
+				AssetAction(app, "manager", "1011", 900044, tablet);
 				var save = tablet ? DialogButtonType.Negative : (DialogButtonType?)null;
 				var spinners = tablet ? new[] { Resource.Id.spinnerFlatbedRequiredStatus, Resource.Id.spinnerKeysStatus, Resource.Id.spinnerCrLicensePlateState, Resource.Id.spinnerOverallCondition, Resource.Id.spinnerRunsStatus, Resource.Id.spinnerAssetType }
 					: new[] { Resource.Id.spinnerFlatbedRequired, Resource.Id.spinnerKeysStatus, Resource.Id.spinnerLicensePlateState, Resource.Id.spinnerOverallCondition, Resource.Id.spinnerRunsStatus, Resource.Id.spinnerAssetType };
@@ -323,7 +322,7 @@ namespace ZentaLor.Tests.App
 				Assert.Equal("Storage Fee must be greater than 0", Submit(save));
 				Type(storage, "25.50");
 				Assert.Equal("Condition Report Saved", Submit(save));
-				var cr = Row(app, "ConditionReports", "AssetID", "as1002");
+				var cr = Row(app, "ConditionReports", "AssetID", "as1011");
 				Assert.Equal("25.50|350|", (string)cr.Attribute("SupplimentItem43") + "|" + (string)cr.Attribute("SupplimentItem44") + "|" + (string)cr.Attribute("CRFormComplete"));
 			}
 		}

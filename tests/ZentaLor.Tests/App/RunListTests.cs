@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Xml.Linq;
 using Android.App;
@@ -116,7 +117,7 @@ namespace ZentaLor.Tests.App
 					for (int i = 0; i < 201; i++)
 						app.Server.Store.Add("RunListItems", new XElement("RunListItem", new XAttribute("RunListID", "t" + i),
 							new XAttribute("UsersID", "101"), new XAttribute("CustomRunListID", ""),
-							new XAttribute("DebtorAddressID", "da1005-1"), new XAttribute("RunDate", "2026-02-01T08:00:00")));
+							new XAttribute("DebtorAddressID", "da1005-1"), new XAttribute("RunDate", DateTime.Today.AddDays(1).AddHours(8).ToString("s"))));
 				Menu(900026);
 				Assert.Equal("Results Truncated", LastDialog.Title);
 				Assert.Equal("Your results have been limited to 200.", LastDialog.Message);
