@@ -212,6 +212,8 @@ namespace ZentaLor
 					SharedLibrary.isLockScreenShowingPin = false;					
 					SharedLibrary.showLockScreen = false;
 
+					startServices ();
+
 					Finish ();
 
 					if (!String.IsNullOrEmpty (SharedLibrary.str_AssignmentIdentityFromPush))

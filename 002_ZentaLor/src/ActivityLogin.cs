@@ -109,6 +109,7 @@ namespace ZentaLor
                             SharedLibrary.intUserTypeID = e.Result.UserTypeID;
                             SharedLibrary.strUserToken = e.Result.LoginToken;
                             SharedLibrary.intUserID = e.Result.UserID;
+                            SharedLibrary.strUserName = e.Result.UserName;
                         }
 
                         SharedLibrary.intCalmetecAdmin = e.Result.CalmetecAdmin;
@@ -324,6 +325,7 @@ namespace ZentaLor
                             SharedLibrary.intUserTypeID = e.Result.UserTypeID;
                             SharedLibrary.strUserToken = e.Result.LoginToken;
                             SharedLibrary.intUserID = e.Result.UserID;
+                            SharedLibrary.strUserName = e.Result.UserName;
                         }
 
                         SharedLibrary.intCalmetecAdmin = e.Result.CalmetecAdmin;
@@ -647,7 +649,8 @@ namespace ZentaLor
 
         private async void checkIfReturningFromAddPin()
         {
-            if (isReturnFromInputPin == true)
+            // Not after "Close Program" on the pin screen: the app is ending (ActivityZentaLor.OnResume).
+            if (isReturnFromInputPin == true && SharedLibrary.isValidSession)
             {
                 isReturnFromInputPin = false;
                 Toast.MakeText(this.Application, "Re-login to update session pin", ToastLength.Long).Show();

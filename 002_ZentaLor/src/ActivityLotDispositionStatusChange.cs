@@ -617,6 +617,7 @@ namespace ZentaLor
                 iTemp.CompanyLocationCity = item.CompanyLocationCity;
                 iTemp.CompanyLocationName = item.CompanyLocationName;
                 iTemp.CompanyLocationStateID = item.CompanyLocationStateID;
+                iTemp.CompanyLocationZip = item.CompanyLocationZip;
 
                 pickupDeliveryLocations[I] = iTemp;
                 // Index 0 is taken by the placeholder, so real locations start at 1. The array is

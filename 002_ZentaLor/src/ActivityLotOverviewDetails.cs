@@ -122,6 +122,8 @@ namespace ZentaLor
         protected override void OnResume()
         {
             base.OnResume();
+            // Back from the condition report: its "Please wait..." dialog goes.
+            isBusy.Dismiss();
 
             // Runs on every resume, not just the first. Coming back from the status change,
             // condition report or photo screens therefore fetches fresh details and shows a status

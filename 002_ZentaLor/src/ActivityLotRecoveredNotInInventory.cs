@@ -73,8 +73,7 @@ namespace ZentaLor
             base.OnResume();
 
             // Loads only while no adapter exists, so returning from another screen does not
-            // refetch a list that is already shown. If the first load found nothing, no adapter is
-            // created, and every resume asks the server again.
+            // refetch a list that is already shown, even an empty one.
             if (listAdapterRecNotInInventory == null)
             {
                 isBusy.SetMessage("Loading..");
@@ -119,8 +118,8 @@ namespace ZentaLor
                 {
                     case 0: //Success
 
-                        // A null array and an empty array both show a count of "0" and the same
-                        // toast. Only a non-empty array replaces the list adapter.
+                        // A null array and an empty array both show a count of "0", the same
+                        // toast and an empty list.
                         if (e.Result.RecoveredNotInInventoryItems != null)
                         {
                             txtCount.Text = e.Result.RecoveredNotInInventoryItems.Length.ToString();
@@ -131,12 +130,14 @@ namespace ZentaLor
                             }
                             else
                             {
+                                PopulateNotInInventory(e.Result.RecoveredNotInInventoryItems);
                                 Toast.MakeText(Application, "0 Assets Found for Not In Inventory Recovered", ToastLength.Short).Show();
                             }
                         }
                         else
                         {
                             txtCount.Text = "0";
+                            PopulateNotInInventory(new LotRecoveredNotInInventoryItem[0]);
                             Toast.MakeText(Application, "0 Assets Found for Not In Inventory Recovered", ToastLength.Short).Show();
                         }
 

@@ -134,12 +134,13 @@ namespace ZentaLor
                         }
                     case (int)SharedLibrary.WebServiceReturnCodes.UnSuccessful:
                         {
-                            // The title changes only for this exact status text. Any other failure
-                            // message appears only as a toast.
+                            // The list empties. The title changes only for this exact status text;
+                            // any other failure message appears only as a toast.
                             if (e.Result.StatusMessage == "0(New Assign)")
                             {
                                 txtMenuTitle.Text = e.Result.StatusMessage;
                             }
+                            populateNewAssignmentNotificationsList(new RepoMobileWS.SearchItem[0]);
                             Toast.MakeText(Application, e.Result.StatusMessage, ToastLength.Long).Show();
                             break;
                         }

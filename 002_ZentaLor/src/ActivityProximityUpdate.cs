@@ -15,7 +15,8 @@ namespace ZentaLor
     /// <summary>
     /// Adds an address update that records where the user is and how far that is from the
     /// address passed in the extras (Latitude, Longitude, DebtorAddressID, AssignmentID,
-    /// Address1, Address2, City, State, Zip).
+    /// Address1, Address2, City, State, Zip); the address is shown with its type (Address,
+    /// AddressType).
     /// </summary>
     [Activity(Label = "", ConfigurationChanges = ConfigChanges.ScreenSize | ConfigChanges.Orientation, WindowSoftInputMode = SoftInput.StateHidden)]
     public class ActivityProximityUpdate : ActivityZentaLor
@@ -50,7 +51,8 @@ namespace ZentaLor
         {
             base.OnResume();
             string distance = distanceFromAddress();
-            textviewDistance.Text = distance.Length > 0 ? distance + " miles" : "Unknown";
+            textviewDistance.Text = (Collections.AddressType)Intent.GetIntExtra("AddressType", 0) + ": " + Intent.GetStringExtra("Address") + System.Environment.NewLine
+                + (distance.Length > 0 ? distance + " miles" : "Unknown");
         }
 
         protected override void OnDestroy()
@@ -123,6 +125,12 @@ namespace ZentaLor
                         break;
                     case FAILURE:
                         Toast.MakeText(Application, e.Result.StatusMessage, ToastLength.Long).Show();
+                        break;
+                    // Not stored, as in ActivityAddUpdate: the dialog tells the user and the screen stays.
+                    case (int)RPMWebServisGlobals.StatusResults.kSR_TorratoFirstUpdate:
+                        new AlertDialog.Builder(this).SetTitle("Torrato First Update Waring")
+                            .SetMessage("Torrato first updates may not be made through ZentaLor at this time. The update was not added.")
+                            .SetNeutralButton("Close", (s, a) => { }).Show();
                         break;
                     case (int)Collections.WebServiceResponseStatus.InvalidSession:
                         CloseApplicatonInvalidSession();

@@ -90,8 +90,8 @@ namespace ZentaLor
 
             try
             {
-                // 0 and 2 return notes, 2 meaning the list was capped; 1 is a message only; 3 ends
-                // the invalid session.
+                // 0 and 2 return notes, 2 meaning the list was capped; 1 is a message and an empty
+                // list; 3 ends the invalid session.
                 switch (e.Result.StatusCode)
                 {
                     case 0:
@@ -116,6 +116,7 @@ namespace ZentaLor
                         {
                             txtMenuTitle.Text = e.Result.StatusMessage;
                         }
+                        populateUrgentNoteNotifications(new UrgentNoteItem[0]);
 
                         Toast.MakeText(this.Application, e.Result.StatusMessage, ToastLength.Long).Show();
                         break;

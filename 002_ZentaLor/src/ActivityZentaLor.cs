@@ -68,9 +68,20 @@ namespace ZentaLor
             isBusy = new ProgressDialog(this);
         }
 
-        protected override void OnResume()
+        /// <summary>
+        /// A screen that comes back after the session was ended (ActivityAddUsersPin's "Close
+        /// Program", CloseApplicatonInvalidSession) ends the app as the main menu's "Close Program" does.
+        /// </summary>
+        protected override async void OnResume()
         {
             base.OnResume();
+            if (!SharedLibrary.isValidSession)
+            {
+                await OktaLogout();
+                stopServices();
+                FinishAffinity();
+                return;
+            }
             openLockScreenWhenIdle();
         }
 

@@ -217,7 +217,7 @@ namespace ZentaLor.Tests.App
 				DeviceSettings.SetLocation(39.8030, -89.6440);
 				Assignment.Open(app, "1001");
 				Assert.IsType<ActivityProximityUpdate>(Assignment.Action(Resource.Id.addressList, 0, 900063));
-				Assert.Equal("0.28 miles", View<TextView>(Resource.Id.textviewDistance).Text);
+				Assert.Equal("Home: 1200 Main St  Springfield Illinois 62701" + Environment.NewLine + "0.28 miles", View<TextView>(Resource.Id.textviewDistance).Text);
 
 				// An update needs its text (code 1): the screen stays.
 				Tap(Resource.Id.buttonProximityUpdateSubmit);
@@ -231,9 +231,18 @@ namespace ZentaLor.Tests.App
 					Assert.Equal("Drove by, no vehicle|da1001-1", (string)u.Attribute("UpdateParagraph") + "|" + (string)u.Attribute("DebtorAddressID"));
 				}
 
+				// 1003's client is Torrato and it has no update yet (code 5): the dialog; the screen stays.
+				Back();
+				Back();
+				Type(Resource.Id.txtAssignmentIdentity, "1003");
+				Tap(Resource.Id.imgSearch);
+				PickRow(Resource.Id.Main_ListView, 0);
 				Assignment.Action(Resource.Id.addressList, 0, 900063);
-				Assignment.EndSessions(app);
 				Type(Resource.Id.editTextAddUpdateProximityNote, "Again");
+				Assert.IsType<ActivityProximityUpdate>(Tap(Resource.Id.buttonProximityUpdateSubmit));
+				Assert.Equal("Torrato first updates may not be made through ZentaLor at this time. The update was not added.", LastDialog.Message);
+				Tap(DialogButtonType.Neutral);
+				Assignment.EndSessions(app);
 				Tap(Resource.Id.buttonProximityUpdateSubmit);
 				Assert.False(Host.Running);
 			}

@@ -86,6 +86,7 @@ namespace ZentaLor.Tests.App
 
 				Assert.Equal("ActivityConditionReportFull", Tap(Resource.Id.btnLotOverviewConditionReport).GetType().Name);
 				Back();
+				Assert.DoesNotContain(Dialogs, d => (d as AlertDialog)?.Message == "Please wait...");
 				Assert.IsType<ActivityPersonalPropertyReport>(Tap(Resource.Id.btnLotOverviewPersonalProperty));
 				Back();
 				Assert.IsType<ActivityAssignmentPhotos>(Tap(Resource.Id.btnLotOverviewAssetPhoto));
@@ -143,7 +144,7 @@ namespace ZentaLor.Tests.App
 				Tap(DialogButtonType.Positive);
 				Assert.Equal("1/15/2027", Text(Resource.Id.btnDeliverPickUpDate));
 				Pick(Resource.Id.spinnerPickupInformation, 1);
-				Assert.Equal("Springfield", Text(Resource.Id.txtPickupCity));
+				Assert.Equal("Springfield 62701", Text(Resource.Id.txtPickupCity) + " " + Text(Resource.Id.txtPickupZipCode));
 				Assert.IsType<ActivityLotOverviewDetails>(Tap(submit));
 				Assert.Equal("Lot status changed to Pickup", LastToast);
 				Assert.Equal("Status: Pickup", Text(Resource.Id.repoResponseView_TXT_Status));
@@ -229,9 +230,11 @@ namespace ZentaLor.Tests.App
 				PickRow(list, 0);
 				Tap(DialogButtonType.Positive);
 				Assert.Equal("0", Text(Resource.Id.txtNotInInventoryCount));
+				Assert.Equal(0, Rows(list));
 				Assert.Equal(new[] { "Lot status changed to New Inventory", "0 Assets Found for Not In Inventory Recovered" }, Toasts.Skip(Toasts.Length - 2));
 				var unit = Row(app, "Assets", "AssetID", "as1010");
 				Assert.Equal(new[] { "1", "1" }, new[] { "LotLocationID", "LotDispositionStatus" }.Select(c => (string)unit.Attribute(c)));
+				Assert.Equal("Sent to New Inventory By: Morgan Manager", (string)Row(app, "LotStatusChanges", "AssignmentID", "a1010000-0000-4000-8000-000000001010").Attribute("Note"));
 
 				Assert.IsType<ActivityLotOverview>(Back());
 				Pick(Location, 0);

@@ -96,6 +96,9 @@ namespace ZentaLor.Tests.App
 				Assert.Equal("1(New Assign)", Text(Resource.Id.txtMenuTitleNew));
 				Assert.Equal("Assign Num: 1003", RowText(Resource.Id.notificationsListNew, 0, Resource.Id.txtAssignmentIdentity));
 				Assert.IsType<ActivityAssignmentDetail>(PickRow(Resource.Id.notificationsListNew, 0));
+				Back();
+				Pick(Resource.Id.spinnerNewAssignmentNotificationsType, 0);
+				Assert.Equal(0, Rows(Resource.Id.notificationsListNew));
 			}
 		}
 
@@ -131,8 +134,16 @@ namespace ZentaLor.Tests.App
 				Assert.Contains("Urgent note marked as read", Toasts);
 				Assert.Equal("1(Urgent Notes)", Text(Resource.Id.txtPageTitle));
 				Assert.Equal("1", (string)Find(app.Server.Store.Root, "UrgentNotes", "AssignmentNotificationID", "un2").Attribute("Read"));
+				PickRow(list, 0);
+				Tap(DialogButtonType.Positive);
+				Assert.Equal("0(Urgent Notes)|0", Text(Resource.Id.txtPageTitle) + "|" + Rows(list));
 
-				lock (app.Server.Store) Find(app.Server.Store.Root, "UrgentNotes", "AssignmentNotificationID", "un1").SetAttributeValue("Read", 1);
+				// Read elsewhere once the list is shown (code 1), then a transport fault.
+				var un1 = Find(app.Server.Store.Root, "UrgentNotes", "AssignmentNotificationID", "un1");
+				lock (app.Server.Store) un1.SetAttributeValue("Read", 0);
+				Back();
+				Tap(Buttons[4]);
+				lock (app.Server.Store) un1.SetAttributeValue("Read", 1);
 				PickRow(list, 0);
 				Tap(DialogButtonType.Positive);
 				Assert.Equal("Urgent note is already marked as read", LastToast);

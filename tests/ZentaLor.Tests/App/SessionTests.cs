@@ -201,21 +201,27 @@ namespace ZentaLor.Tests.App
 				Assert.Equal("WebService Error: Communication with server failed please retry", LastToast);
 				restore();
 				Assert.IsType<ActivityMainMenu>(Tap(Resource.Id.lockscreen_btnLogin));
+				IdleSeconds(118);
+				Assert.True(Host.WaitFor(() => (bool)Shared("showLockScreen"), 5000)); // the idle lock is on again
 			}
 		}
 
-		[Fact]
-		public void CloseProgramSignsOutAndEndsTheApp()
+		// From the main menu, and from the PIN screen (whose login screen under it signs in no more).
+		[Theory]
+		[InlineData("agent")]
+		[InlineData("nopin")]
+		public void CloseProgramSignsOutAndEndsTheApp(string user)
 		{
 			using (var app = new AppFixture())
 			{
-				app.Start("agent");
+				var screen = app.Start(user);
 				Back();
 				Assert.Equal("Exit Application", LastDialog.Title);
-				Assert.IsType<ActivityMainMenu>(Tap(DialogButtonType.Negative));
+				Assert.Same(screen, Tap(DialogButtonType.Negative));
 				Back();
 				Tap(DialogButtonType.Positive);
 				Assert.True(Host.WaitFor(() => Host.Activities.Length == 0, 5000));
+				Assert.DoesNotContain("Re-login to update session pin", Toasts);
 				Assert.Null(Shared("OktaAuthDetails"));
 				IdleSeconds(0);
 				System.Threading.Thread.Sleep(2500);
