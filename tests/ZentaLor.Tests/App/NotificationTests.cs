@@ -97,6 +97,8 @@ namespace ZentaLor.Tests.App
 				}
 				Assert.Equal("Assign Num: 1003", RowText(Resource.Id.notificationsListNew, 0, Resource.Id.txtAssignmentIdentity));
 				Assert.IsType<ActivityAssignmentDetail>(PickRow(Resource.Id.notificationsListNew, 0));
+				// Today's only new assignment moves to yesterday: the server answers code 1 and the list empties.
+				lock (app.Server.Store) app.Server.Store.Find("Assignments", "AssignmentIdentity", "1003").SetAttributeValue("AssignmentDate", DateTime.Today.AddDays(-1).ToString("s"));
 				Back();
 				Pick(Resource.Id.spinnerNewAssignmentNotificationsType, 0);
 				Assert.Equal(0, Rows(Resource.Id.notificationsListNew));
