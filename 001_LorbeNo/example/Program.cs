@@ -33,7 +33,9 @@ namespace SignInExample
 					.SetScopes("lorbeno", "profile", "offline_access").Build();
 				var activity = Host.Top;
 				var service = new AuthorizationService(activity);
-				Host.Run(() => service.PerformAuthorizationRequest(request, PendingIntent.GetActivity(activity, 0, new Intent(activity, typeof(SignInActivity)), 0)));
+				// The same activity takes the redirect and, when the browser is left without signing in, the cancellation.
+				var back = PendingIntent.GetActivity(activity, 0, new Intent(activity, typeof(SignInActivity)), 0);
+				Host.Run(() => service.PerformAuthorizationRequest(request, back, back));
 				var redirect = await SignInActivity.Redirect.Task;
 				var response = AuthorizationResponse.FromIntent(redirect) ?? throw AuthorizationException.FromIntent(redirect);
 				var tokens = await service.PerformTokenRequestAsync(response.CreateTokenExchangeRequest());
