@@ -1,4 +1,4 @@
-// Stands in for the Xamarin SignaturePad component: a view that keeps the drawn strokes and renders them to a bitmap.
+// Stands in for the Xamarin SignaturePad component: a view that keeps the strokes a finger draws and renders them to a bitmap.
 using System;
 using System.Collections.Generic;
 using PointF = System.Drawing.PointF;
@@ -32,6 +32,15 @@ namespace Xamarin.Controls {
 		}
 
 		public void Clear () => strokes.Clear ();
+
+		// A finger draws: down starts a stroke, each move and the lift add a point to it.
+		public override bool OnTouchEvent (Android.Views.MotionEvent e)
+		{
+			if (e.Action == Android.Views.MotionEventActions.Down || strokes.Count == 0)
+				strokes.Add (new PointF [0]);
+			strokes [strokes.Count - 1] = strokes [strokes.Count - 1].Concat (new [] { new PointF (e.GetX (), e.GetY ()) }).ToArray ();
+			return true;
+		}
 
 		// Black strokes on white; cropped to the strokes (with a margin) or on an 800x300 pad.
 		public Bitmap GetImage (bool shouldCrop, bool keepAspectRatio)

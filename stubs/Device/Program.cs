@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -15,11 +16,13 @@ namespace Device
 {
 	static class Program
 	{
-		const string Help = "commands: type ID TEXT | tap ID | pick ID ROW | button positive|negative|neutral | row N (dialog list) | back | quit";
+		const string Help = "commands: type ID TEXT | tap ID | tap ID ROW, type ID TEXT ROW (a view of a list's row) | type #N TEXT (the newest dialog's N-th text field)"
+			+ " | pick ID ROW | button positive|negative|neutral | row N (dialog list) | date YYYY-MM-DD | time HH:MM (the newest picker)"
+			+ " | draw ID X,Y X,Y ... (a stroke) | marker N (the map's) | back | quit";
 
 		static readonly BlockingCollection<string> answers = new BlockingCollection<string> ();
 		static volatile int wanted;
-		static int toasts, notifications, calls;
+		static int toasts, notifications, calls, pages;
 
 		static int Main (string [] args)
 		{
@@ -61,9 +64,19 @@ namespace Device
 			Console.WriteLine ("== " + (top == null ? "(no screen)" : top.GetType ().Name));
 			if (top?.ContentView != null)
 				Print (top.ContentView, "  ");
+			foreach (var map in Maps ()) {
+				Console.WriteLine ("  map: camera " + At (map.CameraPosition.Target) + " zoom " + map.CameraPosition.Zoom.ToString ("0.#"));
+				for (int i = 0; i < map.Markers.Count; i++)
+					Console.WriteLine ("    [marker " + i + "] " + At (map.Markers [i].Position) + " (" + ResourceIdManager.NameOf ("Drawable", map.Markers [i].Icon?.ResourceId ?? 0) + ") "
+						+ map.Markers [i].Snippet?.Replace (Environment.NewLine, " | "));
+			}
 			foreach (var dialog in Dialog.Open.ToArray ()) {
 				var alert = dialog as AlertDialog;
 				Console.WriteLine ("-- dialog: " + alert?.Title + (string.IsNullOrEmpty (alert?.Message) ? "" : " | " + alert.Message));
+				if (dialog is DatePickerDialog date)
+					Console.WriteLine ($"  date: {date.Year:0000}-{date.MonthOfYear + 1:00}-{date.DayOfMonth:00}");
+				if (dialog is TimePickerDialog time)
+					Console.WriteLine ($"  time: {time.HourOfDay:00}:{time.Minute:00}");
 				if (dialog.ContentView != null)
 					Print (dialog.ContentView, "  ");
 				if (alert?.ListView != null)
@@ -83,17 +96,21 @@ namespace Device
 			foreach (var number in Host.Calls.Skip (calls))
 				Console.WriteLine ("dialer: calling " + number);
 			calls = Host.Calls.Count;
+			lock (Host.BrowserPages)
+				foreach (var page in Host.BrowserPages.Skip (pages))
+					Console.WriteLine ("browser: " + page);
+			pages = Host.BrowserPages.Count;
 		}
 
 		static void Print (View view, string indent)
 		{
 			if (view.Visibility != ViewStates.Visible)
 				return;
-			string name = view.Id == View.NoId ? null : ResourceIdManager.NameOf ("Id", view.Id);
-			string state = view is CompoundButton c ? (c.Checked ? " [x]" : " [ ]") : "";
-			string text = (view as TextView)?.Text;
-			if (name != null || !string.IsNullOrEmpty (text))
-				Console.WriteLine (indent + view.GetType ().Name + " " + name + state + (string.IsNullOrEmpty (text) ? "" : ": " + text) + (view.Enabled ? "" : " (disabled)"));
+			string name = (view.Id == View.NoId ? null : ResourceIdManager.NameOf ("Id", view.Id)) ?? Field (view);
+			string state = view is CompoundButton c ? (c.Checked ? " [x]" : " [ ]") : view is Xamarin.Controls.SignaturePadView pad ? (pad.IsBlank ? " (blank)" : " (signed)") : "";
+			string text = (view as TextView)?.Text, image = Image (view);
+			if (name != null || !string.IsNullOrEmpty (text) || image != null)
+				Console.WriteLine (indent + view.GetType ().Name + " " + name + state + (image == null ? "" : " " + image) + (string.IsNullOrEmpty (text) ? "" : ": " + text) + (view.Enabled ? "" : " (disabled)"));
 			if (view is AdapterView list) {
 				for (int i = 0; i < list.Count; i++)
 					Console.WriteLine (indent + "  [" + i + (list is AbsSpinner s && s.SelectedItemPosition == i ? "*" : "") + "] " + string.Join (" | ", Texts (list.GetRowView (i))));
@@ -107,10 +124,12 @@ namespace Device
 		{
 			if (view == null || view.Visibility != ViewStates.Visible)
 				yield break;
-			if (view is TextView t && !string.IsNullOrWhiteSpace (t.Text))
+			if (view is CompoundButton c)
+				yield return ((c.Checked ? "[x] " : "[ ] ") + c.Text).Trim ();
+			else if (view is TextView t && !string.IsNullOrWhiteSpace (t.Text))
 				yield return t.Text.Trim ();
-			if (view is ImageView image && image.ImageResource != 0)
-				yield return "(" + ResourceIdManager.NameOf ("Drawable", image.ImageResource) + ")";
+			if (Image (view) is string image)
+				yield return image;
 			if (view is ViewGroup group && !(view is AdapterView))
 				for (int i = 0; i < group.ChildCount; i++)
 					foreach (var text in Texts (group.GetChildAt (i)))
@@ -122,10 +141,18 @@ namespace Device
 			Host.Top?.OnUserInteraction ();
 			switch (words [0]) {
 			case "type":
-				((TextView) Find (words [1])).Text = words.Length > 2 ? words [2] : "";
+				string text = words.Length > 2 ? words [2] : "";
+				var field = Find (words [1], -1, false);
+				if (field == null) {
+					int space = text.LastIndexOf (' ');
+					field = Find (words [1], int.Parse (text.Substring (space + 1)));
+					text = space < 0 ? "" : text.Substring (0, space);
+				}
+				Host.Type ((TextView) field, text);
 				break;
 			case "tap":
-				Find (words [1]).PerformClick ();
+				if (!Host.Tap (Find (words [1], words.Length > 2 ? int.Parse (words [2]) : -1)))
+					Console.WriteLine (words [1] + " is disabled: the tap does nothing");
 				break;
 			case "pick":
 				var list = (AdapterView) Find (words [1]);
@@ -140,10 +167,29 @@ namespace Device
 			case "row":
 				Dialogs ().First (d => d.ListView != null).ListView.PerformItemClick (int.Parse (words [1]));
 				break;
+			case "date":
+				var day = DateTime.ParseExact (words [1], "yyyy-MM-dd", CultureInfo.InvariantCulture);
+				Dialogs ().OfType<DatePickerDialog> ().First ().UpdateDate (day.Year, day.Month - 1, day.Day);
+				break;
+			case "time":
+				var clock = TimeSpan.ParseExact (words [1], "h\\:mm", CultureInfo.InvariantCulture);
+				Dialogs ().OfType<TimePickerDialog> ().First ().UpdateTime (clock.Hours, clock.Minutes);
+				break;
+			case "draw":
+				var points = string.Join (" ", words.Skip (2)).Split (new [] { ' ' }, StringSplitOptions.RemoveEmptyEntries)
+					.Select (p => p.Split (',').Select (n => float.Parse (n, CultureInfo.InvariantCulture)).ToArray ()).ToArray ();
+				var pad = Find (words [1]);
+				for (int i = 0; i < points.Length; i++)
+					pad.DispatchTouchEvent (MotionEvent.Obtain (0, 0, i == 0 ? MotionEventActions.Down : i < points.Length - 1 ? MotionEventActions.Move : MotionEventActions.Up, points [i] [0], points [i] [1], 0));
+				break;
+			case "marker":
+				var map = Maps ().First ();
+				map.ClickMarker (map.Markers [int.Parse (words [1])]);
+				break;
 			case "":
 				break;
 			case "back":
-				Host.Top?.OnBackPressed ();
+				Host.Back ();
 				break;
 			default:
 				Console.WriteLine (Help);
@@ -153,12 +199,48 @@ namespace Device
 
 		static IEnumerable<AlertDialog> Dialogs () => Enumerable.Reverse (Dialog.Open.OfType<AlertDialog> ().ToArray ());
 
-		// A view of the newest dialog, else of the top screen, by its id name.
-		static View Find (string name)
+		// A view of the newest dialog, else of the top screen, by its id name; with a row, that row's view in a list there;
+		// #N: the newest dialog's N-th text field (fields made in code have no id).
+		static View Find (string name, int row = -1, bool must = true)
 		{
 			int id = ResourceIdManager.IdOf ("Id", name);
-			return Enumerable.Reverse (Dialog.Open.ToArray ()).Select (d => d.FindViewById (id)).FirstOrDefault (v => v != null)
-				?? Host.Top?.FindViewById (id) ?? throw new ArgumentException ("no view " + name + " on the screen");
+			var roots = Enumerable.Reverse (Dialog.Open.ToArray ()).Select (d => d.ContentView).Concat (new [] { Host.Top?.ContentView }).Where (v => v != null).ToArray ();
+			var view = name.StartsWith ("#") ? Fields ().ElementAtOrDefault (int.Parse (name.Substring (1)) - 1)
+				: row < 0 ? roots.Select (v => v.FindViewById (id)).FirstOrDefault (v => v != null)
+				: roots.SelectMany (Tree).OfType<AdapterView> ().Select (list => list.GetRowView (row)?.FindViewById (id)).FirstOrDefault (v => v != null);
+			return view ?? (must ? throw new ArgumentException ("no view " + name + (row < 0 ? "" : " in row " + row) + " on the screen") : (View) null);
 		}
+
+		// The view and the visible views inside it (a list's rows are not inside it).
+		static IEnumerable<View> Tree (View view)
+		{
+			if (view == null || view.Visibility != ViewStates.Visible)
+				return Enumerable.Empty<View> ();
+			var group = view as ViewGroup;
+			return new [] { view }.Concat (group == null || view is AdapterView ? Enumerable.Empty<View> () : Enumerable.Range (0, group.ChildCount).SelectMany (i => Tree (group.GetChildAt (i))));
+		}
+
+		static List<EditText> Fields () => Tree (Dialog.Open.LastOrDefault ()?.ContentView).OfType<EditText> ().ToList ();
+
+		// "#N" for the newest dialog's N-th text field.
+		static string Field (View view)
+		{
+			int n = view is EditText field ? Fields ().IndexOf (field) : -1;
+			return n < 0 ? null : "#" + (n + 1);
+		}
+
+		// What an image view shows: its bitmap's size or its drawable's name.
+		static string Image (View view)
+		{
+			if (!(view is ImageView image))
+				return null;
+			return image.ImageBitmap != null ? "(bitmap " + image.ImageBitmap.Width + "x" + image.ImageBitmap.Height + ")"
+				: image.ImageResource != 0 ? "(" + ResourceIdManager.NameOf ("Drawable", image.ImageResource) + ")" : null;
+		}
+
+		static IEnumerable<Android.Gms.Maps.GoogleMap> Maps () => (Host.Top as Android.Support.V4.App.FragmentActivity)?.SupportFragmentManager.Fragments
+			.OfType<Android.Gms.Maps.SupportMapFragment> ().Select (f => f.Map) ?? Enumerable.Empty<Android.Gms.Maps.GoogleMap> ();
+
+		static string At (Android.Gms.Maps.Model.LatLng at) => at.Latitude.ToString ("0.#####", CultureInfo.InvariantCulture) + "," + at.Longitude.ToString ("0.#####", CultureInfo.InvariantCulture);
 	}
 }

@@ -95,7 +95,15 @@ namespace Android.App {
 		internal void PerformPause () { State = States.Paused; OnPause (); }
 		internal void PerformNewIntent (Intent intent) => OnNewIntent (intent);
 		internal void PerformActivityResult (int requestCode, Result resultCode, Intent data) => OnActivityResult (requestCode, resultCode, data);
-		internal void PerformDestroy () { State = States.Destroyed; OnDestroy (); }
+
+		// The dialogs still showing go with the activity's window (Android logs them as leaked).
+		internal void PerformDestroy ()
+		{
+			State = States.Destroyed;
+			OnDestroy ();
+			lock (Dialog.Open)
+				Dialog.Open.RemoveAll (d => d.Context == this);
+		}
 
 		internal void PerformStop ()
 		{

@@ -1,4 +1,4 @@
-// Stands in for Android.App's dialogs (Dialog, AlertDialog and its Builder, ProgressDialog, date and time pickers): shown dialogs are listed in Dialog.Open.
+// Stands in for Android.App's dialogs (Dialog, AlertDialog and its Builder, ProgressDialog, date and time pickers): shown dialogs are listed in Dialog.Open; a destroyed activity's window is refused.
 using System;
 using System.Collections.Generic;
 using Android.Content;
@@ -34,8 +34,12 @@ namespace Android.App {
 		public View FindViewById (int id) => ContentView?.FindViewById (id);
 		public T FindViewById<T> (int id) where T : View => (T) FindViewById (id);
 
+		// An activity that has been destroyed has no window to show a dialog in: Android refuses it (with a
+		// BadTokenException that would end the process); here it is just not shown, and the caller goes on.
 		public void Show ()
 		{
+			if ((Context as Activity)?.State == Activity.States.Destroyed)
+				return;
 			lock (Open)
 				if (!Open.Contains (this))
 					Open.Add (this);

@@ -1,4 +1,4 @@
-// Stands in for Android's activity manager (stand-in-only API): starts the app, keeps the back stack, runs the activity, service and broadcast lifecycles.
+// Stands in for Android's activity manager (stand-in-only API): starts the app, keeps the back stack, runs the activity, service and broadcast lifecycles, takes the user's taps, typing and back key.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -7,6 +7,8 @@ using Android.Content;
 using Android.Content.PM;
 using Android.OS;
 using Android.Runtime;
+using Android.Views;
+using Android.Widget;
 
 namespace Android.App {
 	public static partial class Host {
@@ -78,7 +80,31 @@ namespace Android.App {
 			StopLooper ();
 		}
 
-		public static void Back () => Run (() => Top?.OnBackPressed ());
+		// The back key: it cancels the top screen's newest dialog (the app's dialogs are all cancelable), else goes to the screen.
+		public static void Back () => Run (() => {
+			var top = Top;
+			var dialog = Dialog.Open.ToArray ().LastOrDefault (d => d.Context == top);
+			if (dialog != null)
+				dialog.Dismiss ();
+			else
+				top?.OnBackPressed ();
+		});
+
+		// A finger taps the view: a disabled view takes no tap (false); a text field takes the focus; then its click runs.
+		public static bool Tap (View view) => Run (() => {
+			if (!view.Enabled)
+				return false;
+			if (view is EditText)
+				view.RequestFocus ();
+			view.PerformClick ();
+			return true;
+		});
+
+		// Typing into a field: it takes the focus from the one that had it (their focus-change handlers run), then its text.
+		public static void Type (TextView view, string text) => Run (() => {
+			view.RequestFocus ();
+			view.Text = text;
+		});
 
 		// A touch or key on the screen (Activity.OnUserInteraction), for the device program before it acts.
 		public static void UserInteraction () => Run (() => Top?.OnUserInteraction ());

@@ -122,6 +122,8 @@ namespace ZentaLor.Tests.App
 				Assert.Equal("There are no addresses to map", LastToast);
 				Assert.Empty(Host.Errors);
 
+				// With no address loaded the Loading overlay can stay up (it waits for both loads): back cancels it first.
+				if (Dialogs.Length > 0) Back();
 				Back();
 				lock (app.Server.Store) app.Server.Store.Sessions.Clear();
 				Search("Shelbyville", "");

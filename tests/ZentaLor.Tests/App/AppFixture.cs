@@ -64,7 +64,7 @@ namespace ZentaLor.Tests.App
 
 		public static Activity Tap(View view)
 		{
-			Host.Run(() => { Host.Top?.OnUserInteraction(); view.PerformClick(); });
+			Host.Run(() => { Host.Top?.OnUserInteraction(); Host.Tap(view); });
 			return Idle();
 		}
 
@@ -76,7 +76,7 @@ namespace ZentaLor.Tests.App
 		// Picks a row of the newest dialog's list (AlertDialog.Builder.SetAdapter).
 		public static Activity PickDialogRow(int position) => PickRow(LastDialog.ListView, position);
 
-		public static void Type(int id, string text) => Host.Run(() => View<TextView>(id).Text = text);
+		public static void Type(int id, string text) => Host.Type(View<TextView>(id), text);
 
 		public static Activity Pick(int id, int position)
 		{

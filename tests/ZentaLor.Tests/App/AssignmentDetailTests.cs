@@ -257,6 +257,13 @@ namespace ZentaLor.Tests.App
 
 				Act(6);
 				Assert.Equal("$15.00", Text(Resource.Id.txtCurrentBalance));
+				// The first, destroyed screen's handler gets the warning too: Android refuses its dialog. Back cancels this one's.
+				Pick(Resource.Id.spinnerBranchLocation, 2);
+				Pick(Resource.Id.spinnerAdjuster, 1);
+				Tap(Resource.Id.buttonDispatchDispatch);
+				Assert.Single(Dialogs.Where(d => !(d is ProgressDialog)), d => ((AlertDialog)d).Title == "No Invoice Service Fees Warning");
+				Assert.IsType<ActivityDispatchTransfer>(Back());
+				Assert.Null(LastDialog);
 				Tap(Resource.Id.buttonDispatchReject);
 				Host.Run(() => ((EditText)LastDialog.ContentView).Text = "Wrong county");
 				Assert.IsType<ActivityAssignmentDetail>(Tap(DialogButtonType.Positive));
@@ -387,7 +394,8 @@ namespace ZentaLor.Tests.App
 				Type(Resource.Id.txtQuantity, "3");
 				Type(Resource.Id.txtFreeQuantity, "1");
 				Assert.Equal("$70.00", Text(Resource.Id.txtLineItemTotal));
-				Action blur = () => Host.Run(() => { View<View>(Resource.Id.txtAdjustedFee).RequestFocus(); View<View>(Resource.Id.txtNote).RequestFocus(); });
+				// Typing into the note takes the focus from the adjusted fee, which is then reformatted and checked.
+				Action blur = () => Type(Resource.Id.txtNote, "Extra miles");
 				Type(Resource.Id.txtAdjustedFee, "abc");
 				blur();
 				Assert.Equal(new[] { "Adjusted fee entered was invalid number format", "" }, new[] { LastToast, Text(Resource.Id.txtAdjustedFee) });

@@ -173,7 +173,8 @@ namespace ZentaLor.Tests.App
 					Assert.Equal(("Results Truncated", "Your results have been limited to 200"), (LastDialog.Title, LastDialog.Message));
 					Assert.Equal(200, Rows(Lists[i].list));
 					Assert.EndsWith("(" + Lists[i].label + ")", Text(Lists[i].title));
-					Tap(DialogButtonType.Positive);
+					// A screen that asks twice (resume and spinner) shows the dialog twice.
+					while (LastDialog != null) Tap(DialogButtonType.Positive);
 					Assert.IsType<ActivityNotificationsMenu>(Back());
 				}
 			}

@@ -113,6 +113,8 @@ namespace ZentaLor.Tests.App
 			using (var app = new AppFixture())
 			{
 				AssetAction(app, "agent", "1001", 900013);
+				// Back first closes the Asset Info dialog.
+				Back();
 				foreach (var (table, column, value, toast) in new[] {
 					("Assignments", "ClosePending", "1", "Assignment is pending close and cannot be recovered at this time"),
 					("Assignments", "ClientHold", "1", "Assignment has a client hold and cannot be recovered at this time"),

@@ -137,6 +137,7 @@ namespace ZentaLor.Tests.App
 				var screen = app.Start("newhire");
 				Assert.IsType<ActivityEULA>(screen);
 				Assert.False(View<Button>(Resource.Id.btnComplete).Enabled);
+				Assert.IsType<ActivityEULA>(Tap(Resource.Id.btnComplete));
 				Tap(Resource.Id.chkIAccept);
 				Assert.True(View<Button>(Resource.Id.btnComplete).Enabled);
 				Tap(Resource.Id.btnTermsAndConditions);
