@@ -187,6 +187,7 @@ namespace JavaLibs.AppAuth {
 				.On ("dispose", (s, a) => { s ["disposed"] = true; return null; })
 				.On ("createCustomTabsIntentBuilder", (s, a) => { CheckNotDisposed (s); return new Android.Support.CustomTabs.CustomTabsIntent.Builder (); })
 				.On ("getAuthorizationRequestIntent", (s, a) => {
+					// Built now only for its checks, as the library builds it here: a disposed service or no allowed browser throws to the caller.
 					BrowserIntent (s, (JavaObject) a [0]);
 					var job = Tuple.Create (s, (JavaObject) a [0]);
 					lock (managed)
