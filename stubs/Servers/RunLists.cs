@@ -25,7 +25,7 @@ namespace Servers
 		List<XElement> UpdatesNewestFirst(XElement assignment) => RowsOf("Updates", assignment).OrderByDescending(u => Utc(u, "InsertDate")).ToList();
 		bool IsActive(XElement assignment) => Lookup("AssignmentStatuses", "AssignmentStatusID", A(assignment, "AssignmentStatusID"), "Active") == "1";
 
-		static object UpdateItem(XElement u) => new object[] { Members(u), A(u, "LastUpdateID") == null ? E("LastUpdateID", A(u, "InsertID")) : null };
+		static object UpdateItem(XElement u) => new object[] { Members(u), E("Item", A(u, "UpdateTypeName")), A(u, "LastUpdateID") == null ? E("LastUpdateID", A(u, "InsertID")) : null };
 
 		/// <summary>StatusCode 2 with the first <paramref name="max"/> rows when there are more (max 0: no limit), else 0.</summary>
 		static object[] Limited(int max, string message, string array, string itemType, IList<object> rows)

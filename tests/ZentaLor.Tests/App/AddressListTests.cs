@@ -46,7 +46,7 @@ namespace ZentaLor.Tests.App
 
 				Tap(View<AdapterView>(List).GetRowView(0).FindViewById(Resource.Id.btnAddressUpdates));
 				Assert.Contains("NO ADDRESS UPDATES", LastDialog.Message);
-				Assert.Contains("Drove by the address, vehicle not seen.", LastDialog.Message);
+				Assert.Contains("Update Items: Agent Update\nParagraph: Drove by the address, vehicle not seen.", LastDialog.Message);
 				Tap(DialogButtonType.Positive);
 
 				Action(List, 0, 900047);
@@ -116,14 +116,13 @@ namespace ZentaLor.Tests.App
 				Assert.IsType<ActivityAddressList>(Search("Nowhere", ""));
 				Assert.Equal("No addresses match the search", LastToast);
 				Assert.Equal(0, Rows(List));
+				Assert.Empty(Dialogs);
 				Tap(Resource.Id.btnDeleteCustomRunList);
 				Assert.Equal("There are no custom run lists to delete", LastToast);
 				Tap(Resource.Id.btnMapAll);
 				Assert.Equal("There are no addresses to map", LastToast);
 				Assert.Empty(Host.Errors);
 
-				// With no address loaded the Loading overlay can stay up (it waits for both loads): back cancels it first.
-				if (Dialogs.Length > 0) Back();
 				Back();
 				lock (app.Server.Store) app.Server.Store.Sessions.Clear();
 				Search("Shelbyville", "");
