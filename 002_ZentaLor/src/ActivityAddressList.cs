@@ -118,8 +118,8 @@ namespace ZentaLor
             // each time the screen comes back to the front.
             addressListActionsAdapter     = new MenuListAdapter(this, GetPermissionBasedMenuItems(ActivityName.ADDRESSLIST));
             // Both requests are sent together and can complete in either order; the overlay shown
-            // above is dismissed only when both have succeeded, as the finally blocks of the two
-            // completion handlers check.
+            // above is dismissed once both have answered, whatever their codes, as the finally
+            // blocks of the two completion handlers check.
             ZentaLorWebService.GetAddressListAsync(SharedLibrary.strUserToken, SharedLibrary.addressListRequest);
             ZentaLorWebService.GetUsersCustomRunListsAsync(SharedLibrary.strUserToken, SharedLibrary.intUserID);
         }
@@ -137,7 +137,6 @@ namespace ZentaLor
                 switch (e.Result.StatusCode)
                 {
                     case (int)WebServiceHandles.Success:
-                        addressessLoaded = true;
                         populateAddressList(e.Result.RPMDebtorAddressItem);
                         break;
                     case (int)WebServiceHandles.OperationFailed:
@@ -180,6 +179,7 @@ namespace ZentaLor
             {
                 // Here we have to block hiding the  isBusy overlay because we can not be sure which webservice will return first so we are waiting till both of them are done, then we remove the loading overlay.
                 // This was done this way because the web service calls are loaded asynronously.
+                addressessLoaded = true;
                 if (isBusy != null)
                 {
                     // The overlay stays up until both startup calls have returned, because either
@@ -674,7 +674,6 @@ namespace ZentaLor
                 switch (e.Result.StatusCode)
                 {
                     case (int)WebServiceHandles.Success:
-                        customrunListsLoaded = true;
                         // A null list leaves customRunListAdapter and deleteCustomRunListAdapter
                         // as they were, so after the last custom list is deleted both adapters can
                         // still hold the earlier entries; only the delete button is disabled.
@@ -713,11 +712,12 @@ namespace ZentaLor
             {
                 // Here we have to block hiding the  isBusy overlay because we can not be sure which webservice will return first so we are waiting till both of them are done, then we remove the loading overlay.
                 // This was done this way because the web service calls are loaded asynronously.
+                customrunListsLoaded = true;
                 if (isBusy != null)
                 {
                     // Mirror of the check in GetAddressList_Completed: whichever of the two
-                    // startup calls finishes second dismisses the overlay, so both flags must be
-                    // set to true on success.
+                    // startup calls finishes second dismisses the overlay, so each flag is set
+                    // when its reply is in, whatever its code.
                     if (addressessLoaded == true)
                         isBusy.Dismiss();
                 }
