@@ -167,8 +167,9 @@ namespace Device
 				Host.Type ((TextView) field, text);
 				break;
 			case "tap":
-				if (!Host.Tap (Find (words [1], words.Length > 2 ? int.Parse (words [2]) : -1)))
-					Console.WriteLine (words [1] + " is disabled: the tap does nothing");
+				var target = Find (words [1], words.Length > 2 ? int.Parse (words [2]) : -1);
+				if (!Host.Tap (target))
+					Console.WriteLine (words [1] + (target.Enabled ? " is not shown" : " is disabled") + ": the tap does nothing");
 				break;
 			case "pick":
 				var list = (AdapterView) Find (words [1]);

@@ -90,8 +90,12 @@ namespace Android.App {
 				top?.OnBackPressed ();
 		});
 
-		// A finger taps the view: a disabled view takes no tap (false); a text field takes the focus; then its click runs.
+		// A finger taps the view: a view not shown (itself or a parent not Visible) or disabled takes no tap (false);
+		// a text field takes the focus; then its click runs.
 		public static bool Tap (View view) => Run (() => {
+			for (var shown = view; shown != null; shown = shown.Parent as View)
+				if (shown.Visibility != ViewStates.Visible)
+					return false;
 			if (!view.Enabled)
 				return false;
 			if (view is EditText)
