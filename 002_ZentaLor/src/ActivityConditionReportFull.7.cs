@@ -535,8 +535,8 @@ namespace ZentaLor
                     // throws, and the catch block shows the error.
                     if (intCompanyRestrictionTypeID == 16)
                     {
-                        ccCarTruckNew.SupplimentItem43 = decimal.Parse(txtStorageFee.Text);
-                        ccCarTruckNew.SupplimentItem44 = decimal.Parse(txtRepoFee.Text);
+                        ccCarTruckNew.SupplimentItem43 = decimal.Parse(txtStorageFee.Text.Replace("$", ""));
+                        ccCarTruckNew.SupplimentItem44 = decimal.Parse(txtRepoFee.Text.Replace("$", ""));
                     }
                     #endregion
 

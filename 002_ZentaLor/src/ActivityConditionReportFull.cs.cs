@@ -225,14 +225,14 @@ namespace ZentaLor
                     // checked storage first. With both fields bad, the message the agent sees
                     // depends on which stage fails. Zero and negatives are rejected, so "0" and
                     // "-5" fail while "0.01" passes.
-                    if (decimal.Parse(txtRepoFee.Text) <= 0)
+                    if (decimal.Parse(txtRepoFee.Text.Replace("$", "")) <= 0)
                     {
                         strError = "Repo Fee must be greater than 0";
 
                         return strError;
                     }
 
-                    if (decimal.Parse(txtStorageFee.Text) <= 0)
+                    if (decimal.Parse(txtStorageFee.Text.Replace("$", "")) <= 0)
                     {
                         strError = "Storage Fee must be greater than 0";
 

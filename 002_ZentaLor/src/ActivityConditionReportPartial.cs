@@ -361,8 +361,8 @@ namespace ZentaLor
                 // the fields read back in populateConditionReportFields.
                 if(this.intCompanyRestrictionTypeID == 16)
                 {
-                    request.SupplimentItem43 = decimal.Parse(txtStorageFee.Text);
-                    request.SupplimentItem44 = decimal.Parse(txtRepoFee.Text);
+                    request.SupplimentItem43 = decimal.Parse(txtStorageFee.Text.Replace("$", ""));
+                    request.SupplimentItem44 = decimal.Parse(txtRepoFee.Text.Replace("$", ""));
                 }
 
 				ZentaLorWebService.ConditionReportCarTruckNewSaveAsync(SharedLibrary.strUserToken, request);
@@ -468,12 +468,12 @@ namespace ZentaLor
             // the user gets a message instead of a crash.
             try
             {
-                if(decimal.Parse(txtRepoFee.Text) <= 0)
+                if(decimal.Parse(txtRepoFee.Text.Replace("$", "")) <= 0)
                 {
                     error_message = "Repo Fee must be greater than 0";
                     return error_message;
                 }
-                if (decimal.Parse(txtStorageFee.Text) <= 0)
+                if (decimal.Parse(txtStorageFee.Text.Replace("$", "")) <= 0)
                 {
                     error_message = "Storage Fee must be greater than 0";
                     return error_message;

@@ -312,6 +312,8 @@ namespace ZentaLor.Tests.App
 				}
 				int repo = tablet ? Resource.Id.edCrRepoFee : Resource.Id.txtRepoFee, storage = tablet ? Resource.Id.edCrStorageFee : Resource.Id.txtStorageFee;
 				if (tablet) Assert.Equal("$0", View<EditText>(repo).Text);
+				Assert.Equal("Repo Fee must be greater than 0", Submit(save));
+				Type(repo, "35O");
 				Assert.Equal("Check your storage and repo fee and ensure they are greater than 0, not empty and is a numeric value", Submit(save));
 				Type(storage, "");
 				Type(repo, "");
@@ -326,6 +328,12 @@ namespace ZentaLor.Tests.App
 				Assert.Equal("Condition Report Saved", Submit(save));
 				var cr = Row(app, "ConditionReports", "AssetID", "as1011");
 				Assert.Equal("25.50|350|", (string)cr.Attribute("SupplimentItem43") + "|" + (string)cr.Attribute("SupplimentItem44") + "|" + (string)cr.Attribute("CRFormComplete"));
+				// Reopened, the form shows the fees with "$" and saves them as shown (the phone's form leaves the overall condition unset).
+				Action(900044);
+				Assert.Equal("$350|$25.50", View<EditText>(repo).Text + "|" + View<EditText>(storage).Text);
+				if (!tablet) Pick(Resource.Id.spinnerOverallCondition, 1);
+				Assert.Equal("Condition Report Saved", Submit(save));
+				Assert.Equal("25.50|350", (string)cr.Attribute("SupplimentItem43") + "|" + (string)cr.Attribute("SupplimentItem44"));
 			}
 		}
 
