@@ -315,6 +315,10 @@ namespace ZentaLor
 			if (selectedValidUpdateTypeItem.ID == (int)ZentaLor_Globals.UpdateTypeConstants.E_AddressChange)
 			{
 				spinnerUpdateAddress.Visibility = ViewStates.Visible;
+				// The address taken is the one the address spinner shows: its own selection may
+				// have come before the update types and been cleared by their first selection.
+				if (spinnerUpdateAddress.SelectedItemPosition >= 0)
+					selectedDebtorAddress = debtorAddressListAdapter.GetItemAtPosition(spinnerUpdateAddress.SelectedItemPosition);
 			}
 			else
 			{

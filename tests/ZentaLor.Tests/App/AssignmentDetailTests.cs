@@ -161,18 +161,18 @@ namespace ZentaLor.Tests.App
 		}
 
 		[Fact]
-		public void AddUpdateChecksTheAddressAndRefusesTorratoFirstUpdates()
+		public void AddUpdateTakesTheShownAddressAndRefusesTorratoFirstUpdates()
 		{
 			using (var app = new AppFixture())
 			{
 				Open(app, "agent", "1001");
 				Act(1);
 				Assert.Equal("Agent Update / Address Update / Investigation Update / First Update", Text(Resource.Id.spinnerUpdateType));
+				// Another type clears the address; choosing the address update again takes the address the spinner shows.
+				Pick(Resource.Id.spinnerUpdateType, 1);
+				Pick(Resource.Id.spinnerUpdateAddress, 1);
 				Pick(Resource.Id.spinnerUpdateType, 2);
 				Pick(Resource.Id.spinnerUpdateType, 1);
-				Tap(Resource.Id.buttonAddUpdateAddUpdate_imgview);
-				Assert.Equal("An address is required for address updates", LastToast);
-				Pick(Resource.Id.spinnerUpdateAddress, 1);
 				Tap(Resource.Id.buttonAddUpdateAddUpdate_imgview);
 				Assert.Equal("Update text is required", LastToast);
 				Type(Resource.Id.txtUpdateNote, "Debtor moved to the work address");
