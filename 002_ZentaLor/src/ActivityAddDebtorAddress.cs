@@ -122,10 +122,13 @@ namespace ZentaLor
         protected override void OnResume()
         {
             base.OnResume();
-            // The busy dialog is shown on every resume and is dismissed only by the lookup or save
-            // completions, so a resume after both lookups have finished leaves it showing.
-            isBusy.SetMessage("Getting addresses...");
-            isBusy.Show();
+            // The busy dialog is shown on resume only while a lookup is still pending, and is
+            // dismissed by the lookup completions.
+            if (!(boolStatesLoaded && boolAddressTypesLoaded))
+            {
+                isBusy.SetMessage("Getting addresses...");
+                isBusy.Show();
+            }
         }
 
         #region AddressType Methods
@@ -516,12 +519,10 @@ namespace ZentaLor
             catch (Exception)
             {
                 // A thrown exception, usually from reading e.Result after a failed call, is
-                // treated as a communication problem; without a connection the screen stays open
-                // so the user can retry once connected.
+                // treated as a communication problem; the screen stays open so the user can retry.
                 if (internetEnabled())
                 {
                     Toast.MakeText(this.Application, "WebService Error: Communication with server failed please retry", ToastLength.Long).Show();
-                    this.Finish();
                 }
                 else
                 {

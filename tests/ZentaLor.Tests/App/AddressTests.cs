@@ -248,7 +248,7 @@ namespace ZentaLor.Tests.App
 			}
 		}
 
-		// A transport fault: the message; the screen closes (the proximity update stays, its button on again).
+		// A transport fault: the message; the screen closes (the proximity update and the address being added stay, the proximity button on again).
 		[Theory]
 		[InlineData("list")]
 		[InlineData("invalidate")]
@@ -283,7 +283,8 @@ namespace ZentaLor.Tests.App
 				else Tap(step == "add" ? Resource.Id.button_add_debtor_address : Resource.Id.buttonProximityUpdateSubmit);
 				Assert.Contains(Assignment.CommunicationFailed, Toasts);
 				if (step == "proximity") Assert.True(Host.Top == screen && View<Button>(Resource.Id.buttonProximityUpdateSubmit).Enabled);
-				else Assert.DoesNotContain(Host.Activities, a => a.GetType().Name == (step == "add" ? "ActivityAddDebtorAddress" : "ActivityDebtorAddressList") && !a.IsFinishing);
+				else if (step == "add") Assert.True(Host.Top == screen && View<EditText>(Resource.Id.txtDebtorAddress1).Text == "1 A St");
+				else Assert.DoesNotContain(Host.Activities, a => a.GetType().Name == "ActivityDebtorAddressList" && !a.IsFinishing);
 			}
 		}
 	}
