@@ -155,6 +155,14 @@ namespace ZentaLor
 
 		private void btnSubmitLineItem_Click (object sender, EventArgs e)
 		{
+			if (txtAdjustedFee.Text.Length > 0) {
+				decimal parsedAdjustedFee;
+				if (!decimal.TryParse (txtAdjustedFee.Text.Replace ("$", ""), out parsedAdjustedFee)) {
+					Toast.MakeText (Application, "Adjusted fee entered was invalid number format", ToastLength.Short).Show ();
+					return;
+				}
+			}
+			this.calculateTotal ();
 			if (isValidData () == "") {
 				isBusy.SetMessage ("Adding Line Item...");
 				isBusy.Show ();
@@ -240,6 +248,7 @@ namespace ZentaLor
 					break;
 				case SharedLibrary.ERROR:
 					Toast.MakeText (Application, e.Result.StatusMessage, ToastLength.Short).Show ();
+					Finish ();
 					break;
 				case SharedLibrary.INVALID_SESSION:
 					CloseApplicatonInvalidSession ();
