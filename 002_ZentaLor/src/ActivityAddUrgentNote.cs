@@ -76,6 +76,10 @@ namespace ZentaLor
         protected override void OnResume()
         {
             base.OnResume();
+            if (possibleUrgentNoteRecipients != null)
+            {
+                return;
+            }
             // An access level of 1 asks for the users of the agent's own assignments with -100 in
             // place of a location ID; any other level lists every user at the agent's location.
             if (SharedLibrary.findAssignmentAccessLevel != 1)  //All Users
@@ -280,7 +284,7 @@ namespace ZentaLor
 
             // The first pass counts ticked users so the recipient array can be sized exactly; the
             // second pass fills it in the same order.
-            foreach (CheckBoxItem selectedUser in possibleUrgentNoteRecipients)
+            foreach (CheckBoxItem selectedUser in possibleUrgentNoteRecipients ?? new CheckBoxItem[0])
             {
                 if(selectedUser.Checked == 1)
                 {
