@@ -140,6 +140,7 @@ namespace ZentaLor
                         populateAddressList(e.Result.RPMDebtorAddressItem);
                         break;
                     case (int)WebServiceHandles.OperationFailed:
+                    case (int)WebServiceHandles.InvalidAssignment:
                         // The server message is shown as is; the address list remains as it was.
                         Toast.MakeText(Application, e.Result.StatusMessage, ToastLength.Short).Show();
 
@@ -674,9 +675,8 @@ namespace ZentaLor
                 switch (e.Result.StatusCode)
                 {
                     case (int)WebServiceHandles.Success:
-                        // A null list leaves customRunListAdapter and deleteCustomRunListAdapter
-                        // as they were, so after the last custom list is deleted both adapters can
-                        // still hold the earlier entries; only the delete button is disabled.
+                        // A null list rebuilds both adapters from an empty list, so only the
+                        // default run list remains and the delete button is disabled.
                         if (e.Result.RPMCustomRunLists != null)
                         {
                             populateCustomRunList(e.Result.RPMCustomRunLists);
@@ -684,7 +684,11 @@ namespace ZentaLor
                             btnDeleteCustomRunList.Enabled = true;
                         }
                         else
+                        {
+                            populateCustomRunList(new CustomRunListItem[0]);
+                            populateDeleteCustomRunList(new CustomRunListItem[0]);
                             btnDeleteCustomRunList.Enabled = false;
+                        }
 
                         break;
                     case (int)WebServiceHandles.OperationFailed:
