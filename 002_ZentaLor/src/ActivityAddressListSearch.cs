@@ -241,9 +241,14 @@ namespace ZentaLor {
 					// SCAN_RESULT is the text the scanner decoded, and it must be an integer to
 					// become AssignmentIdentity.
 					strAssignmentIdentity = data.GetStringExtra ("SCAN_RESULT");
+					int intAssignmentIdentity;
+					if (!int.TryParse (strAssignmentIdentity, out intAssignmentIdentity)) {
+						Toast.MakeText (this.Application, "Error: QR code does not contain a valid assignment number", ToastLength.Long).Show();
+						return;
+					}
 					var input = new RepoMobileWS.AddressList_Request ();
 
-					input.AssignmentIdentity = int.Parse (strAssignmentIdentity);
+					input.AssignmentIdentity = intAssignmentIdentity;
 					SharedLibrary.addressListRequest = input;
 
 					Intent goToAssignmentAddress = new Intent (this, typeof(ActivityAddressList));
