@@ -373,11 +373,18 @@ namespace ZentaLor
                 //Get the Storage lot info
                 assetRecoveryItem.CompanyLotID = currentlySelectedLotAddress.CompanyLotLocationID;
 
-                // Any non-blank mileage must parse as an Int32, or Convert.ToInt32 throws here
-                // before the request is sent. A blank field is sent as 0.
+                // Any non-blank mileage must parse as an Int32, or the save stops here with a
+                // message before the request is sent. A blank field is sent as 0.
                 if (txtMilage.Text.Trim() != "")
                 {
-                    assetRecoveryItem.Mileage = Convert.ToInt32(txtMilage.Text);
+                    int intMileage;
+                    if (!int.TryParse(txtMilage.Text, out intMileage))
+                    {
+                        isBusy.Dismiss();
+                        Toast.MakeText(Application, "Mileage is invalid", ToastLength.Short).Show();
+                        return;
+                    }
+                    assetRecoveryItem.Mileage = intMileage;
                 }
                 else
                 {
