@@ -667,9 +667,15 @@ namespace ZentaLor
             }
             else
             {
-                // Setting this flag stops OnResume from reissuing the load requests. Later calls
-                // here still re-request the existing report whenever all flags are true, for
-                // example after the additional lots reload.
+                // Once the existing report has been requested, later passes, for example after
+                // the additional lots reload, only close the busy dialog so unsaved edits stay.
+                if (boolUserInterfaceLoaded)
+                {
+                    ((Dialog)isBusy).Dismiss();
+                    return true;
+                }
+
+                // Setting this flag stops OnResume from reissuing the load requests.
                 boolUserInterfaceLoaded = true;
 
                 ((Dialog)isBusy).Dismiss();
@@ -929,7 +935,7 @@ namespace ZentaLor
             //Runs
             switch (pAssetRecoveryItem.Runs)
             {
-                case 0:
+                case 2:
                     radiogroupAssetRuns.Check(Resource.Id.asset_recovery_tab1_asset_runs_radioNo);
                     break;
 
@@ -2215,8 +2221,8 @@ namespace ZentaLor
 
         /// <summary>
         /// This reloads lots with AllCompanyLots set to true. The lot flag is cleared so
-        /// UserInterfaceLoaded waits for the reply. That reply passes through the gate again and
-        /// re-requests the existing report.
+        /// UserInterfaceLoaded waits for the reply. That reply passes through the gate again,
+        /// which closes the busy dialog.
         /// </summary>
         private void btnStorageAdditionalLots_Click(object sender, EventArgs e)
         {
@@ -2750,7 +2756,7 @@ namespace ZentaLor
                 }
                 else
                 {
-                    sendARRequest.FrontMoneyFee = 2;
+                    sendARRequest.FrontMoneyFees = 2;
                 }
 
 

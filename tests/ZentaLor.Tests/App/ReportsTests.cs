@@ -101,6 +101,7 @@ namespace ZentaLor.Tests.App
 				lock (app.Server.Store) Row(app, "Assignments", "AssignmentIdentity", "1001").SetAttributeValue("AssignmentStatusID", 3);
 				Search("1001");
 				Action(900043);
+				Assert.True(View<RadioButton>(Resource.Id.asset_recovery_tab1_asset_runs_radioUnknown).Checked);
 				Submit("Asset recovery already completed - Cannot be Modified");
 				Assert.Empty(Host.Errors);
 			}
