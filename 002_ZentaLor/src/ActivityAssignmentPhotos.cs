@@ -97,6 +97,13 @@ namespace ZentaLor
                 loadArchivedAttachment(PHOTO_TYPE_ADDITIONAL);
         }
 
+        protected override void OnDestroy()
+        {
+            ZentaLorWebService.Save_Attachment_To_ArchiveCompleted -= new RepoMobileWS.Save_Attachment_To_ArchiveCompletedEventHandler(saveAttachmentToArchive_Completed);
+            ZentaLorWebService.Get_Attachment_From_ArchiveCompleted -= new RepoMobileWS.Get_Attachment_From_ArchiveCompletedEventHandler(Get_Attachment_From_Archive_Completed);
+            base.OnDestroy();
+        }
+
         private void loadArchivedAttachment(int archiveTypeID)
         {
             ZentaLorWebService.Get_Attachment_From_ArchiveAsync(SharedLibrary.strUserToken, strAssignmentID, archiveTypeID.ToString());
@@ -273,42 +280,42 @@ namespace ZentaLor
                                     savePictureToArchive(photoOutputURI, PHOTO_TYPE_EXTERIOR_FRONT);
                                     this._imgExteriorFront.SetBackgroundResource(0);
                                     this._imgExteriorFront.SetImageBitmap(GetBitmapFromURI(photoOutputURI));
-                                    File fileExteriorFront = new File(photoOutputURI.Path);
+                                    File fileExteriorFront = new File(GetPathToImage(photoOutputURI));
                                     bool successExteriorFront = fileExteriorFront.Delete();
                                     break;
                                 }case 1003: {
                                     savePictureToArchive(photoOutputURI, PHOTO_TYPE_EXTERIOR_LEFT);
                                     this._imgExteriorLeft.SetBackgroundResource(0);
                                     this._imgExteriorLeft.SetImageBitmap(GetBitmapFromURI(photoOutputURI));
-                                    File fileExteriorLeft = new File(photoOutputURI.Path);
+                                    File fileExteriorLeft = new File(GetPathToImage(photoOutputURI));
                                     bool successExteriorLeft = fileExteriorLeft.Delete();
                                     break;
                                 }case 1004: {
                                     savePictureToArchive(photoOutputURI, PHOTO_TYPE_EXTERIOR_RIGHT);
                                     this._imgExteriorRight.SetBackgroundResource(0);
                                     this._imgExteriorRight.SetImageBitmap(GetBitmapFromURI(photoOutputURI));
-                                    File fileExteriorRight = new File(photoOutputURI.Path);
+                                    File fileExteriorRight = new File(GetPathToImage(photoOutputURI));
                                     bool successExteriorRight = fileExteriorRight.Delete();
                                     break;
                                 }case 1002: {
                                     savePictureToArchive(photoOutputURI, PHOTO_TYPE_EXTERIOR_REAR);
                                     this._imgExteriorRear.SetBackgroundResource(0);
                                     this._imgExteriorRear.SetImageBitmap(GetBitmapFromURI(photoOutputURI));
-                                    File fileExteriorRear = new File(photoOutputURI.Path);
+                                    File fileExteriorRear = new File(GetPathToImage(photoOutputURI));
                                     bool successExteriorRear = fileExteriorRear.Delete();
                                     break;
                                 }case 1005: {
                                     savePictureToArchive(photoOutputURI, PHOTO_TYPE_INTERIOR);
                                     this._imgInterior.SetBackgroundResource(0);
                                     this._imgInterior.SetImageBitmap(GetBitmapFromURI(photoOutputURI));
-                                    File fileInterior = new File(photoOutputURI.Path);
+                                    File fileInterior = new File(GetPathToImage(photoOutputURI));
                                     bool successInterior = fileInterior.Delete();
                                     break;
                                 }case 1006: {
                                     savePictureToArchive(photoOutputURI, PHOTO_TYPE_ADDITIONAL);
                                     this._imgAdditional.SetBackgroundResource(0);
                                     this._imgAdditional.SetImageBitmap(GetBitmapFromURI(photoOutputURI));
-                                    File fileAdditional = new File(photoOutputURI.Path);
+                                    File fileAdditional = new File(GetPathToImage(photoOutputURI));
                                     bool successAdditional = fileAdditional.Delete();
                                     break;
                                 }
@@ -317,6 +324,7 @@ namespace ZentaLor
                                     break;
                                 }
                             }
+                            ContentResolver.Delete(photoOutputURI, null, null);
                         }
                         catch(Java.Lang.Exception ex) {
                             Toast.MakeText(this.Application, ex.Message, ToastLength.Short).Show();
@@ -478,7 +486,7 @@ namespace ZentaLor
             // The projection contains the columns we want to return in our query.
             string[] projection = new[] { Android.Provider.MediaStore.Images.Media.InterfaceConsts.Data };
 #pragma warning disable 0618
-            using (ICursor cursor = ManagedQuery(uri, projection, null, null, null))
+            using (ICursor cursor = ContentResolver.Query(uri, projection, null, null, null))
             {
                 if (cursor != null)
                 {

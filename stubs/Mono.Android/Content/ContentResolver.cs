@@ -11,6 +11,7 @@ namespace Android.Content {
 		internal static readonly ContentResolver Instance = new ContentResolver ();
 		const string Documents = "content://com.android.providers.media.documents/document/";
 		static readonly List<string []> images = new List<string []> ();
+		static long lastImageId;
 
 		ContentResolver () { }
 
@@ -18,8 +19,8 @@ namespace Android.Content {
 		internal static long AddImage (string path)
 		{
 			lock (images) {
-				images.Add (new [] { (images.Count + 1).ToString (), path });
-				return images.Count;
+				images.Add (new [] { (++lastImageId).ToString (), path });
+				return lastImageId;
 			}
 		}
 
@@ -43,6 +44,18 @@ namespace Android.Content {
 		{
 			var path = System.IO.Path.Combine (DeviceSettings.StorageDirectory, "Pictures", DateTimeOffset.UtcNow.ToUnixTimeMilliseconds () + ".jpg");
 			return Android.Net.Uri.Parse (url + "/" + AddImage (path));
+		}
+
+		// Removes a media-store image row and its file.
+		public int Delete (Android.Net.Uri url, string where, string [] selectionArgs)
+		{
+			var path = PathOf (url);
+			if (path == null)
+				return 0;
+			if (System.IO.File.Exists (path))
+				System.IO.File.Delete (path);
+			lock (images)
+				return images.RemoveAll (r => r [0] == url.Path.Split ('/').Last ());
 		}
 
 		public ICursor Query (Android.Net.Uri uri, string [] projection, string selection, string [] selectionArgs, string sortOrder)
