@@ -51,6 +51,7 @@ namespace ZentaLor
             else
             {
                 Finish();
+                return;
             }
 
         // The flipper holds one child per section. The same section can be reached by swiping or
