@@ -849,16 +849,16 @@ namespace ZentaLor
             switch (pConditionReport.CRMechanicalConditionBatteryID)
             {
                 case RepoMobileWS.ConditionReportMechanicalElementType.Poor:
-                    rgCrMechanicalBreaks.Check(Resource.Id.rbCrMechanicalBatteryPoor);
+                    rgCrMechanicalBattery.Check(Resource.Id.rbCrMechanicalBatteryPoor);
                     break;
                 case RepoMobileWS.ConditionReportMechanicalElementType.Fair:
-                    rgCrMechanicalBreaks.Check(Resource.Id.rbCrMechanicalBatteryFair);
+                    rgCrMechanicalBattery.Check(Resource.Id.rbCrMechanicalBatteryFair);
                     break;
                 case RepoMobileWS.ConditionReportMechanicalElementType.Good:
-                    rgCrMechanicalBreaks.Check(Resource.Id.rbCrMechanicalBatteryGood);
+                    rgCrMechanicalBattery.Check(Resource.Id.rbCrMechanicalBatteryGood);
                     break;
                 case RepoMobileWS.ConditionReportMechanicalElementType.Excellent:
-                    rgCrMechanicalBreaks.Check(Resource.Id.rbCrMechanicalBatteryExcellent);
+                    rgCrMechanicalBattery.Check(Resource.Id.rbCrMechanicalBatteryExcellent);
                     break;
                 case RepoMobileWS.ConditionReportMechanicalElementType.None:
                     break;
