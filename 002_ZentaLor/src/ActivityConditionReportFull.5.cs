@@ -281,8 +281,8 @@ namespace ZentaLor
                 }
                 else
                 {
-                    // SetSelection takes a spinner position, and here it is given the item's ID.
-                    spinnerWheelCoverCondition.SetSelection(CurrentlySelectedWheelCoverCondition.ID);
+                    // SetSelection takes a spinner position, so the saved item's ID is looked up in the array.
+                    spinnerWheelCoverCondition.SetSelection(Array.FindIndex(arr, item => item.ID == CurrentlySelectedWheelCoverCondition.ID));
                 }
                 return arr;            
         }
@@ -854,7 +854,7 @@ namespace ZentaLor
                 }
                 else
                 {
-                    spinnerWheelType.SetSelection(CurrentlySelectedWheelType.ID);
+                    spinnerWheelType.SetSelection(Array.FindIndex(arr, item => item.ID == CurrentlySelectedWheelType.ID));
                 }
                 return arr;            
         }
@@ -906,7 +906,7 @@ namespace ZentaLor
                 }
                 else
                 {
-                    spinnerRoofType.SetSelection(CurrentlySelectedRoofType.ID);
+                    spinnerRoofType.SetSelection(Array.FindIndex(arr, item => item.ID == CurrentlySelectedRoofType.ID));
                 }
                 return arr;            
         }
