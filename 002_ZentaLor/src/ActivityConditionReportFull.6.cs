@@ -48,7 +48,7 @@ namespace ZentaLor
             }
             else
             {
-                spinnerDriveType.SetSelection(CurrentlySelectedDriveType.ID);
+                spinnerDriveType.SetSelection(Array.FindIndex(dropDownTemp, x => x.ID == CurrentlySelectedDriveType.ID));
             }
 
             return dropDownTemp;
@@ -310,7 +310,7 @@ namespace ZentaLor
             }
             else
             {
-                spinnerSizeEngine.SetSelection(CurrentlySelectedSizeEngine.ID);
+                spinnerSizeEngine.SetSelection(Array.FindIndex(dropDownTemp, x => x.ID == CurrentlySelectedSizeEngine.ID));
             }
 
             return dropDownTemp;
@@ -466,7 +466,7 @@ namespace ZentaLor
             }
             else
             {
-                spinnerExpiryYear.SetSelection(CurrentlySelectedExpiryYear.ID);
+                spinnerExpiryYear.SetSelection(Array.FindIndex(dropDownExpiryYear, x => x.ID == CurrentlySelectedExpiryYear.ID));
             }
 
             return dropDownExpiryYear;
@@ -581,7 +581,7 @@ namespace ZentaLor
             }
             else
             {
-                spinnerOverallCondition.SetSelection(CurrentlySelectedOverallCondition.ID);
+                spinnerOverallCondition.SetSelection(Array.FindIndex(dropDownTemp, x => x.ID == CurrentlySelectedOverallCondition.ID));
             }
 
             return dropDownTemp;
@@ -615,7 +615,7 @@ namespace ZentaLor
             }
             else
             {
-                spinnerFlatbedRequiredStatus.SetSelection(CurrentlySelectedFlatbedRequiredStatus.ID);
+                spinnerFlatbedRequiredStatus.SetSelection(Array.FindIndex(dropDownTemp, x => x.ID == CurrentlySelectedFlatbedRequiredStatus.ID));
             }
 
             return dropDownTemp;
@@ -652,7 +652,7 @@ namespace ZentaLor
             }
             else
             {
-                spinnerKeysStatus.SetSelection(CurrentlySelectedKeysStatus.ID);
+                spinnerKeysStatus.SetSelection(Array.FindIndex(dropDownTemp, x => x.ID == CurrentlySelectedKeysStatus.ID));
             }
 
             return dropDownTemp;
@@ -695,7 +695,7 @@ namespace ZentaLor
             }
             else
             {
-                spinnerAssetType.SetSelection(CurrentlySelectedAssetType.ID);
+                spinnerAssetType.SetSelection(Array.FindIndex(dropDownTemp, x => x.ID == CurrentlySelectedAssetType.ID));
             }
             return dropDownTemp;
         }
@@ -866,7 +866,7 @@ namespace ZentaLor
             }
             else
             {
-                spinnerRunsStatus.SetSelection(CurrentlySelectedRunsStatus.ID);
+                spinnerRunsStatus.SetSelection(Array.FindIndex(dropDownTemp, x => x.ID == CurrentlySelectedRunsStatus.ID));
             }
 
             return dropDownTemp;
