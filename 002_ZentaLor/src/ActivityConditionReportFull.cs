@@ -45,6 +45,12 @@ namespace ZentaLor
             Android.Views.View layTireAndWheel = layoutInflater.Inflate(Resource.Layout.layTireAndWheel, null);
             Android.Views.View layGeneral = layoutInflater.Inflate(Resource.Layout.layGeneral, null);
             Android.Views.View layMechanical = layoutInflater.Inflate(Resource.Layout.layMechanical, null);
+            mainFlipper.AddView(layConditionReport);
+            mainFlipper.AddView(layExterior);
+            mainFlipper.AddView(layInterior);
+            mainFlipper.AddView(layTireAndWheel);
+            mainFlipper.AddView(layGeneral);
+            mainFlipper.AddView(layMechanical);
         }
 
         /// <summary>
