@@ -303,6 +303,8 @@ namespace ZentaLor
             // Choosing a branch reloads the adjusters. Both lower spinners stay disabled until the
             // new list arrives, so an adjuster or CSR from the previous branch cannot be picked.
             this.intSelectedBranchLocationID = this.branchLocationListAdapter.GetItemAtPosition(e.Position).ID;
+            this.intSelectedAdjusterUserID = -100;
+            this.intSelectedCSRUserID = -100;
 
             if (this.intSelectedBranchLocationID != -100)
             {
