@@ -35,8 +35,6 @@ namespace ZentaLor
         protected override void OnCreate(Bundle bundle)
         {
             base.OnCreate(bundle);
-            // base.OnCreate runs twice here, so the base class setup happens twice.
-            base.OnCreate(bundle);
 
             //the orientation depends on whether the device is a tablet
             if (isTablet(this))
