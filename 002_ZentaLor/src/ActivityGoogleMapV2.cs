@@ -115,7 +115,7 @@ namespace ZentaLor
             addMarkersToMap();
             // Must run after addMarkersToMap, because it reads the markerOptions array filled
             // there.
-            AnimateCameraToMarkerBounds();
+            if (!IsFinishing) AnimateCameraToMarkerBounds();
         }
 
         /// <summary>
@@ -259,7 +259,7 @@ namespace ZentaLor
                             // altered string stays for later use, including a second visit to the
                             // map.
                             mappableAddress.straddress = mappableAddress.straddress.Replace("#", "%23");
-                            mappableAddress.straddress = mappableAddress.straddress.Replace("-", "%97");
+                            mappableAddress.straddress = mappableAddress.straddress.Replace("-", "%2D");
                             // Asks for at most one match; an empty result marks the address as
                             // unplaceable without trying the web geocoder.
                             var resultAddresses = geoCoder.GetFromLocationName(mappableAddress.straddress, 1);
@@ -278,6 +278,8 @@ namespace ZentaLor
                         catch (Java.Lang.Exception)
                         {
                             //Attempt google geocoding instead of Android geocoder
+                            try
+                            {
 
                             var request = WebRequest.Create("https://maps.googleapis.com/maps/api/geocode/xml?address=" + mappableAddress.straddress + "&sensor=true");
                             var response = request.GetResponse();
@@ -299,12 +301,17 @@ namespace ZentaLor
                                 string latitude = location["lat"].InnerXml;
                                 string longitude = location["lng"].InnerXml;
 
-                                addressLocation = new LatLng[] { new LatLng(float.Parse(latitude), float.Parse(longitude)) };
+                                addressLocation = new LatLng[] { new LatLng(float.Parse(latitude, System.Globalization.CultureInfo.InvariantCulture), float.Parse(longitude, System.Globalization.CultureInfo.InvariantCulture)) };
 
                                 //Also add the longitude and latitude to database for future use
                                 ZentaLorWebService.AddLatLongToDebtorAddressAsync(SharedLibrary.strUserToken, mappableAddress.strAddressID, latitude, longitude);
                             }
                             else
+                            {
+                                addressCouldNotBeAdded = true;
+                            }
+                            }
+                            catch (Exception)
                             {
                                 addressCouldNotBeAdded = true;
                             }
