@@ -129,12 +129,22 @@ namespace ZentaLor
             txtPickupAddressLabel = FindViewById<TextView>(Resource.Id.txtPickupAddressLabel);
 
             // These are events on a shared service client, and handlers are added on every
-            // OnCreate. No removal appears in this class.
+            // OnCreate. They are removed again in OnDestroy.
             ZentaLorWebService.Get_LotDispositionStatusesCompleted += Get_LotDispositionStatusesCompleted;
             ZentaLorWebService.ChangeLotStatusCompleted += ChangeLotStatusCompleted;
             ZentaLorWebService.GetValidStatesCompleted += Get_ValidStatesCompleted;
             ZentaLorWebService.GetCompanyCompanyLocationInfoCompleted += ZentaLorWebService_GetCompanyCompanyLocationInfoCompleted;
 
+        }
+
+        protected override void OnDestroy()
+        {
+            ZentaLorWebService.Get_LotDispositionStatusesCompleted -= Get_LotDispositionStatusesCompleted;
+            ZentaLorWebService.ChangeLotStatusCompleted -= ChangeLotStatusCompleted;
+            ZentaLorWebService.GetValidStatesCompleted -= Get_ValidStatesCompleted;
+            ZentaLorWebService.GetCompanyCompanyLocationInfoCompleted -= ZentaLorWebService_GetCompanyCompanyLocationInfoCompleted;
+
+            base.OnDestroy();
         }
 
         protected override void OnResume()
@@ -651,10 +661,9 @@ namespace ZentaLor
             // set default for state drop down
             var intItem = 0;
             // A CompanyLocationStateID of 0 means no state, which is the case for the placeholder
-            // row, so the state spinner stays on "Select State". This uses listAdapterStates
-            // without a null check, so the states call must have completed before a location is
-            // picked.
-            if (listAdapterStates.dropDownItems != null && selectedPickupDeliveryInfoItem.CompanyLocationStateID != 0)
+            // row, so the state spinner stays on "Select State". The state is only matched once
+            // the states call has completed and listAdapterStates exists.
+            if (listAdapterStates != null && listAdapterStates.dropDownItems != null && selectedPickupDeliveryInfoItem.CompanyLocationStateID != 0)
             {
                 foreach (var item in listAdapterStates.dropDownItems)
                 {
