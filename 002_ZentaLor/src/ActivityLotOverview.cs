@@ -124,6 +124,7 @@ namespace ZentaLor
             {
                 spinnerLotOverviewStatusList.SetSelection(1);
                 selectedLotStatusItemSource = listLotOverviewStatusAdapter.GetItemAtPosition(1);
+                SharedLibrary.returningFromRecNotInInventory = false;
             }
         }
 
