@@ -369,6 +369,7 @@ namespace ZentaLor
 
         private void Get_CompanyPersonalPropertyPickList_Completed(object sender, Get_CompanyPersonalPropertyPickListCompletedEventArgs e)
         {
+            bool pickListWasLoaded = boolPickListLoaded;
             if (isBusy != null)
             {
                 isBusy.Dismiss();
@@ -406,7 +407,7 @@ namespace ZentaLor
                 // The three lookups can finish in any order, so each completion handler makes this
                 // check. Only the last one to succeed finds every flag set and starts the
                 // existing-report lookup, which needs both drop-down adapters to be in place.
-                if (uiIsLoaded() == true)
+                if (!pickListWasLoaded && uiIsLoaded() == true)
                 {
                     CheckForExistingPP();
                 }
