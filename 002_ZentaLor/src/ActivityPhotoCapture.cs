@@ -209,13 +209,13 @@ namespace ZentaLor
                                 int height = options.OutHeight;
 
                                 Matrix matrix = new Matrix();
-                                // The rotation is computed here, but this branch scales the bitmap
-                                // without passing the matrix, so camera photos are uploaded
-                                // without the EXIF rotation applied.
+                                // The bitmap is rebuilt through the matrix so that the EXIF
+                                // rotation is applied to camera photos.
                                 matrix.SetRotate(getNeededRotation(folderlocation.AbsolutePath));
                                 options.InJustDecodeBounds = false;
+                                bool photoSent = false;
 
-                                Bitmap bitmap = Bitmap.CreateScaledBitmap(BitmapFactory.DecodeFile(folderlocation.AbsolutePath, options), width, height, false);
+                                Bitmap bitmap = Bitmap.CreateBitmap(BitmapFactory.DecodeFile(folderlocation.AbsolutePath, options), 0, 0, width, height, matrix, false);
 
 
                                 MemoryStream stream = new MemoryStream();
@@ -237,10 +237,11 @@ namespace ZentaLor
                                                                                            SharedLibrary.strPhotoLocation,
                                                                                            photoData,
                                                                                            SharedLibrary.intPhotoTypeID);
+                                    photoSent = true;
                                 }
                                 catch (Java.Lang.OutOfMemoryError)
                                 {
-
+                                    Toast.MakeText(Application, "Device memory insufficent for capturing a photo. Close background applications or restart the device.", ToastLength.Long).Show();
                                 }
                                 finally
                                 {
@@ -248,10 +249,10 @@ namespace ZentaLor
                                     stream = null;
                                     bitmap.Recycle();
                                     bitmap = null;
-                                    // The temporary camera file is deleted whether or not
-                                    // compression succeeded. The gallery branch never deletes
+                                    // The temporary camera file is deleted only once the upload
+                                    // has been started. The gallery branch never deletes
                                     // anything, because its file is the user's original image.
-                                    folderlocation.Delete();
+                                    if (photoSent) folderlocation.Delete();
                                     //Trigger memory collection for deallocated unused memory
                                     GC.Collect();
                                     GC.Collect();
