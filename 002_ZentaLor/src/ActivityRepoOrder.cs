@@ -137,7 +137,7 @@ namespace ZentaLor
 
             // State saved by OnSaveInstanceState is restored first. A non-empty intent extra read
             // next takes priority over it.
-            if (bundle != null)
+            if (bundle != null && bundle.ContainsKey("DebtorAddress"))
             {
                 txtDebtorAddressAndType.Text = bundle.GetString("DebtorAddress");
                 txtAgentInstructions.Text = bundle.GetString("AgentInstructions");
@@ -449,10 +449,10 @@ namespace ZentaLor
             txtDebtorName.Text = item.DebtorName;
 
             // Addresses passed in from the caller win over the server's. Only the first debtor
-            // address is used, so an empty array throws.
+            // address is used.
             if (!boolDebtorAddressPassedIn)
             {
-                if (item.DebtorAddresses != null)
+                if (item.DebtorAddresses != null && item.DebtorAddresses.Length > 0)
                 {
                     txtDebtorAddressAndType.Text = "Address: " + item.DebtorAddresses[0].AddressTypeName + System.Environment.NewLine + item.DebtorAddresses[0].Address1
                         + System.Environment.NewLine + item.DebtorAddresses[0].City + ", " + item.DebtorAddresses[0].StateName + System.Environment.NewLine + item.DebtorAddresses[0].Zipcode;

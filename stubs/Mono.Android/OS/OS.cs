@@ -20,6 +20,7 @@ namespace Android.OS {
 		public void PutInt (string key, int value) => Map [key] = value;
 		public void PutBoolean (string key, bool value) => Map [key] = value;
 		public void PutParcelable (string key, IParcelable value) => Map [key] = value;
+		public bool ContainsKey (string key) => Map.ContainsKey (key);
 		public string GetString (string key) => Map.TryGetValue (key, out var v) ? v as string : null;
 		public int GetInt (string key, int defaultValue) => Map.TryGetValue (key, out var v) && v is int i ? i : defaultValue;
 	}
