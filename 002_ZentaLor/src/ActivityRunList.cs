@@ -138,14 +138,14 @@ namespace ZentaLor
 			if (isBusy != null)
 				isBusy.Dismiss();
 			
-            // The status message is shown as the title whatever the status code is. OnResume
-            // overwrites it with "Run List".
-            txtMenuTitle.Text = e.Result.StatusMessage;
-
 			// e.Result is read inside the try. When the async call failed, reading it throws and
 			// control goes to the network or connection message in the catch.
 			try
 			{
+				// The status message is shown as the title whatever the status code is. OnResume
+				// overwrites it with "Run List".
+				txtMenuTitle.Text = e.Result.StatusMessage;
+
 				switch (e.Result.StatusCode)
 				{
 					// Status 0 is success. A null item array means an empty list, and clearing the
@@ -879,6 +879,7 @@ namespace ZentaLor
 						}
 						// After a delete or add, the custom lists are fetched again. That rebuilds
 						// the spinner and the delete picker and then reloads the run list.
+						selectedCustomRunListItem = null;
 						ZentaLorWebService.GetUsersCustomRunListsAsync(SharedLibrary.strUserToken, SharedLibrary.intUserID);
 						break;
 
