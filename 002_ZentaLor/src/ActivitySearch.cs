@@ -256,6 +256,7 @@ namespace ZentaLor
             }
             finally
             {
+                StatusesLoaded = true;
                 if (BranchLocationsLoaded && AssignmentTypesLoaded)
                     if (isBusy != null) { isBusy.Dismiss(); }
              }
@@ -355,6 +356,7 @@ namespace ZentaLor
             }
             finally
             {
+                BranchLocationsLoaded = true;
                 if (StatusesLoaded && AssignmentTypesLoaded)
                     if (isBusy != null) { isBusy.Dismiss(); }
             }
@@ -584,6 +586,7 @@ namespace ZentaLor
             }
             finally
             {
+                AssignmentTypesLoaded = true;
                 if (BranchLocationsLoaded && StatusesLoaded)
                     if (isBusy != null) { isBusy.Dismiss(); }
             }
@@ -671,6 +674,10 @@ namespace ZentaLor
                         searchRequestCriteria.AssignmentTypeID = selectedAssignmentType.ID;
                     }
                     if (!String.IsNullOrEmpty(txtDebtorLastName.Text)) { searchRequestCriteria.DebtorLastName = txtDebtorLastName.Text; }
+                }
+                else
+                {
+                    return;
                 }
                 
                 searchRequestCriteria.FindAssignmentAccessLevel = SharedLibrary.findAssignmentAccessLevel;

@@ -60,6 +60,7 @@ namespace ZentaLor.Tests.App
 				Type(field, text);
 				Tap(Resource.Id.imgSearch);
 				Assert.Contains(message, Toasts);
+				Assert.IsType<ActivitySearch>(Host.Top);
 			}
 		}
 
