@@ -16,6 +16,7 @@ namespace ZentaLor
         private TextView txtMenuTitle;
         private int intUsersID;
         private bool boolMadePhoneCall = false;
+        private bool boolLoadingNumbers = false;
 
 
         protected override void OnCreate(Bundle bundle)
@@ -45,6 +46,7 @@ namespace ZentaLor
             //Calls to handle web service
             ZentaLorWebService.GetUserPhoneNumbersCompleted += new RepoMobileWS.GetUserPhoneNumbersCompletedEventHandler(GetUsersPhoneNumbersAsync_Complete);
             //Calls web service to populate list view(s) with string array result
+            boolLoadingNumbers = true;
             ZentaLorWebService.GetUserPhoneNumbersAsync(SharedLibrary.strUserToken, intUsersID);
         }
 
@@ -53,8 +55,8 @@ namespace ZentaLor
             base.OnResume();
 
             // Coming back from the dialer sets this flag, which suppresses the busy dialog; the
-            // flag is cleared so later resumes show it again.
-            if (!boolMadePhoneCall)
+            // flag is cleared so later resumes show it again while the numbers are still loading.
+            if (!boolMadePhoneCall && boolLoadingNumbers)
             {
                 this.isBusy.SetMessage("Gathering numbers...");
                 this.isBusy.Show();
@@ -89,6 +91,7 @@ namespace ZentaLor
         /// </summary>
         private void GetUsersPhoneNumbersAsync_Complete(object sender, GetUserPhoneNumbersCompletedEventArgs e)
         {
+            boolLoadingNumbers = false;
             if (isBusy != null)
             {
                 isBusy.Dismiss();

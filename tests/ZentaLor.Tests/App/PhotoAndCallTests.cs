@@ -133,8 +133,7 @@ namespace ZentaLor.Tests.App
 				PickRow(Resource.Id.phone_ListView, 1);
 				Assert.Equal("217-5551010", Host.Calls.Last());
 
-				// A rep without numbers (code 1). The resume after the permission request left the busy dialog up: back cancels it first.
-				Back();
+				// A rep without numbers (code 1).
 				Back();
 				lock (app.Server.Store) foreach (var p in app.Server.Store.Rows("UserPhones").Where(p => (string)p.Attribute("UsersID") == "501").ToList()) p.Remove();
 				PickRow(Resource.Id.repDetailsList, 0);
