@@ -176,12 +176,17 @@ namespace ZentaLor
         }
 
         /// <summary>
-        /// Runs on every resume, including the return from signature capture, so all three lookups
-        /// are sent again and their completion flags are already true from the first load.
+        /// Runs on every resume. Once all three lookups have reported back they are not sent again,
+        /// so the return from signature capture leaves the saving dialog alone.
         /// </summary>
         protected override void OnResume()
         {
             base.OnResume();
+
+            if (AllWebServicesLoaded())
+            {
+                return;
+            }
 
             //Lets populate the information on the screen here
             isBusy.SetMessage("Loading...");
@@ -449,7 +454,7 @@ namespace ZentaLor
                         // area code "555" and number "1234567" give "Business (555)123-4567". A
                         // shorter number throws.
                         txtRecoveryCompanyBusinessPhone.Text = "Business" + " " + "(" + e.Result.RPMCompanyItem[0].MainAreaCode + ")" + e.Result.RPMCompanyItem[0].MainPhoneNumber.Insert(3, "-");
-                        txtRecoveryCompanyFaxPhone.Text = "Fax" + " " +"(" + e.Result.RPMCompanyItem[0].FaxAreaCode + ")" + e.Result.RPMCompanyItem[0].FaxPhoneNumber.Insert(3, "-");
+                        txtRecoveryCompanyFaxPhone.Text = string.IsNullOrEmpty(e.Result.RPMCompanyItem[0].FaxPhoneNumber) ? "" : "Fax" + " " +"(" + e.Result.RPMCompanyItem[0].FaxAreaCode + ")" + e.Result.RPMCompanyItem[0].FaxPhoneNumber.Insert(3, "-");
 
                         break;
                     case 1: //Failure
@@ -633,6 +638,7 @@ namespace ZentaLor
                     case 1:
 
                         Toast.MakeText(Application, "Error: Saving Vol Surrender Form", ToastLength.Short).Show();
+                        isBusy.Dismiss();
 
                         break;
                     case 3:
@@ -654,6 +660,8 @@ namespace ZentaLor
                     //No internet so let the user know
                     Toast.MakeText(Application, "Internet connection not found for the device ensure you are connected to wifi or a network provider", ToastLength.Short).Show();
                 }
+
+                isBusy.Dismiss();
             }
         }
 
