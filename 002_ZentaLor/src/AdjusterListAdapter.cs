@@ -94,7 +94,7 @@ namespace ZentaLor
                 else
                 {
                     //Might have only full name only
-                    if(assignmentAdjusterItem.FullName.Trim().Length > 0)
+                    if(string.IsNullOrEmpty(assignmentAdjusterItem.FullName) == false && assignmentAdjusterItem.FullName.Trim().Length > 0)
                     {
                         textAdjusterName.Text = assignmentAdjusterItem.FullName;
                     }
