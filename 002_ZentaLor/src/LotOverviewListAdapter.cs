@@ -49,11 +49,11 @@ namespace ZentaLor
 
             // The last six VIN characters are drawn bold and 1.3 times larger; for a 17-character
             // VIN that is characters 11 to 16.
-            var vin = new Android.Text.SpannableString(LODI.VIN);
-            // A VIN shorter than six characters gives a negative start and SetSpan throws; a null
-            // VIN fails when the string is built.
-            vin.SetSpan(new Android.Text.Style.StyleSpan(Android.Graphics.TypefaceStyle.Bold), vin.ToString().Length - 6, vin.ToString().Length, Android.Text.SpanTypes.ExclusiveExclusive);
-            vin.SetSpan(new Android.Text.Style.RelativeSizeSpan(1.3f), vin.ToString().Length - 6, vin.ToString().Length, Android.Text.SpanTypes.ExclusiveExclusive);
+            var vin = new Android.Text.SpannableString(LODI.VIN ?? string.Empty);
+            // A VIN shorter than six characters is styled in full; a null VIN is shown empty.
+            int vinStart = Math.Max(0, vin.ToString().Length - 6);
+            vin.SetSpan(new Android.Text.Style.StyleSpan(Android.Graphics.TypefaceStyle.Bold), vinStart, vin.ToString().Length, Android.Text.SpanTypes.ExclusiveExclusive);
+            vin.SetSpan(new Android.Text.Style.RelativeSizeSpan(1.3f), vinStart, vin.ToString().Length, Android.Text.SpanTypes.ExclusiveExclusive);
             // SetText with a span keeps the styling; assigning Text a plain string would drop it.
             txtRecoveryVIN.SetText(vin, null);
 
