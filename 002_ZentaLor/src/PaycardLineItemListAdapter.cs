@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using Android.App;
 using Android.Content;
@@ -94,9 +95,9 @@ namespace ZentaLor
             // ServiceTotal arrives as text and is parsed before formatting.
             if (PLI.ServiceTotal != null && PLI.ServiceTotal != "")
             {
-                // Decimal.Parse uses the current culture and throws on text it cannot read, such
-                // as a value with a different decimal separator.
-                decimal cleanValue = Decimal.Parse(PLI.ServiceTotal);
+                // Decimal.Parse uses the invariant culture, matching the service's dot decimal
+                // separator, and throws on text it cannot read.
+                decimal cleanValue = Decimal.Parse(PLI.ServiceTotal, CultureInfo.InvariantCulture);
                 lblServiceTotal.Text = "Extended: " + string.Format("{0:C}", cleanValue);
             } else
             {
