@@ -80,7 +80,7 @@ namespace ZentaLor
                 {
                     txtName.Text = item.LastName + ", " + item.FirstName;
                 }
-                else if (item.FullName.Trim().Length > 0)
+                else if (!string.IsNullOrEmpty(item.FullName) && item.FullName.Trim().Length > 0)
                 {
                      txtName.Text = item.FullName;
                 }
