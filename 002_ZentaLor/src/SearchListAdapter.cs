@@ -99,8 +99,8 @@ namespace ZentaLor
 			{
 				// The last six characters of "Vin: " plus the VIN are made bold and 1.3 times
 				// larger; a 17-character VIN gives a 22-character string, spanning characters 16
-				// to 22. A string shorter than six characters makes SetSpan throw, which the empty
-				// catch swallows, and the VIN text is then not set on this row.
+				// to 22. A string shorter than six characters makes SetSpan throw, and the catch
+				// then sets the VIN text without the spans.
 				SpannableString stringVIN = new SpannableString("Vin: " + item.VIN);
 				stringVIN.SetSpan(new Android.Text.Style.StyleSpan(TypefaceStyle.Bold), stringVIN.ToString().Length - 6, stringVIN.ToString().Length, 0);
 				stringVIN.SetSpan(new Android.Text.Style.RelativeSizeSpan(1.3f), stringVIN.ToString().Length - 6, stringVIN.ToString().Length, 0);
@@ -108,7 +108,7 @@ namespace ZentaLor
 			}
 			catch(Exception)
 			{
-
+				vin.Text = "Vin: " + item.VIN;
 			}
 			// Rows outside a dispatch list hide the address and special instructions lines; a
 			// recycled view keeps that visibility.
@@ -224,7 +224,7 @@ namespace ZentaLor
 					break;
 
 				default:
-					imageTypeAssignment.SetImageResource(Resource.Drawable.mimevexwebcellprocessorcarkey);
+					imageStatusAssignment.SetImageResource(Resource.Drawable.mimevexwebcellprocessorcarkey);
 					break;
 
 
