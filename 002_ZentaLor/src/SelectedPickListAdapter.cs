@@ -76,9 +76,8 @@ namespace ZentaLor
                     
 
 
-                    // An empty field and "1" are never saved, so the quantity cannot be set back
-                    // to 1 from this field.
-                    if (!_editedEdit.Text.ToString().Equals("") && !_editedEdit.Text.ToString().Equals("1"))
+                    // An empty field is never saved.
+                    if (!_editedEdit.Text.ToString().Equals(""))
                     {
                         int _position = int.Parse(_editedEdit.GetTag(Resource.Id.inputSelectionRowQuantity).ToString());
 
@@ -214,7 +213,7 @@ namespace ZentaLor
 
 
             holder2.txtSeletedItemName.Text = item.PersonalPropertyTypeName;
-            // Setting Text runs AfterTextChanged. Any value other than "1" that matches the
+            // Setting Text runs AfterTextChanged. Any value that matches the
             // database does nothing.
             holder2.inputSelectedItemQuantity.Text = item.QuantityDefault.ToString();
             return view;
