@@ -27,6 +27,7 @@ namespace ZentaLor
 		string strAssignmentIdentity;
 		string strTitle;
 		string str_RegistrationID = "";
+		System.Threading.ManualResetEvent sessionCheckDone = new System.Threading.ManualResetEvent(false);
 
 		//Behavior when the app receives a google cloud message as a result of a push notification.
 		public static void RunIntentInService(Context context, Intent intent)
@@ -159,10 +160,14 @@ namespace ZentaLor
 			str_RegistrationID = strRegistrationID; // For future reference
 
 			//Now Check to see if this user Session is active, or has been timed out.
+			sessionCheckDone.Reset();
 			ZentaLorWebService.CheckSessionStatusCompleted += new ZentaLor.RepoMobileWS.CheckSessionStatusCompletedEventHandler(ZentaLorWebService_CheckSessionStatusCompleted);
 			// The notification is built in the completion callback, so the message fields stored
 			// above must still hold when that callback runs.
 			ZentaLorWebService.CheckSessionStatusAsync(strRegistrationID);
+			// Wait for the callback so the wake lock and the service outlive it, and the next
+			// intent is not handled until this one has finished.
+			sessionCheckDone.WaitOne();
 		}
 
 		private void ZentaLorWebService_CheckSessionStatusCompleted(object sender, CheckSessionStatusCompletedEventArgs e)
@@ -193,6 +198,7 @@ namespace ZentaLor
 			finally
 			{
 				ZentaLorWebService.CheckSessionStatusCompleted -= new ZentaLor.RepoMobileWS.CheckSessionStatusCompletedEventHandler(ZentaLorWebService_CheckSessionStatusCompleted);
+				sessionCheckDone.Set();
 			}
 		}
 
