@@ -18,6 +18,7 @@ namespace ZentaLor
     class ServiceNetworkPolling : Service
     {
         private bool pollForLocation;
+        private System.Threading.Thread pollingThread;
         RepoMobileWS.Service1 ZentaLorWebservice;
 
         public override IBinder OnBind(Intent intent)
@@ -44,6 +45,10 @@ namespace ZentaLor
         public override void OnStart(Intent intent, int startId)
         {
             base.OnStart(intent, startId);
+            if (pollingThread != null && pollingThread.IsAlive)
+            {
+                return;
+            }
 
             // The first pass skips the wait so a position goes out at once; later passes wait
             // 180000 ms, which is 3 minutes.
@@ -54,8 +59,8 @@ namespace ZentaLor
                // need.
                Android.OS.Looper.Prepare();
 
-               // Each call to OnStart starts another loop thread, and every one of them checks the
-               // same flag.
+               // Only one loop thread runs per service instance, and it checks this
+               // flag.
                while (pollForLocation)
                {
                    if (startup)
@@ -98,6 +103,7 @@ namespace ZentaLor
                }
            }));
             thread.Start();
+            pollingThread = thread;
         }
 
         /// <summary>
