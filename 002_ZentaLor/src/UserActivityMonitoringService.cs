@@ -15,6 +15,7 @@ namespace ZentaLor
 	class UserActivityMonitoringService : Service
 	{
 		private bool boolActive = true;
+		private System.Threading.Thread counterThread;
 		/// <summary>
 		/// The idle count in seconds above which the lock screen is shown. 120 seconds is 2
 		/// minutes.
@@ -59,9 +60,11 @@ namespace ZentaLor
 		/// <param name="startId">Start identifier.</param>
 		public override void OnStart(Intent intent, int startId)
 		{
-			// Resets the idle count on every start, and each start adds another counting thread.
+			// Resets the idle count on every start; only one counting thread runs at a time.
 			// Two threads running together double the counting rate.
 			SharedLibrary.intSecondsSinceLastUserInteraction = 0;
+			if (counterThread != null && counterThread.IsAlive)
+				return;
 			var thread = new System.Threading.Thread(new System.Threading.ThreadStart(() =>
 												{
 													Android.OS.Looper.Prepare();
@@ -85,6 +88,7 @@ namespace ZentaLor
 														}
 													}
 												}));
+			counterThread = thread;
 			thread.Start();
 		}
 	}
