@@ -266,14 +266,14 @@ namespace ZentaLor
 
 
 		/// <summary>
-		/// Steps the tab strip 200 units per page. Forward wraps past 1200 back to 0 (1200 + 200 =
-		/// 1400 becomes 0); backward wraps below 0 up to 1200 (0 - 200 becomes 1200). That is seven
+		/// Steps the tab strip 200 units per page. Forward wraps past 1400 back to 0 (1400 + 200 =
+		/// 1600 becomes 0); backward wraps below 0 up to 1400 (0 - 200 becomes 1400). That is eight
 		/// positions for eight tabs, so the strip wraps together with the flipper's own wrap
 		/// between last and first page.
 		/// </summary>
 		void DetermineScrollAmount(int moveLeft)
 		{
-			int maxScrollPosition = 1200;
+			int maxScrollPosition = 1400;
 
 			if (horizontalScrollView != null)
 			{
