@@ -136,6 +136,7 @@ namespace ZentaLor
             if (item.AddressUpdates == null && item.AssignmentUpdates == null)
             {
                 btnAddressUpdates.Visibility = ViewStates.Gone;
+                txtRunCount.Text = "";
             }
             else
             {
@@ -149,7 +150,7 @@ namespace ZentaLor
                 if (item.AssignmentUpdates != null)
                     intCount = intCount + item.AssignmentUpdates.Length;
 
-                // txtRunCount is not reset in the hidden branch, so a reused row can keep an
+                // txtRunCount is cleared in the hidden branch, so a reused row does not keep an
                 // earlier row's count.
                 txtRunCount.Text = "Run Count: " + intCount.ToString();
             }
