@@ -57,11 +57,15 @@ namespace ZentaLor
             // txtAssignNum is bolded only in the run list; here it shows the bare identity.
             txtAssignNum.Text = item.AssignmentIdentity.ToString();
             // The last six characters of the VIN are bolded and enlarged 1.3x so agents can match
-            // them quickly. A VIN shorter than six characters gives a negative span start and
-            // SetSpan throws.
-            var span = new SpannableString(item.Vin);
-            span.SetSpan(new StyleSpan(TypefaceStyle.Bold), span.ToString().Length - 6, span.ToString().Length, 0);
-            span.SetSpan(new RelativeSizeSpan(1.3f), span.ToString().Length - 6, span.ToString().Length, 0);
+            // them quickly. A VIN shorter than six characters is emphasised whole, and a missing
+            // VIN shows as empty.
+            var span = new SpannableString(item.Vin ?? "");
+            int vinSpanStart = System.Math.Max(0, span.ToString().Length - 6);
+            if (span.ToString().Length > 0)
+            {
+                span.SetSpan(new StyleSpan(TypefaceStyle.Bold), vinSpanStart, span.ToString().Length, 0);
+                span.SetSpan(new RelativeSizeSpan(1.3f), vinSpanStart, span.ToString().Length, 0);
+            }
             txtVin.SetText(span, null);
 
             txtPlateNum.SetTypeface(null, TypefaceStyle.Bold);
@@ -85,9 +89,9 @@ namespace ZentaLor
             txtHasProperty.Text = item.HasPersonalProperty;
             txtRuns.Text = item.Runs;
 
-            // RecoveryDate arrives as a string; only a non-blank one is parsed, and a null value
-            // throws here before the check.
-            if (item.RecoveryDate.Trim().Length > 0)
+            // RecoveryDate arrives as a string; only a non-blank one is parsed, and a blank or
+            // missing one clears the view.
+            if (!string.IsNullOrWhiteSpace(item.RecoveryDate))
             {
                 // An unparsable date leaves txtRecoveryDate with whatever text it had, which on a
                 // reused row can be the previous item's date.
@@ -98,6 +102,10 @@ namespace ZentaLor
                 catch (System.Exception)
                 {
                 }
+            }
+            else
+            {
+                txtRecoveryDate.Text = "";
             }
 
             txtRecoveredBy.Text = item.RecoveredBy;
