@@ -186,7 +186,14 @@ namespace ZentaLor
                 }
                 else
                 {
-                    request.OdometerMilage = Convert.ToInt32(txtMilage.Text);
+                    int intMileage;
+                    if (!int.TryParse(txtMilage.Text, out intMileage))
+                    {
+                        isBusy.Dismiss();
+                        Toast.MakeText(Application, "Mileage is invalid", ToastLength.Short).Show();
+                        return;
+                    }
+                    request.OdometerMilage = intMileage;
                 }
 
 				request.LicenseStateID = CurrentlySelectedLicensePlateState.ID;
@@ -531,7 +538,7 @@ namespace ZentaLor
             }
             else
             {
-				spinnerOverallCondition.SetSelection(CurrentlySelectedOverallCondition.ID);
+				spinnerOverallCondition.SetSelection(Array.FindIndex(pDropDownItems, x => x.ID == CurrentlySelectedOverallCondition.ID));
 			}
 
 			return pDropDownItems;
@@ -649,7 +656,7 @@ namespace ZentaLor
             }
             else
             {
-				spinnerKeysStatus.SetSelection(CurrentlySelectedKeysStatus.ID);
+				spinnerKeysStatus.SetSelection(Array.FindIndex(pDisclaimerChoices, x => x.ID == CurrentlySelectedKeysStatus.ID));
 			}
 
 			return pDisclaimerChoices;
@@ -690,7 +697,7 @@ namespace ZentaLor
             }
             else
             {
-                spinnerRunsStatus.SetSelection(CurrentlySelectedRunsStatus.ID);
+                spinnerRunsStatus.SetSelection(Array.FindIndex(runsChoices, x => x.ID == CurrentlySelectedRunsStatus.ID));
             }
 
             return runsChoices;
@@ -726,7 +733,7 @@ namespace ZentaLor
             }
             else
             {
-                spinnerFlatbedRequiredStatus.SetSelection(CurrentlySelectedFlatbedRequiredStatus.ID);
+                spinnerFlatbedRequiredStatus.SetSelection(Array.FindIndex(flatbedChoices, x => x.ID == CurrentlySelectedFlatbedRequiredStatus.ID));
             }
 
             return flatbedChoices;
@@ -771,7 +778,7 @@ namespace ZentaLor
 			}
 			else
 			{
-				spinnerAssetType.SetSelection(CurrentlySelectedAssetType.ID);
+				spinnerAssetType.SetSelection(Array.FindIndex(assetChoices, x => x.ID == CurrentlySelectedAssetType.ID));
 			}
 
 			return assetChoices;

@@ -531,7 +531,7 @@ namespace ZentaLor
             }
             else
             {
-                spinnerStorageLocation.SetSelection(CurrentlySelectedStorageLocation.ID);
+                spinnerStorageLocation.SetSelection(Array.FindIndex(DropDownItems, x => x.ID == CurrentlySelectedStorageLocation.ID));
             }
 
             storageLocationListAdapter = new ListAdapterDropDownItems(this, DropDownItems);
@@ -614,7 +614,7 @@ namespace ZentaLor
             }
             else
             {
-                spinnerPropertyStatus.SetSelection(CurrentlySelectedPropertyStatus.ID);
+                spinnerPropertyStatus.SetSelection(Array.FindIndex(DropDownItems, x => x.ID == CurrentlySelectedPropertyStatus.ID));
             }
 
             propertyStatusesListAdapter = new ListAdapterDropDownItems(this, DropDownItems);
