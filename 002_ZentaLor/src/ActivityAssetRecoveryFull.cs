@@ -1391,10 +1391,10 @@ namespace ZentaLor
                         Android.Text.SpannableString spannableString = new Android.Text.SpannableString(e.Result.RPMAssetItem[0].VIN);
 
                         // This bolds the last six characters of the VIN and enlarges them by 1.3×.
-                        // A VIN shorter than six characters gives a negative start and throws into
-                        // the catch below.
-                        spannableString.SetSpan(new Android.Text.Style.StyleSpan(TypefaceStyle.Bold), ((System.Object)spannableString).ToString().Length - 6, ((System.Object)spannableString).ToString().Length, 0);
-                        spannableString.SetSpan(new Android.Text.Style.RelativeSizeSpan(1.3f), ((System.Object)spannableString).ToString().Length - 6, ((System.Object)spannableString).ToString().Length, 0);
+                        // A VIN shorter than six characters is styled whole.
+                        int vinSpanStart = System.Math.Max(0, ((System.Object)spannableString).ToString().Length - 6);
+                        spannableString.SetSpan(new Android.Text.Style.StyleSpan(TypefaceStyle.Bold), vinSpanStart, ((System.Object)spannableString).ToString().Length, 0);
+                        spannableString.SetSpan(new Android.Text.Style.RelativeSizeSpan(1.3f), vinSpanStart, ((System.Object)spannableString).ToString().Length, 0);
                         txtAssetVin.SetText(spannableString, null);
 
                         txtAssetYear.Text = e.Result.RPMAssetItem[0].AssetYear.ToString();

@@ -74,11 +74,12 @@ namespace ZentaLor
         {
             // The "Vin: " prefix is bold over characters 0 to 4, and the last six characters of
             // the full string are bold and 1.3x larger. A VIN of fewer than six characters pulls
-            // the span into the prefix.
+            // the span into the prefix, and an empty one starts it at 0.
             var span = new SpannableString("Vin: " + item.VIN);
-            span.SetSpan(new StyleSpan(TypefaceStyle.Bold), span.ToString().Length - 6, span.ToString().Length, 0);
+            int vinSpanStart = System.Math.Max(0, span.ToString().Length - 6);
+            span.SetSpan(new StyleSpan(TypefaceStyle.Bold), vinSpanStart, span.ToString().Length, 0);
             span.SetSpan(new StyleSpan(TypefaceStyle.Bold), 0, 4, 0);
-            span.SetSpan(new RelativeSizeSpan(1.3f), span.ToString().Length - 6, span.ToString().Length, 0);
+            span.SetSpan(new RelativeSizeSpan(1.3f), vinSpanStart, span.ToString().Length, 0);
             txtVIN.SetText(span, null);
             // An empty or null RunListUpdates list throws on index 0 and falls to the catch, which
             // shows N/A instead of failing the whole bind.
