@@ -49,8 +49,8 @@ namespace ZentaLor
 
 
 
-			// These handlers are attached on every OnCreate and are never detached in the code
-			// shown, so every activity instance built keeps listening for completions.
+			// These handlers are attached on every OnCreate, so every activity instance built
+			// keeps listening for completions until it is destroyed.
 			ZentaLorWebService.GetBranchUserListCompleted += GetBranchUserList_Completed;
 			ZentaLorWebService.AddPaycardCompleted += AddPaycard_Completed;
 		}

@@ -68,7 +68,7 @@ namespace ZentaLor
             btnSubmit.Click += btnSubmit_Click;
 
             // Handlers are added on the shared web service object each time OnCreate runs, and
-            // nothing shown removes them.
+            // removed when the screen is destroyed.
             ZentaLorWebService.GetBranchUserListCompleted += new RepoMobileWS.GetBranchUserListCompletedEventHandler(GetBranchUserList_Completed);
             ZentaLorWebService.AddUrgentNoteCompleted += new RepoMobileWS.AddUrgentNoteCompletedEventHandler(AddUrgentNote_Completed);
         }

@@ -91,9 +91,8 @@ namespace ZentaLor
 
             // Attach the events for our webservice calls
             ZentaLorWebService.GetAddressListCompleted += GetAddressList_Completed;
-            // These handlers are attached in OnCreate and are not detached anywhere in this class,
-            // so every completed call on the shared web service object raises them for as long as
-            // it holds them.
+            // These handlers are attached in OnCreate, so every completed call on the shared web
+            // service object raises them until this screen is destroyed.
             ZentaLorWebService.GetUsersCustomRunListsCompleted += GetUsersCustomRunLists_Completed;
             ZentaLorWebService.AddAddressToRunListCompleted += AddAddressToRunList_Completed;
             ZentaLorWebService.InvalidateAddressCompleted += InvalidateAddress_Completed;

@@ -83,8 +83,8 @@ namespace ZentaLor
                 this._imgAdditional = FindViewById<ImageView>(Resource.Id.imgAdditional);
                 this._imgAdditional.Click += new EventHandler(_imgAdditional_Click);
                 randomNumberGenerator = new Random();
-                // The handlers are added to a shared service object, so each new instance of this
-                // screen adds another pair of handlers.
+                // The handlers are added to a shared service object and removed again in
+                // OnDestroy.
                 ZentaLorWebService.Save_Attachment_To_ArchiveCompleted += new RepoMobileWS.Save_Attachment_To_ArchiveCompletedEventHandler(saveAttachmentToArchive_Completed);
                 ZentaLorWebService.Get_Attachment_From_ArchiveCompleted += new RepoMobileWS.Get_Attachment_From_ArchiveCompletedEventHandler(Get_Attachment_From_Archive_Completed);
                 // Six separate async requests; replies can arrive in any order, so each reply is

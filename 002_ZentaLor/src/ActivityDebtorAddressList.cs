@@ -59,8 +59,8 @@ namespace ZentaLor
 
             addressList = FindViewById<ListView>(Resource.Id.debtoraddresslistview);
             addressList.ItemClick += new EventHandler<AdapterView.ItemClickEventArgs>(DebtorAddressList_ItemClick);
-            // These handlers are added on every OnCreate and never removed here, so each created
-            // instance of this screen stays subscribed to the shared service events.
+            // These handlers are added on every OnCreate, and each instance of this screen stays
+            // subscribed to the shared service events until it is destroyed.
             ZentaLorWebService.GetDebtorAddressesCompleted += new ZentaLor.RepoMobileWS.GetDebtorAddressesCompletedEventHandler(GetDebtorAddressesAsync_Complete);
             ZentaLorWebService.GetUsersCustomRunListsCompleted += new ZentaLor.RepoMobileWS.GetUsersCustomRunListsCompletedEventHandler(GetUsersCustomRunLists_Completed);
             ZentaLorWebService.AddAddressToRunListCompleted += new ZentaLor.RepoMobileWS.AddAddressToRunListCompletedEventHandler(AddAddressToRunList_Completed);

@@ -52,7 +52,7 @@ namespace ZentaLor
             phoneList = FindViewById<ListView>(Resource.Id.phoneListView);
             phoneList.ItemClick += phoneListView_ItemClick;
 
-            // Subscribed on every create and never removed in the code shown.
+            // Subscribed on every create and removed when the screen is destroyed.
             ZentaLorWebService.GetDebtorPhoneNumbersCompleted += GetDebtorPhoneNumbersAsync_Complete;
             ZentaLorWebService.GetDebtorPhoneNumbersAsync(SharedLibrary.strUserToken, debtorPhoneNumberRequest);
         }

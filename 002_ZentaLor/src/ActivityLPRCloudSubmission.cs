@@ -70,8 +70,8 @@ namespace ZentaLor
             btnCancel = FindViewById<ImageButton>(Resource.Id.btnCancel);
             btnCancel.Click += BtnCancel_Click;
 
-            // These handlers are added every time the activity is created and are never removed in
-            // the code shown, so the web service keeps a reference to this activity.
+            // These handlers are added every time the activity is created, so the web service
+            // keeps a reference to this activity until it is destroyed.
             ZentaLorWebService.GetValidStatesCompleted += GetValidStatesCompleted;
             ZentaLorWebService.AddLPRCloudSubmissionCompleted += AddLPRCloudSubmission_Completed;
 

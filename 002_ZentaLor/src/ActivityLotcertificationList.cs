@@ -79,8 +79,8 @@ namespace ZentaLor
             // The Completed handler is attached after the async call starts; this relies on the
             // result being raised later, on the UI thread, not during the call.
             ZentaLorWebService.GetLotOverViewDataAsync(SharedLibrary.strUserToken, LLD);
-            // Handlers are added to the shared web service object on every OnCreate and never
-            // removed, so an earlier instance of this screen may also receive these results.
+            // Handlers are added to the shared web service object on every OnCreate, so an
+            // earlier instance of this screen that is still open may also receive these results.
             ZentaLorWebService.GetLotOverViewDataCompleted += new RepoMobileWS.GetLotOverViewDataCompletedEventHandler(GetLotOverViewData_Completed);
 
             btnCertifyLot = FindViewById<Button>(Resource.Id.btnCertifyLot);

@@ -75,8 +75,8 @@ namespace ZentaLor
             imgbtnUploadFromGallery  = FindViewById<ImageButton>(Resource.Id.imgbtnUploadFromGallery);
             imgbtnUploadFromGallery.Click += imgbtnUploadFromGallery_Click;
 
-            // These handlers are attached in OnCreate and never detached, so every instance
-            // created adds another subscriber to the shared web service object.
+            // These handlers are attached in OnCreate and detached when the screen is destroyed,
+            // so each open instance is a subscriber to the shared web service object.
             ZentaLorWebService.Save_Attachment_To_ArchiveCompleted += new ZentaLor.RepoMobileWS.Save_Attachment_To_ArchiveCompletedEventHandler(SaveAttachmentToArchiveAsync_Completed);
             ZentaLorWebService.Get_ValidAttachmentTypeListCompleted += new ZentaLor.RepoMobileWS.Get_ValidAttachmentTypeListCompletedEventHandler(GetValidAttachmentTypeList_Completed);
             // The spinner stays empty until this call completes, and both buttons do nothing while

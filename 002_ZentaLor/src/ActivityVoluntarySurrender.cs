@@ -161,9 +161,8 @@ namespace ZentaLor
 
             //Setup our Async EvenHandlers
             ZentaLorWebService.GetDebtorAddressesCompleted += new RepoMobileWS.GetDebtorAddressesCompletedEventHandler(GetDebtorAddresses_Completed);
-            // The handlers are added on each OnCreate and never removed here. If the web service
-            // object outlives this activity, every new instance adds another set of handlers to
-            // the same events.
+            // The handlers are added on each OnCreate and removed when the activity is
+            // destroyed.
             ZentaLorWebService.GetCompanyCompleted += new RepoMobileWS.GetCompanyCompletedEventHandler(GetCompany_Completed);
             ZentaLorWebService.GetUserPhoneNumbersCompleted += new RepoMobileWS.GetUserPhoneNumbersCompletedEventHandler(GetUsersPhoneNumbers_Completed);
             ZentaLorWebService.Save_Attachment_To_ArchiveCompleted += new RepoMobileWS.Save_Attachment_To_ArchiveCompletedEventHandler(SaveAttachmentToArchiveAsync_Completed);

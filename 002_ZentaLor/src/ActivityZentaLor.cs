@@ -27,8 +27,8 @@ namespace ZentaLor
         public const int FAILURE = (int)Collections.WebServiceResponseStatus.Failure;
 
         /// <summary>
-        /// One client for every screen. Completed handlers are added per screen and never
-        /// removed, so a reply reaches every screen subscribed to that event.
+        /// One client for every screen. Completed handlers are added per screen and removed when
+        /// it is destroyed, so a reply reaches every live screen subscribed to that event.
         /// </summary>
         static Service1 sharedWebService;
         protected Service1 ZentaLorWebService
@@ -66,6 +66,27 @@ namespace ZentaLor
         {
             base.OnCreate(bundle);
             isBusy = new ProgressDialog(this);
+        }
+
+        /// <summary>
+        /// Removes the Completed handlers this screen added to the shared client, so a finished
+        /// screen no longer answers later replies.
+        /// </summary>
+        protected override void OnDestroy()
+        {
+            if (sharedWebService != null)
+            {
+                foreach (var field in typeof(Service1).GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic))
+                {
+                    var completed = typeof(Service1).GetEvent(field.Name);
+                    if (completed != null && field.GetValue(sharedWebService) is Delegate subscribed)
+                    {
+                        foreach (var handler in subscribed.GetInvocationList().Where(h => h.Target == this))
+                            completed.RemoveEventHandler(sharedWebService, handler);
+                    }
+                }
+            }
+            base.OnDestroy();
         }
 
         /// <summary>

@@ -358,8 +358,8 @@ namespace ZentaLor.Tests.App
 				Back();
 				lock (app.Server.Store) Row(app, "Paycards", "PaycardID", "pc1").Remove();
 				Assert.IsType<ActivityAssignmentDetail>(PickRow(Resource.Id.paycardList, 0));
-				Assert.Contains("Paycard Not Found", Toasts);
-				Assert.Contains("Paycard not found", Toasts);
+				// The first of the three loads to answer closes the screen with its message.
+				Assert.Contains(LastToast, new[] { "Paycard Not Found", "Paycard not found" });
 				app.Server.Stop();
 				PickRow(Resource.Id.paycardList, 0);
 				Gone<ActivityPaycardOverview>();

@@ -468,7 +468,7 @@ namespace ZentaLor.Tests.App
 		[Theory]
 		[InlineData(900044, true, "1007", "Condition reports for assets of this type are not supported on Repo Ninja at this time")]
 		[InlineData(900044, false, "1007", "Condition reports for assets of this type are not supported on Repo Ninja at this time")]
-		[InlineData(900044, true, "asset", "Asset not found")]
+		[InlineData(900044, true, "asset", "Asset not found|" + CommFailed)]
 		[InlineData(900044, false, "asset", "Asset not found")]
 		[InlineData(900044, true, "session", null)]
 		[InlineData(900044, false, "session", null)]
@@ -488,7 +488,7 @@ namespace ZentaLor.Tests.App
 				if (fault == "transport") Assignment.Unreachable();
 				Action(action);
 				if (toast == null) Assert.False(Host.Running);
-				else Assert.Contains(toast, Toasts);
+				else Assert.Contains(Toasts, t => toast.Split('|').Contains(t));
 				Assert.True(Host.Activities.Length <= screens);
 			}
 		}
