@@ -351,7 +351,7 @@ namespace ZentaLor
 
             radioButtonRunsYes = FindViewById<RadioButton>(Resource.Id.asset_recovery_tab1_asset_runs_radioYes);
             radioButtonRunsNo = FindViewById<RadioButton>(Resource.Id.asset_recovery_tab1_asset_runs_radioNo);
-            radioButtonRunsUnknown = FindViewById<RadioButton>(Resource.Id.asset_recovery_tab1_asset_runs_radioYes);
+            radioButtonRunsUnknown = FindViewById<RadioButton>(Resource.Id.asset_recovery_tab1_asset_runs_radioUnknown);
 
             spinnerStorageStorageLocation = FindViewById<Spinner>(Resource.Id.storage_tab_storage_location);
             spinnerStorageStorageLocation.ItemSelected += new EventHandler<Android.Widget.AdapterView.ItemSelectedEventArgs>(spinnerStorageStorageLocation_ItemSelected);
