@@ -83,7 +83,7 @@ namespace ZentaLor
 
         /// <summary>
         /// Tyre and glass ratings as the condition report saves them: the radio button's position
-        /// in its group picks the value (see ActivityConditionReportFull.5); -1 is unrated.
+        /// in its group picks the value (see ActivityConditionReportFull.RatingsAndTabs.cs); -1 is unrated.
         /// </summary>
         public static class ConditionReportTireElementType
         {
