@@ -899,7 +899,7 @@ namespace ZentaLor
         {
             DropDownItem[] dropDownNoteRequestType = new DropDownItem[4];
             dropDownNoteRequestType[0] = new DropDownItem();
-            dropDownNoteRequestType[0].ID = (int)SharedLibrary.GENERIC_ID_REQUEST;
+            dropDownNoteRequestType[0].ID = SharedLibrary.GENERIC_ID_REQUEST;
             dropDownNoteRequestType[0].Name = "Select Personal Property Status";
 
             dropDownNoteRequestType[1] = new DropDownItem();
@@ -980,7 +980,7 @@ namespace ZentaLor
 
             validRecoverySourceItems = new DropDownItem[pRecoveryAddressSourceTypes.Length + 1];
             DropDownItem defaultItem = new DropDownItem();
-            defaultItem.ID = (int)SharedLibrary.GENERIC_ID_REQUEST;
+            defaultItem.ID = SharedLibrary.GENERIC_ID_REQUEST;
             defaultItem.Name = "Select Recovery Address Source";
             validRecoverySourceItems[0] = defaultItem;
 
@@ -1045,7 +1045,7 @@ namespace ZentaLor
             int counter = 1;
             validVehicleStyles = new DropDownItem[pValidVehicleStyles.Length + 1];
             DropDownItem defaultItem = new DropDownItem();
-            defaultItem.ID = (int)SharedLibrary.GENERIC_ID_REQUEST;
+            defaultItem.ID = SharedLibrary.GENERIC_ID_REQUEST;
             defaultItem.Name = "Select Vehicle Style";
             validVehicleStyles[0] = defaultItem;
             selectedVehicleStyle = defaultItem;
@@ -1106,7 +1106,7 @@ namespace ZentaLor
             int counter = 1;
             validStates = new DropDownItem[pValidStateItems.Length + 1];
             DropDownItem defaultItem = new DropDownItem();
-            defaultItem.ID = (int)SharedLibrary.GENERIC_ID_REQUEST;
+            defaultItem.ID = SharedLibrary.GENERIC_ID_REQUEST;
             defaultItem.Name = "Select Police Agency State";
             validStates[0] = defaultItem;
             selectedPoliceAgencyStateItem = defaultItem;
@@ -1134,7 +1134,7 @@ namespace ZentaLor
         {
             DropDownItem[] dropDownNoteRequestType = new DropDownItem[3];
             dropDownNoteRequestType[0] = new DropDownItem();
-            dropDownNoteRequestType[0].ID = (int)SharedLibrary.GENERIC_ID_REQUEST;
+            dropDownNoteRequestType[0].ID = SharedLibrary.GENERIC_ID_REQUEST;
             dropDownNoteRequestType[0].Name = "Select Keys Status";
 
             dropDownNoteRequestType[1] = new DropDownItem();
@@ -1192,7 +1192,7 @@ namespace ZentaLor
             int counter = 1;
             validOdometerTypes = new DropDownItem[pValidOdometerTypes.Length + 1];
             DropDownItem defaultItem = new DropDownItem();
-            defaultItem.ID = (int)SharedLibrary.GENERIC_ID_REQUEST;
+            defaultItem.ID = SharedLibrary.GENERIC_ID_REQUEST;
             defaultItem.Name = "Select Odometer Type";
             validOdometerTypes[0] = defaultItem;
             selectedOdometerType = defaultItem;

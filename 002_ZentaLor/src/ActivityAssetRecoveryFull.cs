@@ -536,8 +536,8 @@ namespace ZentaLor
 
         private void LoadUserInterFaceItems()
         {
-            ((AlertDialog)this.isBusy).SetMessage("Loading..");
-            ((Dialog)this.isBusy).Show();
+            isBusy.SetMessage("Loading..");
+            isBusy.Show();
             //Set the recovery date and time to the current date/time for now
             setRecoveryDate(intRecoveryMonth + 1, intRecoveryDay, intRecoveryYear);
             setRecoveryTime(intRecoveryHour, intRecoveryMinute);
@@ -671,16 +671,16 @@ namespace ZentaLor
                 // the additional lots reload, only close the busy dialog so unsaved edits stay.
                 if (boolUserInterfaceLoaded)
                 {
-                    ((Dialog)isBusy).Dismiss();
+                    isBusy.Dismiss();
                     return true;
                 }
 
                 // Setting this flag stops OnResume from reissuing the load requests.
                 boolUserInterfaceLoaded = true;
 
-                ((Dialog)isBusy).Dismiss();
-                ((AlertDialog)isBusy).SetMessage("Checking for existing AR...");
-                ((Dialog)isBusy).Show();
+                isBusy.Dismiss();
+                isBusy.SetMessage("Checking for existing AR...");
+                isBusy.Show();
 
 
                 // The existing report is fetched by asset ID, not assignment ID.
@@ -719,7 +719,7 @@ namespace ZentaLor
                         }
                         break;
                     case 1:
-                        ((Dialog)isBusy).Dismiss();
+                        isBusy.Dismiss();
                         switch (e.Result.StatusMessage)
                         {
                             case "Asset Not Found":
@@ -1136,7 +1136,7 @@ namespace ZentaLor
             // This closes the "Checking for existing AR..." dialog opened by UserInterfaceLoaded.
             if (this.isBusy != null)
             {
-                ((Dialog)isBusy).Dismiss();
+                isBusy.Dismiss();
             }
 
         }
@@ -1392,9 +1392,9 @@ namespace ZentaLor
 
                         // This bolds the last six characters of the VIN and enlarges them by 1.3×.
                         // A VIN shorter than six characters is styled whole.
-                        int vinSpanStart = System.Math.Max(0, ((System.Object)spannableString).ToString().Length - 6);
-                        spannableString.SetSpan(new Android.Text.Style.StyleSpan(TypefaceStyle.Bold), vinSpanStart, ((System.Object)spannableString).ToString().Length, 0);
-                        spannableString.SetSpan(new Android.Text.Style.RelativeSizeSpan(1.3f), vinSpanStart, ((System.Object)spannableString).ToString().Length, 0);
+                        int vinSpanStart = System.Math.Max(0, spannableString.ToString().Length - 6);
+                        spannableString.SetSpan(new Android.Text.Style.StyleSpan(TypefaceStyle.Bold), vinSpanStart, spannableString.ToString().Length, 0);
+                        spannableString.SetSpan(new Android.Text.Style.RelativeSizeSpan(1.3f), vinSpanStart, spannableString.ToString().Length, 0);
                         txtAssetVin.SetText(spannableString, null);
 
                         txtAssetYear.Text = e.Result.RPMAssetItem[0].AssetYear.ToString();
@@ -2226,8 +2226,8 @@ namespace ZentaLor
         /// </summary>
         private void btnStorageAdditionalLots_Click(object sender, EventArgs e)
         {
-            ((AlertDialog)this.isBusy).SetMessage("Getting Additional Lots..");
-            ((Dialog)this.isBusy).Show();
+            isBusy.SetMessage("Getting Additional Lots..");
+            isBusy.Show();
             boolLotLocationsLoaded = false;
 
             RepoMobileWS.LotAddress_Request lotRequest = new RepoMobileWS.LotAddress_Request();
@@ -2624,7 +2624,7 @@ namespace ZentaLor
                 // outcome.
                 if (this.isBusy != null)
                 {
-                    ((Dialog)isBusy).Dismiss();
+                    isBusy.Dismiss();
                 }
             }
         }
@@ -2660,8 +2660,8 @@ namespace ZentaLor
             switch (strResult)
             {
                 case "ValidData":
-                    ((AlertDialog)this.isBusy).SetMessage("Saving..");
-                    ((Dialog)this.isBusy).Show();
+                    isBusy.SetMessage("Saving..");
+                    isBusy.Show();
                     SendAssetRecovery();
                     break;
                 case "CheckFrontMoney":
@@ -2969,7 +2969,7 @@ namespace ZentaLor
 
                 if (this.isBusy != null)
                 {
-                    ((Dialog)isBusy).Dismiss();
+                    isBusy.Dismiss();
                 }
 
             }

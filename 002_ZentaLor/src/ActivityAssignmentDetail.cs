@@ -162,7 +162,7 @@ namespace ZentaLor
             txtMenuTitle.Text = "Assignment Detail";
             buttonRepoOrder = FindViewById<ImageView>(Resource.Id.buttonRepoOrder);
             buttonRepoOrder.Click += repoOrderButton_Click;
-            buttonAssignmentActions_dts = (ImageView)FindViewById<ImageView>(Resource.Id.buttonAssignmentActions_dts);
+            buttonAssignmentActions_dts = FindViewById<ImageView>(Resource.Id.buttonAssignmentActions_dts);
             buttonAssignmentActions_dts.Click += new EventHandler(assignmentActionsButton_Click);
 
             //Horizontal Scrollview of main buttons

@@ -56,10 +56,10 @@ namespace ZentaLor
 		    protected override void OnCreate(Bundle bundle) {
 		        base.OnCreate (bundle);
 		        if(isTablet(this)){
-		        	RequestedOrientation=(Android.Content.PM.ScreenOrientation) ScreenOrientation.Landscape;
+		        	RequestedOrientation=ScreenOrientation.Landscape;
 		        	SetContentView(Resource.Layout.ActivityAssignmentPhotos);
 		        }else{
-		        	RequestedOrientation=(Android.Content.PM.ScreenOrientation) ScreenOrientation.Portrait; 
+		        	RequestedOrientation=ScreenOrientation.Portrait; 
 		        	SetContentView (Resource.Layout.ActivityAssignmentPhotos);
 		        }
 		        txtMenuTitle=FindViewById<TextView>(Resource.Id.txtMenuTitle);

@@ -31,10 +31,10 @@ namespace ZentaLor
 			base.OnCreate (bundle);
 
 		    if (isTablet(this)) {
-		    	RequestedOrientation = (Android.Content.PM.ScreenOrientation) ScreenOrientation.Landscape;
+		    	RequestedOrientation = ScreenOrientation.Landscape;
 		    	SetContentView (Resource.Layout.ActivityClientUpdateRequestNotifications);
 		    }else {
-		    	RequestedOrientation = (Android.Content.PM.ScreenOrientation) ScreenOrientation.Portrait; 
+		    	RequestedOrientation = ScreenOrientation.Portrait; 
 		    	SetContentView (Resource.Layout.ActivityClientUpdateRequestNotifications);
 		    }
 		    txtMenuTitle =(TextView) FindViewById (Resource.Id.txtMenuTitle);

@@ -23,10 +23,10 @@ namespace ZentaLor
 		protected override void OnCreate(Bundle bundle)		{
 				base.OnCreate(bundle);
 				if(isTablet(this)){
-					RequestedOrientation=(Android.Content.PM.ScreenOrientation) ScreenOrientation.Landscape;
+					RequestedOrientation=ScreenOrientation.Landscape;
 					SetContentView(Resource.Layout.ActivityCloseAssignment);
 				}else{
-					RequestedOrientation=(Android.Content.PM.ScreenOrientation) ScreenOrientation.Portrait; 
+					RequestedOrientation=ScreenOrientation.Portrait; 
 					SetContentView(Resource.Layout.ActivityCloseAssignment);
 				}
 			    this.buttonCloseAssignment_imgview = FindViewById<ImageView>(Resource.Id.btnCloseAssignment_imgview);

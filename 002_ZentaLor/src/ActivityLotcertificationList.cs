@@ -189,7 +189,7 @@ namespace ZentaLor
         void lotCertificationList_ItemClick(object senders, AdapterView.ItemClickEventArgs e)
         {
             // The position is taken from the adapter built in the last successful load.
-            selectedLotOverviewDataItem = (RepoMobileWS.LotOverviewDataItem)lclAdp.GetItemAtPosition(e.Position);
+            selectedLotOverviewDataItem = lclAdp.GetItemAtPosition(e.Position);
 
             Toast.MakeText(Application, "Clicked On:" + selectedLotOverviewDataItem.AssignmentIdentity.ToString(), ToastLength.Short).Show();
 
