@@ -1128,8 +1128,7 @@ namespace ZentaLor
             // and 125.456 shows as "125.46".
             if (pAssetRecoveryItem.RepoFees > 0)
             {
-                string strRepoFees = Math.Round(pAssetRecoveryItem.RepoFees, 2).ToString();
-                txtRepoFees.Text = strRepoFees;
+                txtRepoFees.Text = Math.Round(pAssetRecoveryItem.RepoFees, 2).ToString();
             }
 
 
@@ -1385,8 +1384,7 @@ namespace ZentaLor
 
                         // Only the first asset item is used. An empty array throws, which the
                         // catch below turns into closing the screen.
-                        String strYearMakeModel = e.Result.RPMAssetItem[0].AssetYear + "  " + e.Result.RPMAssetItem[0].Make + "  " + e.Result.RPMAssetItem[0].Model;
-                        txtAssetYearMakeModel.Text = strYearMakeModel;
+                        txtAssetYearMakeModel.Text = e.Result.RPMAssetItem[0].AssetYear + "  " + e.Result.RPMAssetItem[0].Make + "  " + e.Result.RPMAssetItem[0].Model;
 
                         Android.Text.SpannableString spannableString = new Android.Text.SpannableString(e.Result.RPMAssetItem[0].VIN);
 

@@ -414,8 +414,7 @@ namespace ZentaLor
             
             // The rotation matrix is applied while copying, so the returned bitmap is upright and
             // its width and height are swapped for 90 and 270 degrees.
-            Bitmap bm = Bitmap.CreateBitmap(BitmapFactory.DecodeFile(localPath, bmfo), 0, 0, outWidth, outHeight, mtx, false);
-            return bm;
+            return Bitmap.CreateBitmap(BitmapFactory.DecodeFile(localPath, bmfo), 0, 0, outWidth, outHeight, mtx, false);
         }
 
         /// <summary>

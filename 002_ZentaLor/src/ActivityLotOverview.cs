@@ -217,8 +217,7 @@ namespace ZentaLor
                     case 1:
                         // When the status code is 1, an empty array replaces the adapter so rows
                         // from an earlier query are not left on screen under the message.
-                        LotOverviewDataItem[] itemData = new LotOverviewDataItem[0];
-                        populateLotOverviewList(itemData);
+                        populateLotOverviewList(new LotOverviewDataItem[0]);
                         Toast.MakeText(base.Application, e.Result.StatusMessage, ToastLength.Long).Show();
                         break;
                 }

@@ -115,8 +115,7 @@ namespace ZentaLor
             try
             {
                 // A failed call makes e.Result throw; the catch logs only the message.
-                int status = e.Result.StatusCode;
-                switch (status)
+                switch (e.Result.StatusCode)
                 {
                     case 0: //Updated User Location
                         Console.WriteLine(Environment.NewLine + "*************User Position Updated*************" +
@@ -164,9 +163,7 @@ namespace ZentaLor
                 long mseconds = pmilliseconds % 86400000;
                 long hour = mseconds / 3600000;
                 long minute = (mseconds - (hour * 3600000)) / 60000;
-                string strHour = hour.ToString();
-                string strMin = minute.ToString();
-                timeText = strHour + ":" + strMin + " UTC";
+                timeText = hour + ":" + minute + " UTC";
             }
             else
             {

@@ -286,10 +286,9 @@ namespace ZentaLor
 
             }
 
-            int priority = item.Priority;
             // Only priority 1 shows an icon; other values hide it. Nothing sets it visible again,
             // so a reused row that was hidden stays hidden after binding a priority 1 item.
-            switch (priority)
+            switch (item.Priority)
             {
                 case 1: // HIGH
                     imgPriority.SetImageResource(Resource.Drawable.High);
