@@ -64,10 +64,10 @@ namespace ZentaLor
 			isBusy.SetMessage ("Loading...");
 			isBusy.Show ();
 			//access level bypass region
-			if (SharedLibrary.findAssignmentAccessLevel == 1)
-				ZentaLorWebService.GetBranchUserListAsync (SharedLibrary.strUserToken, -100, 10000, 0);
+			if (SharedLibrary.findAssignmentAccessLevel == RepoMobileWS.FindAssignmentAccessLevelEnum.Admin)
+				ZentaLorWebService.GetBranchUserListAsync (SharedLibrary.strUserToken, SharedLibrary.GENERIC_ID_REQUEST, SharedLibrary.GENERIC_USERS_FILTER_MAXROWS, SharedLibrary.GENERIC_USERS_FILTER_PAGENUM);
 			else
-				ZentaLorWebService.GetBranchUserListAsync (SharedLibrary.strUserToken, SharedLibrary.intLocationID, 10000, 0);
+				ZentaLorWebService.GetBranchUserListAsync (SharedLibrary.strUserToken, SharedLibrary.intLocationID, SharedLibrary.GENERIC_USERS_FILTER_MAXROWS, SharedLibrary.GENERIC_USERS_FILTER_PAGENUM);
 			#endregion
 		}
 
@@ -169,7 +169,7 @@ namespace ZentaLor
 			// At access level 3 the signed-in user is picked and the spinner is locked. If that
 			// user is missing from the list, nothing is selected and the ID keeps its earlier
 			// value.
-			if (SharedLibrary.findAssignmentAccessLevel == 3) {
+			if (SharedLibrary.findAssignmentAccessLevel == RepoMobileWS.FindAssignmentAccessLevelEnum.AgentSelf) {
 				//find assignment level access is more strict for this user we will look for the person in the list and auto fill them in the contractors
 				int i = 0;
 				foreach(DropDownItem ddItem in payToUserDropDownListAdapter.dropDownItems){

@@ -91,7 +91,7 @@ namespace ZentaLor
 			isBusy.Show ();
 			// -100 is passed as the location here, so the approver list is not limited to the
 			// user's own location.
-			ZentaLorWebService.GetBranchUserListAsync (SharedLibrary.strUserToken, -100, 10000, 0);
+			ZentaLorWebService.GetBranchUserListAsync (SharedLibrary.strUserToken, SharedLibrary.GENERIC_ID_REQUEST, SharedLibrary.GENERIC_USERS_FILTER_MAXROWS, SharedLibrary.GENERIC_USERS_FILTER_PAGENUM);
 			// Both loads run at once. The busy dialog is dismissed only by whichever callback
 			// finishes second, using the isLoaded flags.
 			ZentaLorWebService.Get_ServiceFeesAsync (SharedLibrary.strUserToken, intPaycardUserToID.ToString());

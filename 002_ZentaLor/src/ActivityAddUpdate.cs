@@ -489,7 +489,7 @@ namespace ZentaLor
 				intent.PutExtra(RecognizerIntent.ExtraPrompt, "Record Update Note");
 
 				// Request code 100 must match the check in OnActivityResult.
-				StartActivityForResult(intent, 100);
+				StartActivityForResult(intent, (int)Collections.ActivityForResultRequestCode.VoiceRecognition);
 			}
 			else //speech recognition is not present
 			{
@@ -505,7 +505,7 @@ namespace ZentaLor
 		{
 			// Cancelled or failed recognition returns without a dialog, and the note is left
 			// unchanged.
-			if (requestCode == 100 && resultCode == Result.Ok)
+			if (requestCode == (int)Collections.ActivityForResultRequestCode.VoiceRecognition && resultCode == Result.Ok)
 			{
 				IList<string> textMatchList = data.GetStringArrayListExtra(RecognizerIntent.ExtraResults);
 				// Only the first match is used, which is the recognizer's top-ranked result. Ok

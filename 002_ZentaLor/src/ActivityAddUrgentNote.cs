@@ -82,14 +82,14 @@ namespace ZentaLor
             }
             // An access level of 1 asks for the users of the agent's own assignments with -100 in
             // place of a location ID; any other level lists every user at the agent's location.
-            if (SharedLibrary.findAssignmentAccessLevel != 1)  //All Users
+            if (SharedLibrary.findAssignmentAccessLevel != RepoMobileWS.FindAssignmentAccessLevelEnum.Admin)  //All Users
             {
                 // The third and fourth arguments (10000, 0) are the same in both branches.
-                ZentaLorWebService.GetBranchUserListAsync(SharedLibrary.strUserToken, SharedLibrary.intLocationID, 10000, 0);
+                ZentaLorWebService.GetBranchUserListAsync(SharedLibrary.strUserToken, SharedLibrary.intLocationID, SharedLibrary.GENERIC_USERS_FILTER_MAXROWS, SharedLibrary.GENERIC_USERS_FILTER_PAGENUM);
             }
             else  //Own Assignment's Users
             {
-                ZentaLorWebService.GetBranchUserListAsync(SharedLibrary.strUserToken, -100, 10000, 0);
+                ZentaLorWebService.GetBranchUserListAsync(SharedLibrary.strUserToken, SharedLibrary.GENERIC_ID_REQUEST, SharedLibrary.GENERIC_USERS_FILTER_MAXROWS, SharedLibrary.GENERIC_USERS_FILTER_PAGENUM);
             }
         }
 
@@ -115,7 +115,7 @@ namespace ZentaLor
 
                 // Request code 100 has to match the check in OnActivityResult, or the dictated
                 // text is never read back.
-                StartActivityForResult(voiceIntent, 100);
+                StartActivityForResult(voiceIntent, (int)Collections.ActivityForResultRequestCode.VoiceRecognition);
             }
             else
             {
@@ -130,7 +130,7 @@ namespace ZentaLor
         /// </summary>
         protected override void OnActivityResult(int requestCode, Result resultCode, Intent data)
         {
-            if(requestCode == 100 && resultCode == Result.Ok)
+            if(requestCode == (int)Collections.ActivityForResultRequestCode.VoiceRecognition && resultCode == Result.Ok)
             {
                 IList<String> matches = data.GetStringArrayListExtra(Android.Speech.RecognizerIntent.ExtraResults);
                 speechText = matches[0];

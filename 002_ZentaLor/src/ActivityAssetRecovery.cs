@@ -275,7 +275,7 @@ namespace ZentaLor
                 isBusy.SetMessage("Loading...");
                 isBusy.Show();
                 //Need to get the branch user list
-                if (SharedLibrary.findAssignmentAccessLevel == 1)
+                if (SharedLibrary.findAssignmentAccessLevel == RepoMobileWS.FindAssignmentAccessLevelEnum.Admin)
                 {
                     ZentaLorWebService.GetBranchUserListAsync(SharedLibrary.strUserToken, SharedLibrary.GENERIC_ID_REQUEST, SharedLibrary.GENERIC_USERS_FILTER_MAXROWS, SharedLibrary.GENERIC_USERS_FILTER_PAGENUM);
                 }
@@ -757,15 +757,15 @@ namespace ZentaLor
 
             // Applied after the lock above, so access levels 1 and 2 re-enable the spinner even
             // when the user was found. Level 3 keeps it disabled.
-            if (SharedLibrary.findAssignmentAccessLevel == 3)
+            if (SharedLibrary.findAssignmentAccessLevel == RepoMobileWS.FindAssignmentAccessLevelEnum.AgentSelf)
             {
                 spinnerRecoveredBy.Enabled = false;
             }
-            else if (SharedLibrary.findAssignmentAccessLevel == 2)
+            else if (SharedLibrary.findAssignmentAccessLevel == RepoMobileWS.FindAssignmentAccessLevelEnum.Mgr)
             {
                 spinnerRecoveredBy.Enabled = true;
             }
-            else if (SharedLibrary.findAssignmentAccessLevel == 1)
+            else if (SharedLibrary.findAssignmentAccessLevel == RepoMobileWS.FindAssignmentAccessLevelEnum.Admin)
             {
                 spinnerRecoveredBy.Enabled = true;
             }

@@ -543,16 +543,16 @@ namespace ZentaLor
             setRecoveryTime(intRecoveryHour, intRecoveryMinute);
 
             //Get the list of recovery agents
-            if (SharedLibrary.findAssignmentAccessLevel == 1)
+            if (SharedLibrary.findAssignmentAccessLevel == RepoMobileWS.FindAssignmentAccessLevelEnum.Admin)
             {
                 // Access level 1 asks for users with location -100 instead of the user's own
                 // location. The page size is 10000, so the whole list arrives in one call.
-                ZentaLorWebService.GetBranchUserListAsync(SharedLibrary.strUserToken, -100, 10000, 0);
+                ZentaLorWebService.GetBranchUserListAsync(SharedLibrary.strUserToken, SharedLibrary.GENERIC_ID_REQUEST, SharedLibrary.GENERIC_USERS_FILTER_MAXROWS, SharedLibrary.GENERIC_USERS_FILTER_PAGENUM);
 
             }
             else
             {
-                ZentaLorWebService.GetBranchUserListAsync(SharedLibrary.strUserToken, SharedLibrary.intLocationID, 10000, 0);
+                ZentaLorWebService.GetBranchUserListAsync(SharedLibrary.strUserToken, SharedLibrary.intLocationID, SharedLibrary.GENERIC_USERS_FILTER_MAXROWS, SharedLibrary.GENERIC_USERS_FILTER_PAGENUM);
             }
 
             //Get the asset information for the assignment

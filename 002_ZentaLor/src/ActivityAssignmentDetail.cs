@@ -373,10 +373,10 @@ namespace ZentaLor
             // Each menu adapter holds only the items the user has permission for. A menu ID is
             // looked up by the clicked position, so switch cases for items the user lacks are
             // never reached.
-            assignmentActionsListAdapter = new MenuListAdapter(this, GetPermissionBasedMenuItems(800006));
-            debtorActionsListAdapter = new MenuListAdapter(this, GetPermissionBasedMenuItems(800002));
-            assetActionsListAdapter = new MenuListAdapter(this, GetPermissionBasedMenuItems(800003));
-            debtorAddressListActionsAdapter = new MenuListAdapter(this, GetPermissionBasedMenuItems(800010));
+            assignmentActionsListAdapter = new MenuListAdapter(this, GetPermissionBasedMenuItems((int)Collections.PermissionGroup.AssignmentActions));
+            debtorActionsListAdapter = new MenuListAdapter(this, GetPermissionBasedMenuItems((int)Collections.PermissionGroup.DebtorActions));
+            assetActionsListAdapter = new MenuListAdapter(this, GetPermissionBasedMenuItems((int)Collections.PermissionGroup.AssetActions));
+            debtorAddressListActionsAdapter = new MenuListAdapter(this, GetPermissionBasedMenuItems((int)Collections.PermissionGroup.DebtorAddressListActions));
         }
 
         /// <summary>

@@ -87,7 +87,7 @@ namespace ZentaLor
                         break;
                         // Status 2 means the list was cut short; the rows still show and a dialog
                         // tells the user about the 200 limit.
-                        case 2:
+                        case (int)SharedLibrary.WebServiceReturnCodes.SuccessfulTruncated:
                         this.txtMenuTitle.Text = e.Result.StatusMessage;
                         populateRequestedUpdateNotifications(e.Result.RequestedUpdateNotificaitonItem);
                         this.dialogBuilder = new AlertDialog.Builder(this);
@@ -108,7 +108,7 @@ namespace ZentaLor
                         Android.Widget.Toast.MakeText(this.Application, e.Result.StatusMessage, ToastLength.Long).Show();
                         break;
                     // Status 3 is treated as an expired session and closes the app.
-                    case 3:
+                    case SharedLibrary.INVALID_SESSION:
                         CloseApplicatonInvalidSession();
                         break;
                 }

@@ -107,7 +107,7 @@ namespace ZentaLor
 					case FAILURE:
 						Toast.MakeText(this.Application, e.Result.StatusMessage, ToastLength.Long).Show();
 						break;
-                    case 3:
+                    case SharedLibrary.INVALID_SESSION:
                         CloseApplicatonInvalidSession();
                         break;
 				}

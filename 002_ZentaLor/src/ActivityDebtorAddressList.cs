@@ -83,7 +83,7 @@ namespace ZentaLor
 
             // The actions menu is rebuilt on each resume so it follows the user's current
             // permissions for menu 800010.
-            debtorAddressListActionsAdapter = new MenuListAdapter(this, GetPermissionBasedMenuItems(800010));
+            debtorAddressListActionsAdapter = new MenuListAdapter(this, GetPermissionBasedMenuItems((int)Collections.PermissionGroup.DebtorAddressListActions));
         }
         protected override void OnPause()
         {

@@ -58,7 +58,7 @@ namespace ZentaLor
             // class changed it.
             txtMenuTitle.Text = "Dispatch List";
             //ensure you are updating these lists in OnResume so they relect the users differences from their last home screen entry
-            dispatchActionsListAdapter = new MenuListAdapter(this, GetPermissionBasedMenuItems(800013));
+            dispatchActionsListAdapter = new MenuListAdapter(this, GetPermissionBasedMenuItems((int)Collections.PermissionGroup.DispatchListActions));
         }
         protected override void OnDestroy()
         {

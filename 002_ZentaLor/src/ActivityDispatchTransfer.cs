@@ -308,7 +308,7 @@ namespace ZentaLor
 
             if (this.intSelectedBranchLocationID != -100)
             {
-                this.ZentaLorWebService.GetBranchUserListAsync(SharedLibrary.strUserToken, this.intSelectedBranchLocationID, 10000, 0);
+                this.ZentaLorWebService.GetBranchUserListAsync(SharedLibrary.strUserToken, this.intSelectedBranchLocationID, SharedLibrary.GENERIC_USERS_FILTER_MAXROWS, SharedLibrary.GENERIC_USERS_FILTER_PAGENUM);
                 this.spinnerCSR.Enabled = false;
                 this.spinnerAdjuster.Enabled = false;
                 this.progbarAdjusters.Visibility = ViewStates.Visible;
@@ -398,7 +398,7 @@ namespace ZentaLor
             {
                 // The CSR list depends on both the chosen branch and the chosen adjuster, so it is
                 // requested again whenever either changes.
-                this.ZentaLorWebService.GetBranchCSRListAsync(SharedLibrary.strUserToken, this.intSelectedBranchLocationID, 10000, 0, this.intSelectedAdjusterUserID);
+                this.ZentaLorWebService.GetBranchCSRListAsync(SharedLibrary.strUserToken, this.intSelectedBranchLocationID, SharedLibrary.GENERIC_USERS_FILTER_MAXROWS, SharedLibrary.GENERIC_USERS_FILTER_PAGENUM, this.intSelectedAdjusterUserID);
                 this.spinnerCSR.Enabled = false;
                 this.progbarCSRs.Visibility = ViewStates.Visible;
             }

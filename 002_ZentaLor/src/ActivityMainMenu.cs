@@ -159,7 +159,7 @@ namespace ZentaLor
         {
             int width = Resources.DisplayMetrics.WidthPixels;
             int height = Resources.DisplayMetrics.HeightPixels;
-            RepoMobileWS.MenuItem[] items = GetPermissionBasedMenuItems(800001);
+            RepoMobileWS.MenuItem[] items = GetPermissionBasedMenuItems((int)Collections.PermissionGroup.MainMenu);
            
             menuListAdapter = new MenuItemListAdapter(this,items,width,height, menuGrid.NumColumns);
             menuGrid.Adapter = menuListAdapter;

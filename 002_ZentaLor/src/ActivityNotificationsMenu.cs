@@ -117,7 +117,7 @@ namespace ZentaLor
             ListOfNotificationsPermissionItems = null;
             // 800011 selects this menu's permission items, and the list is reloaded on every
             // resume. Role changes therefore show up when the user returns to the screen.
-            ListOfNotificationsPermissionItems = GetPermissionBasedMenuItems(800011);
+            ListOfNotificationsPermissionItems = GetPermissionBasedMenuItems((int)Collections.PermissionGroup.NotificationsMenu);
             SetVisibilityOfNotificaitonsForUsersPermissions(ListOfNotificationsPermissionItems);
             //Call methods to build the screen that are needed
             getNotificationsCounts();

@@ -83,7 +83,7 @@ namespace ZentaLor
 
             // The quick action menu holds only the items the user's permissions allow. The IDs
             // switched on in RunListActionsLISTITEM_Click come from this list.
-            runListActionsListAdapter = new MenuListAdapter(this, GetPermissionBasedMenuItems(800009));
+            runListActionsListAdapter = new MenuListAdapter(this, GetPermissionBasedMenuItems((int)Collections.PermissionGroup.RunListActions));
 
         }
 

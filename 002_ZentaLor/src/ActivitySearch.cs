@@ -430,7 +430,7 @@ namespace ZentaLor
 
             if (selectedBranchLocation.ID != -100)
             {
-                ZentaLorWebService.GetBranchUserListAsync(SharedLibrary.strUserToken, selectedBranchLocation.ID, 10000, 0);
+                ZentaLorWebService.GetBranchUserListAsync(SharedLibrary.strUserToken, selectedBranchLocation.ID, SharedLibrary.GENERIC_USERS_FILTER_MAXROWS, SharedLibrary.GENERIC_USERS_FILTER_PAGENUM);
                 spinnerAdjuster.Enabled = false;
 
                 if ((SharedLibrary.findAssignmentAccessLevel == RepoMobileWS.FindAssignmentAccessLevelEnum.Mgr || SharedLibrary.findAssignmentAccessLevel == RepoMobileWS.FindAssignmentAccessLevelEnum.Admin) && spinnerAdjuster.Visibility == ViewStates.Visible)

@@ -53,7 +53,7 @@ namespace ZentaLor
 
                 // At access level 3 the search is narrowed to the signed-in user's own
                 // assignments.
-                if(SharedLibrary.findAssignmentAccessLevel == 3)
+                if(SharedLibrary.findAssignmentAccessLevel == RepoMobileWS.FindAssignmentAccessLevelEnum.AgentSelf)
                 {
                     newSearchRequest.UsersID = SharedLibrary.intUserID;
                 }

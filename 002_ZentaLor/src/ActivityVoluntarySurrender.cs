@@ -252,7 +252,7 @@ namespace ZentaLor
             // Request code 101 is shared by every signature capture, and OnActivityResult does not
             // check requestCode, so any result that comes back Ok is treated as this form's
             // signature.
-            StartActivityForResult(ActivityVolSurrenderSignature, 101); //We use the same request code for all signature activities 
+            StartActivityForResult(ActivityVolSurrenderSignature, (int)Collections.ActivityForResultRequestCode.SignatureCapture); //We use the same request code for all signature activities 
         }
 
         private void VolSurrenderCancel_CLICK(object sender, DialogClickEventArgs e)
