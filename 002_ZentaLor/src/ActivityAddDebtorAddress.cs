@@ -277,41 +277,41 @@ namespace ZentaLor
         {
             // Nine entries: the placeholder plus eight sources; ids skip 7, so an entry's id does
             // not equal its array position from index 7 on.
-            DropDownItem[] lvDebtorTitles = new DropDownItem[9];
-            lvDebtorTitles[0] = new DropDownItem();
-            lvDebtorTitles[0].ID = -100;
-            lvDebtorTitles[0].Name = "Select Obtained From";
-            lvDebtorTitles[1] = new DropDownItem();
-            lvDebtorTitles[1].ID = 1;
-            lvDebtorTitles[1].Name = "Client Rep.";
-            lvDebtorTitles[2] = new DropDownItem();
-            lvDebtorTitles[2].ID = 2;
-            lvDebtorTitles[2].Name = "Office Invest.";
-            lvDebtorTitles[3] = new DropDownItem();
-            lvDebtorTitles[3].ID = 3;
-            lvDebtorTitles[3].Name = "Field Invest.";
-            lvDebtorTitles[4] = new DropDownItem();
-            lvDebtorTitles[4].ID = 4;
-            lvDebtorTitles[4].Name = "Credit Bureau";
-            lvDebtorTitles[5] = new DropDownItem();
-            lvDebtorTitles[5].ID = 5;
-            lvDebtorTitles[5].Name = "References";
-            lvDebtorTitles[6] = new DropDownItem();
-            lvDebtorTitles[6].ID = 6;
-            lvDebtorTitles[6].Name = "Informant";
-            lvDebtorTitles[7] = new DropDownItem();
-            lvDebtorTitles[7].ID = 8;
-            lvDebtorTitles[7].Name = "Data Entry";
-            lvDebtorTitles[8] = new DropDownItem();
-            lvDebtorTitles[8].ID = 9;
-            lvDebtorTitles[8].Name = "LPR";
+            DropDownItem[] obtainedFromChoices = new DropDownItem[9];
+            obtainedFromChoices[0] = new DropDownItem();
+            obtainedFromChoices[0].ID = -100;
+            obtainedFromChoices[0].Name = "Select Obtained From";
+            obtainedFromChoices[1] = new DropDownItem();
+            obtainedFromChoices[1].ID = 1;
+            obtainedFromChoices[1].Name = "Client Rep.";
+            obtainedFromChoices[2] = new DropDownItem();
+            obtainedFromChoices[2].ID = 2;
+            obtainedFromChoices[2].Name = "Office Invest.";
+            obtainedFromChoices[3] = new DropDownItem();
+            obtainedFromChoices[3].ID = 3;
+            obtainedFromChoices[3].Name = "Field Invest.";
+            obtainedFromChoices[4] = new DropDownItem();
+            obtainedFromChoices[4].ID = 4;
+            obtainedFromChoices[4].Name = "Credit Bureau";
+            obtainedFromChoices[5] = new DropDownItem();
+            obtainedFromChoices[5].ID = 5;
+            obtainedFromChoices[5].Name = "References";
+            obtainedFromChoices[6] = new DropDownItem();
+            obtainedFromChoices[6].ID = 6;
+            obtainedFromChoices[6].Name = "Informant";
+            obtainedFromChoices[7] = new DropDownItem();
+            obtainedFromChoices[7].ID = 8;
+            obtainedFromChoices[7].Name = "Data Entry";
+            obtainedFromChoices[8] = new DropDownItem();
+            obtainedFromChoices[8].ID = 9;
+            obtainedFromChoices[8].Name = "LPR";
 
             //reapply original selected item
             if (selectedObtainedFrom == null)
             {
                 // On first build the placeholder is chosen, and it is never checked as required,
                 // so -100 can be sent as AddressSourceID.
-                selectedObtainedFrom = lvDebtorTitles[0];
+                selectedObtainedFrom = obtainedFromChoices[0];
             }
             else
             {
@@ -320,7 +320,7 @@ namespace ZentaLor
                 ddlObtainedFrom.SetSelection(selectedObtainedFrom.ID);
             }
 
-            return lvDebtorTitles;
+            return obtainedFromChoices;
         }//end of populateobtainedfromdropdown
 
         private void ddlObtainedFrom_ItemSelected(object sender, AdapterView.ItemSelectedEventArgs e)

@@ -897,34 +897,34 @@ namespace ZentaLor
         /// </summary>
         private DropDownItem[] populatePersonalPropertyDropDown()
         {
-            DropDownItem[] dropDownNoteRequestType = new DropDownItem[4];
-            dropDownNoteRequestType[0] = new DropDownItem();
-            dropDownNoteRequestType[0].ID = SharedLibrary.GENERIC_ID_REQUEST;
-            dropDownNoteRequestType[0].Name = "Select Personal Property Status";
+            DropDownItem[] personalPropertyStatuses = new DropDownItem[4];
+            personalPropertyStatuses[0] = new DropDownItem();
+            personalPropertyStatuses[0].ID = SharedLibrary.GENERIC_ID_REQUEST;
+            personalPropertyStatuses[0].Name = "Select Personal Property Status";
 
-            dropDownNoteRequestType[1] = new DropDownItem();
-            dropDownNoteRequestType[1].ID = 0;
-            dropDownNoteRequestType[1].Name = "None";
+            personalPropertyStatuses[1] = new DropDownItem();
+            personalPropertyStatuses[1].ID = 0;
+            personalPropertyStatuses[1].Name = "None";
 
-            dropDownNoteRequestType[2] = new DropDownItem();
-            dropDownNoteRequestType[2].ID = 1;
-            dropDownNoteRequestType[2].Name = "Yes";
+            personalPropertyStatuses[2] = new DropDownItem();
+            personalPropertyStatuses[2].ID = 1;
+            personalPropertyStatuses[2].Name = "Yes";
 
-            dropDownNoteRequestType[3] = new DropDownItem();
-            dropDownNoteRequestType[3].ID = 2;
-            dropDownNoteRequestType[3].Name = "Returned";
+            personalPropertyStatuses[3] = new DropDownItem();
+            personalPropertyStatuses[3].ID = 2;
+            personalPropertyStatuses[3].Name = "Returned";
 
             // On the first build, the placeholder is recorded so validation has a non-null item to
             // check before any spinner event.
             if (currentlySelectedPersonalPropertyStatus == null)
             {
-                currentlySelectedPersonalPropertyStatus = dropDownNoteRequestType[0];
+                currentlySelectedPersonalPropertyStatus = personalPropertyStatuses[0];
             }
             else
             {
                 spinnerPersonalProperty.SetSelection(currentlySelectedPersonalPropertyStatus.ID);
             }
-            return dropDownNoteRequestType;
+            return personalPropertyStatuses;
         }
         private void spinnerPersonalProperty_ItemSelected(object sender, Spinner.ItemSelectedEventArgs e)
         {
@@ -1132,19 +1132,19 @@ namespace ZentaLor
         /// </summary>
         private DropDownItem[] populateKeyStatusDropDown()
         {
-            DropDownItem[] dropDownNoteRequestType = new DropDownItem[3];
-            dropDownNoteRequestType[0] = new DropDownItem();
-            dropDownNoteRequestType[0].ID = SharedLibrary.GENERIC_ID_REQUEST;
-            dropDownNoteRequestType[0].Name = "Select Keys Status";
+            DropDownItem[] keysStatuses = new DropDownItem[3];
+            keysStatuses[0] = new DropDownItem();
+            keysStatuses[0].ID = SharedLibrary.GENERIC_ID_REQUEST;
+            keysStatuses[0].Name = "Select Keys Status";
 
-            dropDownNoteRequestType[1] = new DropDownItem();
-            dropDownNoteRequestType[1].ID = 0;
-            dropDownNoteRequestType[1].Name = "No";
+            keysStatuses[1] = new DropDownItem();
+            keysStatuses[1].ID = 0;
+            keysStatuses[1].Name = "No";
 
-            dropDownNoteRequestType[2] = new DropDownItem();
-            dropDownNoteRequestType[2].ID = 1;
-            dropDownNoteRequestType[2].Name = "Yes";
-            return dropDownNoteRequestType;
+            keysStatuses[2] = new DropDownItem();
+            keysStatuses[2].ID = 1;
+            keysStatuses[2].Name = "Yes";
+            return keysStatuses;
         }
         private void spinnerAssetRecoveryKeys_ItemSelected(object sender, Spinner.ItemSelectedEventArgs e)
         {
@@ -1219,56 +1219,56 @@ namespace ZentaLor
         /// </summary>
         private DropDownItem[] populateExpriationMonthDropDown()
         {
-            DropDownItem[] dropDownNoteRequestType = new DropDownItem[12];
-            dropDownNoteRequestType[0] = new DropDownItem();
-            dropDownNoteRequestType[0].ID = 1;
-            dropDownNoteRequestType[0].Name = "1";
+            DropDownItem[] expirationMonths = new DropDownItem[12];
+            expirationMonths[0] = new DropDownItem();
+            expirationMonths[0].ID = 1;
+            expirationMonths[0].Name = "1";
 
-            dropDownNoteRequestType[1] = new DropDownItem();
-            dropDownNoteRequestType[1].ID = 2;
-            dropDownNoteRequestType[1].Name = "2";
+            expirationMonths[1] = new DropDownItem();
+            expirationMonths[1].ID = 2;
+            expirationMonths[1].Name = "2";
 
-            dropDownNoteRequestType[2] = new DropDownItem();
-            dropDownNoteRequestType[2].ID = 3;
-            dropDownNoteRequestType[2].Name = "3";
+            expirationMonths[2] = new DropDownItem();
+            expirationMonths[2].ID = 3;
+            expirationMonths[2].Name = "3";
 
-            dropDownNoteRequestType[3] = new DropDownItem();
-            dropDownNoteRequestType[3].ID = 4;
-            dropDownNoteRequestType[3].Name = "4";
+            expirationMonths[3] = new DropDownItem();
+            expirationMonths[3].ID = 4;
+            expirationMonths[3].Name = "4";
 
-            dropDownNoteRequestType[4] = new DropDownItem();
-            dropDownNoteRequestType[4].ID = 5;
-            dropDownNoteRequestType[4].Name = "5";
+            expirationMonths[4] = new DropDownItem();
+            expirationMonths[4].ID = 5;
+            expirationMonths[4].Name = "5";
 
-            dropDownNoteRequestType[5] = new DropDownItem();
-            dropDownNoteRequestType[5].ID = 6;
-            dropDownNoteRequestType[5].Name = "6";
+            expirationMonths[5] = new DropDownItem();
+            expirationMonths[5].ID = 6;
+            expirationMonths[5].Name = "6";
 
-            dropDownNoteRequestType[6] = new DropDownItem();
-            dropDownNoteRequestType[6].ID = 7;
-            dropDownNoteRequestType[6].Name = "7";
+            expirationMonths[6] = new DropDownItem();
+            expirationMonths[6].ID = 7;
+            expirationMonths[6].Name = "7";
 
-            dropDownNoteRequestType[7] = new DropDownItem();
-            dropDownNoteRequestType[7].ID = 8;
-            dropDownNoteRequestType[7].Name = "8";
+            expirationMonths[7] = new DropDownItem();
+            expirationMonths[7].ID = 8;
+            expirationMonths[7].Name = "8";
 
-            dropDownNoteRequestType[8] = new DropDownItem();
-            dropDownNoteRequestType[8].ID = 9;
-            dropDownNoteRequestType[8].Name = "9";
+            expirationMonths[8] = new DropDownItem();
+            expirationMonths[8].ID = 9;
+            expirationMonths[8].Name = "9";
 
-            dropDownNoteRequestType[9] = new DropDownItem();
-            dropDownNoteRequestType[9].ID = 10;
-            dropDownNoteRequestType[9].Name = "10";
+            expirationMonths[9] = new DropDownItem();
+            expirationMonths[9].ID = 10;
+            expirationMonths[9].Name = "10";
 
-            dropDownNoteRequestType[10] = new DropDownItem();
-            dropDownNoteRequestType[10].ID = 11;
-            dropDownNoteRequestType[10].Name = "11";
+            expirationMonths[10] = new DropDownItem();
+            expirationMonths[10].ID = 11;
+            expirationMonths[10].Name = "11";
 
-            dropDownNoteRequestType[11] = new DropDownItem();
-            dropDownNoteRequestType[11].ID = 12;
-            dropDownNoteRequestType[11].Name = "12";
+            expirationMonths[11] = new DropDownItem();
+            expirationMonths[11].ID = 12;
+            expirationMonths[11].Name = "12";
 
-            return dropDownNoteRequestType;
+            return expirationMonths;
         }
         private void btnLicenseTabExpirationMonth_Click(object sender, EventArgs e)
         {
@@ -1301,153 +1301,153 @@ namespace ZentaLor
         /// </summary>
         private DropDownItem[] populateExperationYearDropDown()
         {
-            DropDownItem[] dropDownNoteRequestType = new DropDownItem[36];
+            DropDownItem[] expirationYears = new DropDownItem[36];
 
-            dropDownNoteRequestType[0] = new DropDownItem();
-            dropDownNoteRequestType[0].ID = 2003;
-            dropDownNoteRequestType[0].Name = "2003";
+            expirationYears[0] = new DropDownItem();
+            expirationYears[0].ID = 2003;
+            expirationYears[0].Name = "2003";
 
-            dropDownNoteRequestType[1] = new DropDownItem();
-            dropDownNoteRequestType[1].ID = 2004;
-            dropDownNoteRequestType[1].Name = "2004";
+            expirationYears[1] = new DropDownItem();
+            expirationYears[1].ID = 2004;
+            expirationYears[1].Name = "2004";
 
-            dropDownNoteRequestType[2] = new DropDownItem();
-            dropDownNoteRequestType[2].ID = 2005;
-            dropDownNoteRequestType[2].Name = "2005";
+            expirationYears[2] = new DropDownItem();
+            expirationYears[2].ID = 2005;
+            expirationYears[2].Name = "2005";
 
-            dropDownNoteRequestType[3] = new DropDownItem();
-            dropDownNoteRequestType[3].ID = 2006;
-            dropDownNoteRequestType[3].Name = "2006";
+            expirationYears[3] = new DropDownItem();
+            expirationYears[3].ID = 2006;
+            expirationYears[3].Name = "2006";
 
-            dropDownNoteRequestType[4] = new DropDownItem();
-            dropDownNoteRequestType[4].ID = 2007;
-            dropDownNoteRequestType[4].Name = "2007";
+            expirationYears[4] = new DropDownItem();
+            expirationYears[4].ID = 2007;
+            expirationYears[4].Name = "2007";
 
-            dropDownNoteRequestType[5] = new DropDownItem();
-            dropDownNoteRequestType[5].ID = 2008;
-            dropDownNoteRequestType[5].Name = "2008";
+            expirationYears[5] = new DropDownItem();
+            expirationYears[5].ID = 2008;
+            expirationYears[5].Name = "2008";
 
-            dropDownNoteRequestType[6] = new DropDownItem();
-            dropDownNoteRequestType[6].ID = 2009;
-            dropDownNoteRequestType[6].Name = "2009";
+            expirationYears[6] = new DropDownItem();
+            expirationYears[6].ID = 2009;
+            expirationYears[6].Name = "2009";
 
-            dropDownNoteRequestType[7] = new DropDownItem();
-            dropDownNoteRequestType[7].ID = 2010;
-            dropDownNoteRequestType[7].Name = "2010";
+            expirationYears[7] = new DropDownItem();
+            expirationYears[7].ID = 2010;
+            expirationYears[7].Name = "2010";
 
-            dropDownNoteRequestType[8] = new DropDownItem();
-            dropDownNoteRequestType[8].ID = 2011;
-            dropDownNoteRequestType[8].Name = "2011";
+            expirationYears[8] = new DropDownItem();
+            expirationYears[8].ID = 2011;
+            expirationYears[8].Name = "2011";
 
-            dropDownNoteRequestType[9] = new DropDownItem();
-            dropDownNoteRequestType[9].ID = 2012;
-            dropDownNoteRequestType[9].Name = "2012";
+            expirationYears[9] = new DropDownItem();
+            expirationYears[9].ID = 2012;
+            expirationYears[9].Name = "2012";
 
-            dropDownNoteRequestType[10] = new DropDownItem();
-            dropDownNoteRequestType[10].ID = 2013;
-            dropDownNoteRequestType[10].Name = "2013";
+            expirationYears[10] = new DropDownItem();
+            expirationYears[10].ID = 2013;
+            expirationYears[10].Name = "2013";
 
-            dropDownNoteRequestType[11] = new DropDownItem();
-            dropDownNoteRequestType[11].ID = 2014;
-            dropDownNoteRequestType[11].Name = "2014";
+            expirationYears[11] = new DropDownItem();
+            expirationYears[11].ID = 2014;
+            expirationYears[11].Name = "2014";
 
-            dropDownNoteRequestType[12] = new DropDownItem();
-            dropDownNoteRequestType[12].ID = 2015;
-            dropDownNoteRequestType[12].Name = "2015";
+            expirationYears[12] = new DropDownItem();
+            expirationYears[12].ID = 2015;
+            expirationYears[12].Name = "2015";
 
-            dropDownNoteRequestType[13] = new DropDownItem();
-            dropDownNoteRequestType[13].ID = 2016;
-            dropDownNoteRequestType[13].Name = "2016";
+            expirationYears[13] = new DropDownItem();
+            expirationYears[13].ID = 2016;
+            expirationYears[13].Name = "2016";
 
-            dropDownNoteRequestType[14] = new DropDownItem();
-            dropDownNoteRequestType[14].ID = 2017;
-            dropDownNoteRequestType[14].Name = "2017";
+            expirationYears[14] = new DropDownItem();
+            expirationYears[14].ID = 2017;
+            expirationYears[14].Name = "2017";
 
-            dropDownNoteRequestType[15] = new DropDownItem();
-            dropDownNoteRequestType[15].ID = 2018;
-            dropDownNoteRequestType[15].Name = "2018";
+            expirationYears[15] = new DropDownItem();
+            expirationYears[15].ID = 2018;
+            expirationYears[15].Name = "2018";
 
-            dropDownNoteRequestType[16] = new DropDownItem();
-            dropDownNoteRequestType[16].ID = 2019;
-            dropDownNoteRequestType[16].Name = "2019";
+            expirationYears[16] = new DropDownItem();
+            expirationYears[16].ID = 2019;
+            expirationYears[16].Name = "2019";
 
-            dropDownNoteRequestType[17] = new DropDownItem();
-            dropDownNoteRequestType[17].ID = 2020;
-            dropDownNoteRequestType[17].Name = "2020";
+            expirationYears[17] = new DropDownItem();
+            expirationYears[17].ID = 2020;
+            expirationYears[17].Name = "2020";
 
-            dropDownNoteRequestType[18] = new DropDownItem();
-            dropDownNoteRequestType[18].ID = 2021;
-            dropDownNoteRequestType[18].Name = "2021";
+            expirationYears[18] = new DropDownItem();
+            expirationYears[18].ID = 2021;
+            expirationYears[18].Name = "2021";
 
-            dropDownNoteRequestType[19] = new DropDownItem();
-            dropDownNoteRequestType[19].ID = 2022;
-            dropDownNoteRequestType[19].Name = "2022";
+            expirationYears[19] = new DropDownItem();
+            expirationYears[19].ID = 2022;
+            expirationYears[19].Name = "2022";
 
-            dropDownNoteRequestType[20] = new DropDownItem();
-            dropDownNoteRequestType[20].ID = 2023;
-            dropDownNoteRequestType[20].Name = "2023";
+            expirationYears[20] = new DropDownItem();
+            expirationYears[20].ID = 2023;
+            expirationYears[20].Name = "2023";
 
-            dropDownNoteRequestType[21] = new DropDownItem();
-            dropDownNoteRequestType[21].ID = 2024;
-            dropDownNoteRequestType[21].Name = "2024";
+            expirationYears[21] = new DropDownItem();
+            expirationYears[21].ID = 2024;
+            expirationYears[21].Name = "2024";
 
-            dropDownNoteRequestType[22] = new DropDownItem();
-            dropDownNoteRequestType[22].ID = 2025;
-            dropDownNoteRequestType[22].Name = "2025";
+            expirationYears[22] = new DropDownItem();
+            expirationYears[22].ID = 2025;
+            expirationYears[22].Name = "2025";
 
-            dropDownNoteRequestType[23] = new DropDownItem();
-            dropDownNoteRequestType[23].ID = 2026;
-            dropDownNoteRequestType[23].Name = "2026";
+            expirationYears[23] = new DropDownItem();
+            expirationYears[23].ID = 2026;
+            expirationYears[23].Name = "2026";
 
-            dropDownNoteRequestType[24] = new DropDownItem();
-            dropDownNoteRequestType[24].ID = 2027;
-            dropDownNoteRequestType[24].Name = "2027";
+            expirationYears[24] = new DropDownItem();
+            expirationYears[24].ID = 2027;
+            expirationYears[24].Name = "2027";
 
-            dropDownNoteRequestType[25] = new DropDownItem();
-            dropDownNoteRequestType[25].ID = 2028;
-            dropDownNoteRequestType[25].Name = "2028";
+            expirationYears[25] = new DropDownItem();
+            expirationYears[25].ID = 2028;
+            expirationYears[25].Name = "2028";
 
-            dropDownNoteRequestType[26] = new DropDownItem();
-            dropDownNoteRequestType[26].ID = 2029;
-            dropDownNoteRequestType[26].Name = "2029";
+            expirationYears[26] = new DropDownItem();
+            expirationYears[26].ID = 2029;
+            expirationYears[26].Name = "2029";
 
-            dropDownNoteRequestType[27] = new DropDownItem();
-            dropDownNoteRequestType[27].ID = 2030;
-            dropDownNoteRequestType[27].Name = "2030";
+            expirationYears[27] = new DropDownItem();
+            expirationYears[27].ID = 2030;
+            expirationYears[27].Name = "2030";
 
-            dropDownNoteRequestType[28] = new DropDownItem();
-            dropDownNoteRequestType[28].ID = 2031;
-            dropDownNoteRequestType[28].Name = "2031";
+            expirationYears[28] = new DropDownItem();
+            expirationYears[28].ID = 2031;
+            expirationYears[28].Name = "2031";
 
-            dropDownNoteRequestType[29] = new DropDownItem();
-            dropDownNoteRequestType[29].ID = 2032;
-            dropDownNoteRequestType[29].Name = "2032";
+            expirationYears[29] = new DropDownItem();
+            expirationYears[29].ID = 2032;
+            expirationYears[29].Name = "2032";
 
-            dropDownNoteRequestType[30] = new DropDownItem();
-            dropDownNoteRequestType[30].ID = 2033;
-            dropDownNoteRequestType[30].Name = "2033";
+            expirationYears[30] = new DropDownItem();
+            expirationYears[30].ID = 2033;
+            expirationYears[30].Name = "2033";
 
-            dropDownNoteRequestType[31] = new DropDownItem();
-            dropDownNoteRequestType[31].ID = 2034;
-            dropDownNoteRequestType[31].Name = "2034";
+            expirationYears[31] = new DropDownItem();
+            expirationYears[31].ID = 2034;
+            expirationYears[31].Name = "2034";
 
-            dropDownNoteRequestType[32] = new DropDownItem();
-            dropDownNoteRequestType[32].ID = 2035;
-            dropDownNoteRequestType[32].Name = "2035";
+            expirationYears[32] = new DropDownItem();
+            expirationYears[32].ID = 2035;
+            expirationYears[32].Name = "2035";
 
-            dropDownNoteRequestType[33] = new DropDownItem();
-            dropDownNoteRequestType[33].ID = 2036;
-            dropDownNoteRequestType[33].Name = "2036";
+            expirationYears[33] = new DropDownItem();
+            expirationYears[33].ID = 2036;
+            expirationYears[33].Name = "2036";
 
-            dropDownNoteRequestType[34] = new DropDownItem();
-            dropDownNoteRequestType[34].ID = 2037;
-            dropDownNoteRequestType[34].Name = "2037";
+            expirationYears[34] = new DropDownItem();
+            expirationYears[34].ID = 2037;
+            expirationYears[34].Name = "2037";
 
-            dropDownNoteRequestType[35] = new DropDownItem();
-            dropDownNoteRequestType[35].ID = 2038;
-            dropDownNoteRequestType[35].Name = "2038";
+            expirationYears[35] = new DropDownItem();
+            expirationYears[35].ID = 2038;
+            expirationYears[35].Name = "2038";
 
-            return dropDownNoteRequestType;
+            return expirationYears;
         }
         private void btnLicenseTabExpirationYear_Click(object sender, EventArgs e)
         {

@@ -394,27 +394,27 @@ namespace ZentaLor
         private Bitmap GetBitmapFromURI(Android.Net.Uri pPath)
         {
             string localPath = GetPathToImage(pPath);
-            BitmapFactory.Options bmfo = new BitmapFactory.Options();
-            bmfo.InJustDecodeBounds = true;
-            bmfo.InSampleSize = 1;
-            bmfo.InPurgeable = true;
-            bmfo.InInputShareable = true;
+            BitmapFactory.Options decodeOptions = new BitmapFactory.Options();
+            decodeOptions.InJustDecodeBounds = true;
+            decodeOptions.InSampleSize = 1;
+            decodeOptions.InPurgeable = true;
+            decodeOptions.InInputShareable = true;
             
-            BitmapFactory.DecodeFile(localPath, bmfo);
+            BitmapFactory.DecodeFile(localPath, decodeOptions);
             // With a 4000x3000 photo the ratios are 3 and 3 (2.5 rounds up), so every third pixel
             // is kept, giving about 1333x1000.
-            bmfo.InSampleSize = calculateInSampleSize(1200, 1200, bmfo);
+            decodeOptions.InSampleSize = calculateInSampleSize(1200, 1200, decodeOptions);
             
-            BitmapFactory.DecodeFile(localPath, bmfo);
-            int outHeight = bmfo.OutHeight;
-            int outWidth = bmfo.OutWidth;
+            BitmapFactory.DecodeFile(localPath, decodeOptions);
+            int outHeight = decodeOptions.OutHeight;
+            int outWidth = decodeOptions.OutWidth;
             Matrix mtx = new Matrix();
             mtx.SetRotate(getNeededRotation(localPath));
-            bmfo.InJustDecodeBounds = false;
+            decodeOptions.InJustDecodeBounds = false;
             
             // The rotation matrix is applied while copying, so the returned bitmap is upright and
             // its width and height are swapped for 90 and 270 degrees.
-            return Bitmap.CreateBitmap(BitmapFactory.DecodeFile(localPath, bmfo), 0, 0, outWidth, outHeight, mtx, false);
+            return Bitmap.CreateBitmap(BitmapFactory.DecodeFile(localPath, decodeOptions), 0, 0, outWidth, outHeight, mtx, false);
         }
 
         /// <summary>

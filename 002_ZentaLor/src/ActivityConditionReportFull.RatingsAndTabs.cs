@@ -251,40 +251,40 @@ namespace ZentaLor
         /// </summary>
         private DropDownItem[] populateWheelCoverConditionDropDown() {
             
-            DropDownItem[] arr = new DropDownItem[5];
-            arr[0] = new DropDownItem();
-            arr[0].ID = -1;
-            arr[0].Name = "Wheel Cover";
+            DropDownItem[] wheelCoverConditions = new DropDownItem[5];
+            wheelCoverConditions[0] = new DropDownItem();
+            wheelCoverConditions[0].ID = -1;
+            wheelCoverConditions[0].Name = "Wheel Cover";
 
-            arr[1] = new DropDownItem();
-            arr[1].ID = 16;
-            arr[1].Name = "Good";
+            wheelCoverConditions[1] = new DropDownItem();
+            wheelCoverConditions[1].ID = 16;
+            wheelCoverConditions[1].Name = "Good";
             
-            arr[2] = new DropDownItem();
-            arr[2].ID = 8;
-            arr[2].Name = "Fair";
+            wheelCoverConditions[2] = new DropDownItem();
+            wheelCoverConditions[2].ID = 8;
+            wheelCoverConditions[2].Name = "Fair";
 
-            arr[3] = new DropDownItem();
-            arr[3].ID = 4;
-            arr[3].Name = "Poor";
+            wheelCoverConditions[3] = new DropDownItem();
+            wheelCoverConditions[3].ID = 4;
+            wheelCoverConditions[3].Name = "Poor";
 
-            arr[4] = new DropDownItem();
-            arr[4].ID = 1;
-            arr[4].Name = "Flat";
+            wheelCoverConditions[4] = new DropDownItem();
+            wheelCoverConditions[4].ID = 1;
+            wheelCoverConditions[4].Name = "Flat";
             
 
                 // On the first build the placeholder becomes the current choice. After that, the
                 // saved choice is applied to the spinner instead.
                 if (CurrentlySelectedWheelCoverCondition == null)
                 {
-                    CurrentlySelectedWheelCoverCondition = arr[0];
+                    CurrentlySelectedWheelCoverCondition = wheelCoverConditions[0];
                 }
                 else
                 {
                     // SetSelection takes a spinner position, so the saved item's ID is looked up in the array.
-                    spinnerWheelCoverCondition.SetSelection(Array.FindIndex(arr, item => item.ID == CurrentlySelectedWheelCoverCondition.ID));
+                    spinnerWheelCoverCondition.SetSelection(Array.FindIndex(wheelCoverConditions, item => item.ID == CurrentlySelectedWheelCoverCondition.ID));
                 }
-                return arr;            
+                return wheelCoverConditions;            
         }
         private void spinnerWheelCoverCondition_ItemSelected(object sender, AdapterView.ItemSelectedEventArgs e) {
             // Stores the whole DropDownItem at the tapped position, including the placeholder at
@@ -824,39 +824,39 @@ namespace ZentaLor
         /// </summary>
         private DropDownItem[] populateDropDownWheelType() {            
             
-            DropDownItem[] arr = new DropDownItem[5];
-            arr[0] = new DropDownItem();
-            arr[0].ID = -1;
-            arr[0].Name = "Wheel Type";
+            DropDownItem[] wheelTypes = new DropDownItem[5];
+            wheelTypes[0] = new DropDownItem();
+            wheelTypes[0].ID = -1;
+            wheelTypes[0].Name = "Wheel Type";
 
-            arr[1] = new DropDownItem();
-            arr[1].ID = 8;
-            arr[1].Name = "Standard";
+            wheelTypes[1] = new DropDownItem();
+            wheelTypes[1].ID = 8;
+            wheelTypes[1].Name = "Standard";
 
-            arr[2] = new DropDownItem();
-            arr[2].ID = 4;
-            arr[2].Name = "Alloy";
+            wheelTypes[2] = new DropDownItem();
+            wheelTypes[2].ID = 4;
+            wheelTypes[2].Name = "Alloy";
 
-            arr[3] = new DropDownItem();
-            arr[3].ID = 2;
-            arr[3].Name = "Chrome";
+            wheelTypes[3] = new DropDownItem();
+            wheelTypes[3].ID = 2;
+            wheelTypes[3].Name = "Chrome";
 
-            arr[4] = new DropDownItem();
-            arr[4].ID = 1;
-            arr[4].Name = "After Market";
+            wheelTypes[4] = new DropDownItem();
+            wheelTypes[4].ID = 1;
+            wheelTypes[4].Name = "After Market";
 
             
                 // The placeholder is stored on the first call. Later calls reapply the saved
                 // choice to the spinner.
                 if (CurrentlySelectedWheelType == null)
                 {
-                    CurrentlySelectedWheelType = arr[0];
+                    CurrentlySelectedWheelType = wheelTypes[0];
                 }
                 else
                 {
-                    spinnerWheelType.SetSelection(Array.FindIndex(arr, item => item.ID == CurrentlySelectedWheelType.ID));
+                    spinnerWheelType.SetSelection(Array.FindIndex(wheelTypes, item => item.ID == CurrentlySelectedWheelType.ID));
                 }
-                return arr;            
+                return wheelTypes;            
         }
         private void spinnerWheelType_ItemSelected(object sender, AdapterView.ItemSelectedEventArgs e) {
             // Keeps the item at the tapped position as the current wheel type.
@@ -869,46 +869,46 @@ namespace ZentaLor
         /// </summary>
         private DropDownItem[] populateDropDownRoofType() {            
             
-            DropDownItem[] arr = new DropDownItem[7];
-            arr[0] = new DropDownItem();
-            arr[0].ID = -1;
-            arr[0].Name = "Roof Type";
+            DropDownItem[] roofTypes = new DropDownItem[7];
+            roofTypes[0] = new DropDownItem();
+            roofTypes[0].ID = -1;
+            roofTypes[0].Name = "Roof Type";
 
-            arr[1] = new DropDownItem();
-            arr[1].ID = 32;
-            arr[1].Name = "Convertible";
+            roofTypes[1] = new DropDownItem();
+            roofTypes[1].ID = 32;
+            roofTypes[1].Name = "Convertible";
 
-            arr[2] = new DropDownItem();
-            arr[2].ID = 16;
-            arr[2].Name = "Hard Top";
+            roofTypes[2] = new DropDownItem();
+            roofTypes[2].ID = 16;
+            roofTypes[2].Name = "Hard Top";
 
-            arr[3] = new DropDownItem();
-            arr[3].ID = 8;
-            arr[3].Name = "Sunroof-Manual";
+            roofTypes[3] = new DropDownItem();
+            roofTypes[3].ID = 8;
+            roofTypes[3].Name = "Sunroof-Manual";
 
-            arr[4] = new DropDownItem();
-            arr[4].ID = 4;
-            arr[4].Name = "Sunroof-Power";
+            roofTypes[4] = new DropDownItem();
+            roofTypes[4].ID = 4;
+            roofTypes[4].Name = "Sunroof-Power";
 
-            arr[5] = new DropDownItem();
-            arr[5].ID = 2;
-            arr[5].Name = "Sunroof T-Top";
+            roofTypes[5] = new DropDownItem();
+            roofTypes[5].ID = 2;
+            roofTypes[5].Name = "Sunroof T-Top";
 
-            arr[6] = new DropDownItem();
-            arr[6].ID = 1;
-            arr[6].Name = "Moonroof";
+            roofTypes[6] = new DropDownItem();
+            roofTypes[6].ID = 1;
+            roofTypes[6].Name = "Moonroof";
 
             
                 // The placeholder is stored only when nothing has been chosen yet.
                 if (CurrentlySelectedRoofType == null)
                 {
-                    CurrentlySelectedRoofType = arr[0];
+                    CurrentlySelectedRoofType = roofTypes[0];
                 }
                 else
                 {
-                    spinnerRoofType.SetSelection(Array.FindIndex(arr, item => item.ID == CurrentlySelectedRoofType.ID));
+                    spinnerRoofType.SetSelection(Array.FindIndex(roofTypes, item => item.ID == CurrentlySelectedRoofType.ID));
                 }
-                return arr;            
+                return roofTypes;            
         }
         private void spinnerRoofType_ItemSelected(object sender, AdapterView.ItemSelectedEventArgs e) {
             // Keeps the item at the tapped position as the current roof type.

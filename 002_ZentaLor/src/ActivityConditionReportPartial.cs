@@ -636,30 +636,30 @@ namespace ZentaLor
 		/// </summary>
 		private DropDownItem[] populateKeyStatusDropDown()
 		{
-			var pDisclaimerChoices = new DropDownItem[3];
+			var keysStatusChoices = new DropDownItem[3];
 
-			pDisclaimerChoices[0] = new DropDownItem();
-			pDisclaimerChoices[0].ID = -100;
-			pDisclaimerChoices[0].Name = "Select Keys Status";
+			keysStatusChoices[0] = new DropDownItem();
+			keysStatusChoices[0].ID = -100;
+			keysStatusChoices[0].Name = "Select Keys Status";
 
-            pDisclaimerChoices[1] = new DropDownItem();
-			pDisclaimerChoices[1].ID = 0;
-			pDisclaimerChoices[1].Name = "No";
+            keysStatusChoices[1] = new DropDownItem();
+			keysStatusChoices[1].ID = 0;
+			keysStatusChoices[1].Name = "No";
 
-            pDisclaimerChoices[2] = new DropDownItem();
-			pDisclaimerChoices[2].ID = 1;
-			pDisclaimerChoices[2].Name = "Yes";
+            keysStatusChoices[2] = new DropDownItem();
+			keysStatusChoices[2].ID = 1;
+			keysStatusChoices[2].Name = "Yes";
 
             if (CurrentlySelectedKeysStatus == null)
             {
-                CurrentlySelectedKeysStatus = pDisclaimerChoices[0];
+                CurrentlySelectedKeysStatus = keysStatusChoices[0];
             }
             else
             {
-				spinnerKeysStatus.SetSelection(Array.FindIndex(pDisclaimerChoices, x => x.ID == CurrentlySelectedKeysStatus.ID));
+				spinnerKeysStatus.SetSelection(Array.FindIndex(keysStatusChoices, x => x.ID == CurrentlySelectedKeysStatus.ID));
 			}
 
-			return pDisclaimerChoices;
+			return keysStatusChoices;
 		}
 
 		private void spinnerKeysStatus_ItemSelected(object sender, AdapterView.ItemSelectedEventArgs e)

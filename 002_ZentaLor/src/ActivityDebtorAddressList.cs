@@ -219,9 +219,9 @@ namespace ZentaLor
                         SharedLibrary.googleAddresses = myAddressitems;
                         this.StartActivity(intent);
                     }
-                    catch (System.Exception myexecption)
+                    catch (System.Exception ex)
                     {
-                        Toast.MakeText(Application, myexecption.Message, ToastLength.Long).Show();
+                        Toast.MakeText(Application, ex.Message, ToastLength.Long).Show();
                     }
                     break;
                 case 900027:
@@ -442,11 +442,11 @@ namespace ZentaLor
 
             int intDefaultCount = 1;
 
-            DropDownItem[] myDroDowns = new DropDownItem[pCustomRunListItems.Length + intDefaultCount];
+            DropDownItem[] runListItems = new DropDownItem[pCustomRunListItems.Length + intDefaultCount];
             DropDownItem myDropDown = new DropDownItem();
             myDropDown.strID = "-100";
             myDropDown.Name = "Default Run List";
-            myDroDowns[0] = myDropDown;
+            runListItems[0] = myDropDown;
 
             foreach (ZentaLor.RepoMobileWS.CustomRunListItem repocustomrunlist in pCustomRunListItems)
             {
@@ -454,11 +454,11 @@ namespace ZentaLor
                 myDropDown = new DropDownItem();
                 myDropDown.strID = repocustomrunlist.CustomRunListID;
                 myDropDown.Name = repocustomrunlist.CustomRunListName;
-                myDroDowns[intDefaultCount] = myDropDown;
+                runListItems[intDefaultCount] = myDropDown;
                 intDefaultCount = intDefaultCount + 1;
             }
 
-            customRunListAdapter = new ListAdapterDropDownItems(this, myDroDowns);
+            customRunListAdapter = new ListAdapterDropDownItems(this, runListItems);
         }
     }
 }

@@ -139,14 +139,14 @@ namespace ZentaLor
             isBusy.Show();
             // Every accept request carries both warning flags. On the first attempt both are 0, so
             // the server can answer with a warning instead of accepting.
-            ZentaLor.RepoMobileWS.AcceptAssignment_Request test = new ZentaLor.RepoMobileWS.AcceptAssignment_Request();
-            test.AdjusterUserID = intSelectedAdjusterUserID;
-            test.AssignmentID = strAssignmentID;
-            test.AdjustersBranchLocationID = intSelectedBranchLocationID;
-            test.CSRAdjusterUserID = intSelectedCSRUserID;
-            test.InvoiceServiceFeeWarningAccepted = intAcceptInvoiceServiceFeeWarning;
-            test.TransferredAssignmentsReturnToNewWarning = intAcceptReturnToNewWarning;
-            this.ZentaLorWebService.AcceptAssignmentAsync(SharedLibrary.strUserToken, test);
+            ZentaLor.RepoMobileWS.AcceptAssignment_Request acceptRequest = new ZentaLor.RepoMobileWS.AcceptAssignment_Request();
+            acceptRequest.AdjusterUserID = intSelectedAdjusterUserID;
+            acceptRequest.AssignmentID = strAssignmentID;
+            acceptRequest.AdjustersBranchLocationID = intSelectedBranchLocationID;
+            acceptRequest.CSRAdjusterUserID = intSelectedCSRUserID;
+            acceptRequest.InvoiceServiceFeeWarningAccepted = intAcceptInvoiceServiceFeeWarning;
+            acceptRequest.TransferredAssignmentsReturnToNewWarning = intAcceptReturnToNewWarning;
+            this.ZentaLorWebService.AcceptAssignmentAsync(SharedLibrary.strUserToken, acceptRequest);
         }
 
         private void btnReject_Click(object sender, System.EventArgs e)
@@ -624,14 +624,14 @@ namespace ZentaLor
             isBusy.SetMessage("Dispatching / Accepting assignment..");
             isBusy.Show();
 
-            ZentaLor.RepoMobileWS.AcceptAssignment_Request test = new ZentaLor.RepoMobileWS.AcceptAssignment_Request();
-            test.AssignmentID = strAssignmentID;
-            test.AdjustersBranchLocationID = intSelectedBranchLocationID;
-            test.AdjusterUserID = intSelectedAdjusterUserID;
-            test.CSRAdjusterUserID = intSelectedCSRUserID;
-            test.InvoiceServiceFeeWarningAccepted = intAcceptInvoiceServiceFeeWarning;
-            test.TransferredAssignmentsReturnToNewWarning = intAcceptReturnToNewWarning;
-            this.ZentaLorWebService.AcceptAssignmentAsync(SharedLibrary.strUserToken, test);
+            ZentaLor.RepoMobileWS.AcceptAssignment_Request acceptRequest = new ZentaLor.RepoMobileWS.AcceptAssignment_Request();
+            acceptRequest.AssignmentID = strAssignmentID;
+            acceptRequest.AdjustersBranchLocationID = intSelectedBranchLocationID;
+            acceptRequest.AdjusterUserID = intSelectedAdjusterUserID;
+            acceptRequest.CSRAdjusterUserID = intSelectedCSRUserID;
+            acceptRequest.InvoiceServiceFeeWarningAccepted = intAcceptInvoiceServiceFeeWarning;
+            acceptRequest.TransferredAssignmentsReturnToNewWarning = intAcceptReturnToNewWarning;
+            this.ZentaLorWebService.AcceptAssignmentAsync(SharedLibrary.strUserToken, acceptRequest);
         }
 
         /// <summary>
@@ -652,14 +652,14 @@ namespace ZentaLor
             isBusy.SetMessage("Dispatching / Accepting assignment..");
             isBusy.Show();
 
-            ZentaLor.RepoMobileWS.AcceptAssignment_Request test = new ZentaLor.RepoMobileWS.AcceptAssignment_Request();
-            test.AssignmentID = strAssignmentID;
-            test.AdjustersBranchLocationID = intSelectedBranchLocationID;
-            test.AdjusterUserID = intSelectedAdjusterUserID;
-            test.CSRAdjusterUserID = intSelectedCSRUserID;
-            test.InvoiceServiceFeeWarningAccepted = intAcceptInvoiceServiceFeeWarning;
-            test.TransferredAssignmentsReturnToNewWarning = intAcceptReturnToNewWarning;
-            this.ZentaLorWebService.AcceptAssignmentAsync(SharedLibrary.strUserToken, test);
+            ZentaLor.RepoMobileWS.AcceptAssignment_Request acceptRequest = new ZentaLor.RepoMobileWS.AcceptAssignment_Request();
+            acceptRequest.AssignmentID = strAssignmentID;
+            acceptRequest.AdjustersBranchLocationID = intSelectedBranchLocationID;
+            acceptRequest.AdjusterUserID = intSelectedAdjusterUserID;
+            acceptRequest.CSRAdjusterUserID = intSelectedCSRUserID;
+            acceptRequest.InvoiceServiceFeeWarningAccepted = intAcceptInvoiceServiceFeeWarning;
+            acceptRequest.TransferredAssignmentsReturnToNewWarning = intAcceptReturnToNewWarning;
+            this.ZentaLorWebService.AcceptAssignmentAsync(SharedLibrary.strUserToken, acceptRequest);
         }
 
         private void AssignmentToNewWarningAccept_Click(object sender, Android.Content.DialogClickEventArgs e)
@@ -674,14 +674,14 @@ namespace ZentaLor
             isBusy.SetMessage("Dispatching / Accepting assignment..");
             isBusy.Show();
 
-            ZentaLor.RepoMobileWS.AcceptAssignment_Request test = new ZentaLor.RepoMobileWS.AcceptAssignment_Request();
-            test.AssignmentID = strAssignmentID;
-            test.AdjustersBranchLocationID = intSelectedBranchLocationID;
-            test.AdjusterUserID = intSelectedAdjusterUserID;
-            test.CSRAdjusterUserID = intSelectedCSRUserID;
-            test.InvoiceServiceFeeWarningAccepted = intAcceptInvoiceServiceFeeWarning;
-            test.TransferredAssignmentsReturnToNewWarning = intAcceptReturnToNewWarning;
-            this.ZentaLorWebService.AcceptAssignmentAsync(SharedLibrary.strUserToken, test);
+            ZentaLor.RepoMobileWS.AcceptAssignment_Request acceptRequest = new ZentaLor.RepoMobileWS.AcceptAssignment_Request();
+            acceptRequest.AssignmentID = strAssignmentID;
+            acceptRequest.AdjustersBranchLocationID = intSelectedBranchLocationID;
+            acceptRequest.AdjusterUserID = intSelectedAdjusterUserID;
+            acceptRequest.CSRAdjusterUserID = intSelectedCSRUserID;
+            acceptRequest.InvoiceServiceFeeWarningAccepted = intAcceptInvoiceServiceFeeWarning;
+            acceptRequest.TransferredAssignmentsReturnToNewWarning = intAcceptReturnToNewWarning;
+            this.ZentaLorWebService.AcceptAssignmentAsync(SharedLibrary.strUserToken, acceptRequest);
         }
 
         /// <summary>

@@ -128,7 +128,7 @@ namespace ZentaLor
                         break;
                 }
             }
-            catch (Exception myExretrive)
+            catch (Exception ex)
             {
                 if (internetEnabled() == true)
                 {

@@ -188,33 +188,33 @@ namespace ZentaLor
                 isBusy.SetMessage("Changing Status...");
                 isBusy.Show();
 
-                ZentaLor.RepoMobileWS.LotDispositionStatusChange_Request iTemp = new ZentaLor.RepoMobileWS.LotDispositionStatusChange_Request();
+                ZentaLor.RepoMobileWS.LotDispositionStatusChange_Request statusChangeRequest = new ZentaLor.RepoMobileWS.LotDispositionStatusChange_Request();
 
-                iTemp.NewLotDispositionStatus = selectedLotStatus.ID;
-                iTemp.AssignmentID = strAssignmentID;
+                statusChangeRequest.NewLotDispositionStatus = selectedLotStatus.ID;
+                statusChangeRequest.AssignmentID = strAssignmentID;
 
                 // Status 4 is the hold status. Its text goes into HoldReason instead of Note, so
                 // exactly one of the two is filled.
                 if (selectedLotStatus.ID == 4) // hold reason
                 {
-                    iTemp.HoldReason = txtStatusChangeNote.Text.Trim();
+                    statusChangeRequest.HoldReason = txtStatusChangeNote.Text.Trim();
                 }
                 else
                 {
-                    iTemp.Note = txtStatusChangeNote.Text.Trim();
+                    statusChangeRequest.Note = txtStatusChangeNote.Text.Trim();
                 }
 
                 // Ready for pickup/delivery
                 if (selectedLotStatus.ID == 3 || selectedLotStatus.ID == 2)
                 {
-                    iTemp.DeliverName = txtDeliverName.Text.Trim();
+                    statusChangeRequest.DeliverName = txtDeliverName.Text.Trim();
 
                     if (btnDeliverPickUpDate.Text.Trim().Length > 0)
                     {
                         // The picker writes the date as M/d/yyyy with no zero padding, for example
                         // 3/7/2024. A midnight time is appended to form the date-time string the
                         // request takes.
-                        iTemp.ScheduleDeliveryDate = btnDeliverPickUpDate.Text.Trim() + " 00:00:00";
+                        statusChangeRequest.ScheduleDeliveryDate = btnDeliverPickUpDate.Text.Trim() + " 00:00:00";
                     }
 
                     // Only the text fields' emptiness is checked here. The values actually sent
@@ -222,27 +222,27 @@ namespace ZentaLor
                     // placeholder item has no address, so it yields null or empty fields.
                     if (!string.IsNullOrEmpty(txtPickupAddress.Text))
                     {
-                        iTemp.DeliverAddress1 = selectedPickupDeliveryInfoItem.CompanyLocationAddress1;
-                        iTemp.DeliverAddress2 = selectedPickupDeliveryInfoItem.CompanyLocationAddress2;
+                        statusChangeRequest.DeliverAddress1 = selectedPickupDeliveryInfoItem.CompanyLocationAddress1;
+                        statusChangeRequest.DeliverAddress2 = selectedPickupDeliveryInfoItem.CompanyLocationAddress2;
                     }
 
                     if (!string.IsNullOrEmpty(txtPickupCity.Text))
                     {
-                        iTemp.DeliverCity = selectedPickupDeliveryInfoItem.CompanyLocationCity;
+                        statusChangeRequest.DeliverCity = selectedPickupDeliveryInfoItem.CompanyLocationCity;
                     }
 
                     if (!string.IsNullOrEmpty(txtPickupLocation.Text))
                     {
-                        iTemp.DeliverLocation = selectedPickupDeliveryInfoItem.CompanyLocationName;
+                        statusChangeRequest.DeliverLocation = selectedPickupDeliveryInfoItem.CompanyLocationName;
                     }
 
                     if(intSelectedStateID > 0)
                     {
-                        iTemp.DeliverState = intSelectedStateID;
+                        statusChangeRequest.DeliverState = intSelectedStateID;
                     }
                 }
 
-                ZentaLorWebService.ChangeLotStatusAsync(SharedLibrary.strUserToken, iTemp);
+                ZentaLorWebService.ChangeLotStatusAsync(SharedLibrary.strUserToken, statusChangeRequest);
             }
         }
 

@@ -248,7 +248,7 @@ namespace ZentaLor
                         ZentaLorWebService.Get_CompanyPersonalPropertyPickListAsync(SharedLibrary.strUserToken);
                         // Like the update handler, this subscription builds up on every successful
                         // rename.
-                        ZentaLorWebService.Get_CompanyPersonalPropertyPickListCompleted += Get_CompanyPersonalPropertyPickList_Completed1;
+                        ZentaLorWebService.Get_CompanyPersonalPropertyPickListCompleted += Get_CompanyPersonalPropertyPickListAfterRename_Completed;
 
 
                         break;
@@ -275,7 +275,7 @@ namespace ZentaLor
 
 
 
-        void Get_CompanyPersonalPropertyPickList_Completed1(object sender, Get_CompanyPersonalPropertyPickListCompletedEventArgs e)
+        void Get_CompanyPersonalPropertyPickListAfterRename_Completed(object sender, Get_CompanyPersonalPropertyPickListCompletedEventArgs e)
         {
             if (isBusy != null)
             {
