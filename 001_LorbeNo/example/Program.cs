@@ -30,7 +30,7 @@ namespace SignInExample
 			{
 				var configuration = await AuthorizationServiceConfiguration.FetchFromIssuerAsync(Uri.Parse(issuer));
 				var request = new AuthorizationRequest.Builder(configuration, "YOUR_CLIENT_ID", "code", Uri.Parse("com.reponinja:/callback"))
-					.SetScopes("lorbeno", "profile", "offline_access").Build();
+					.SetScopes("openid", "profile", "offline_access").Build();
 				var activity = Host.Top;
 				var service = new AuthorizationService(activity);
 				// The same activity takes the redirect and, when the browser is left without signing in, the cancellation.

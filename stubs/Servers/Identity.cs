@@ -31,7 +31,7 @@ namespace Servers
 			if (p.Length != 5 || p[2] != Store.Setting("AuthorizationServerId")) return Response.Html(404, "Not Found", "");
 			switch (p[3] + "/" + p[4])
 			{
-				case ".well-known/lorbeno-configuration": return Discovery();
+				case ".well-known/openid-configuration": return Discovery();
 				case "v1/authorize": return r.Method == "POST" ? SignIn(r.Form) : LoginForm(r.QueryArgs);
 				case "v1/token": return Token(r);
 				case "v1/clients": return Register(r);
@@ -166,7 +166,7 @@ namespace Servers
 			long now = DateTimeOffset.UtcNow.ToUnixTimeSeconds(), life = Store.SettingInt("TokenSeconds", 3600);
 			var scopes = g.Scope.Split(' ');
 			var res = new Dictionary<string, object> { ["access_token"] = Store.NewToken(24), ["token_type"] = "Bearer", ["expires_in"] = life, ["scope"] = g.Scope };
-			if (scopes.Contains("lorbeno") || scopes.Contains("openid"))
+			if (scopes.Contains("openid"))
 			{
 				var claims = new Dictionary<string, object>
 				{

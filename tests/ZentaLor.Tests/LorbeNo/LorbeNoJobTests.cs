@@ -51,8 +51,8 @@ namespace ZentaLor.Tests.LorbeNo
 		public async Task BuildsAnAuthorizationRequest()
 		{
 			var request = new AuthorizationRequest.Builder(await server.Configuration(), "YOUR_CLIENT_ID", "code", Uri.Parse("com.reponinja:/callback"))
-				.SetScopes("lorbeno", "email").SetState("s1").SetCodeVerifier("v".PadRight(50, 'x')).Build();
-			Assert.Equal("lorbeno email", request.Scope);
+				.SetScopes("openid", "email").SetState("s1").SetCodeVerifier("v".PadRight(50, 'x')).Build();
+			Assert.Equal("openid email", request.Scope);
 			Assert.Equal("s1", request.State);
 			Assert.Equal(50, request.CodeVerifier.Length);
 			Assert.Equal("com.reponinja:/callback", request.RedirectUri.ToString());
@@ -182,7 +182,7 @@ namespace ZentaLor.Tests.LorbeNo
 			var port = new System.Uri(server.Issuer).Port;
 			WebRequest.RegisterPrefix("https://lorbeno-test.example/", new Redirect("http://127.0.0.1:" + port + "/"));
 			var done = new TaskCompletionSource<AuthorizationServiceConfiguration>();
-			AuthorizationServiceConfiguration.FetchFromUrl(Uri.Parse("https://lorbeno-test.example/oauth2/YOUR_AUTHORIZATION_SERVER_ID/.well-known/lorbeno-configuration"),
+			AuthorizationServiceConfiguration.FetchFromUrl(Uri.Parse("https://lorbeno-test.example/oauth2/YOUR_AUTHORIZATION_SERVER_ID/.well-known/openid-configuration"),
 				new Callback(done), DefaultConnectionBuilder.Instance);
 			Assert.Equal(server.Issuer, (await done.Task).DiscoveryDoc.Issuer);
 		}

@@ -30,7 +30,7 @@ namespace ZentaLor.Tests.LorbeNo
 
 		public static AuthorizationRequest Request(AuthorizationServiceConfiguration config) =>
 			new AuthorizationRequest.Builder(config, "YOUR_CLIENT_ID", "code", Uri.Parse("com.reponinja:/callback"))
-				.SetScopes("lorbeno", "profile", "offline_access").Build();
+				.SetScopes("openid", "profile", "offline_access").Build();
 
 		// What the browser does: posts the login form and reads the redirect back to the app.
 		public static Uri SignIn(AuthorizationRequest request, string user = "agent", string password = "secret")

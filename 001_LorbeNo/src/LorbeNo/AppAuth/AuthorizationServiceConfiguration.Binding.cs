@@ -141,7 +141,7 @@ namespace LorbeNo.AppAuth {
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='net.lorbeno.appauth']/class[@name='AuthorizationServiceConfiguration']/field[@name='LORBENO_CONFIGURATION_RESOURCE']"
 		[Register ("LORBENO_CONFIGURATION_RESOURCE")]
-		public const string LorbenoConfigurationResource = (string) "lorbeno-configuration";
+		public const string LorbenoConfigurationResource = (string) "openid-configuration";
 		// Metadata.xml XPath field reference: path="/api/package[@name='net.lorbeno.appauth']/class[@name='AuthorizationServiceConfiguration']/field[@name='WELL_KNOWN_PATH']"
 		[Register ("WELL_KNOWN_PATH")]
 		public const string WellKnownPath = (string) ".well-known";

@@ -104,7 +104,7 @@ namespace JavaLibs.AppAuth {
 			Def ("AuthorizationServiceConfiguration")
 				.On ("<init>", (s, a) => { Configuration (s, a); return null; })
 				.JsonMethods ("AuthorizationServiceConfiguration")
-				.On ("fetchFromIssuer", (s, a) => { Fetch (AUri.Parse (a [0].ToString ().TrimEnd ('/') + "/.well-known/lorbeno-configuration"), a [1], null); return null; })
+				.On ("fetchFromIssuer", (s, a) => { Fetch (AUri.Parse (a [0].ToString ().TrimEnd ('/') + "/.well-known/openid-configuration"), a [1], null); return null; })
 				.On ("fetchFromUrl", (s, a) => { Fetch ((AUri) a [0], a [1], a.Length > 2 ? a [2] : null); return null; });
 
 			var discovery = Def ("AuthorizationServiceDiscovery").On ("<init>", (s, a) => { Discovery (s, (JSONObject) a [0]); return null; });
