@@ -1,4 +1,4 @@
-// Stand-in for the backend's phone-number and debtor-address web methods: debtor and user phone lists, add / invalidate a debtor address, coordinates from the map (jobs C14–C20).
+// Stand-in for the backend's phone-number and debtor-address web methods: debtor and user phone lists, add / invalidate a debtor address, coordinates from the map.
 using System;
 using System.Collections.Generic;
 using System.Globalization;

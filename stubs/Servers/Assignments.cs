@@ -1,4 +1,4 @@
-// Stand-in for the backend's assignment web methods: lookups, search, assignment detail, run sheet, updates, close/hold/reactivate, dispatch, urgent notes (jobs B1–B4, C1–C8).
+// Stand-in for the backend's assignment web methods: lookups, search, assignment detail, run sheet, updates, close/hold/reactivate, dispatch, urgent notes.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -40,7 +40,7 @@ namespace Servers
 			a.SetAttributeValue("AssignmentStatusDate", Now());
 		}
 
-		// Lookups (B1, C7, C8, C9, C11)
+		// Lookups of the search, dispatch / transfer, urgent note and paycard screens
 
 		public object GetBranchLocations(Args a)
 		{
@@ -92,7 +92,7 @@ namespace Servers
 			return UserList(a, BranchUsers(user, branch).Where(u => A(u, "UserTypeID") != "1" && A(u, "UserID") != a["pintAdjusterUserID"]));
 		}
 
-		// Search (B1–B4)
+		// Search, QR scan, dispatch list and priority list
 
 		/// <summary>The members of a SearchItem for an assignment (also the item of the notification lists).</summary>
 		internal object[] SearchItem(XElement a, XElement user)
@@ -158,7 +158,7 @@ namespace Servers
 			return truncated ? Status(2, "Results Truncated: " + max + " of " + rows.Count + " Assignments", items) : Status(0, rows.Count + " Assignments Found", items);
 		}
 
-		// Assignment detail (C1)
+		// Assignment detail
 
 		public object GetAssignment(Args a)
 		{
@@ -289,7 +289,7 @@ namespace Servers
 			return Status(0, addresses.Count + " Addresses", Arr("RPMDebtorAddressItem", "DebtorAddressItem", AddressItems(addresses)));
 		}
 
-		// Repo order (C2)
+		// Repo order
 
 		XElement Phones(string name, string usersId) => Arr(name, "UserPhoneNumberItem",
 			store.Rows("UserPhones").Where(p => A(p, "UsersID") == usersId).Select(p => Members(p, "AreaCode", "PhoneNumber", "PhoneNumberTypeID", "PhoneNumberTypeName")));
@@ -325,7 +325,7 @@ namespace Servers
 				Arr("DebtorAddresses", "DebtorAddressItem", RowsOf("Addresses", r).Where(x => A(x, "AddressStatusID") != "2").Select(x => Members(x))) } }));
 		}
 
-		// Add update (C3)
+		// Add update
 
 		public object GetValidUpdateTypes(Args a)
 		{
@@ -361,7 +361,7 @@ namespace Servers
 			return Status(0, "Update Added");
 		}
 
-		// Close, hold, reactivate (C4–C6)
+		// Close, hold, reactivate
 
 		object ChangeStatus(Args a, string requestName, string reasonName, string what, Func<string, string> refuse, int status, string done)
 		{
@@ -387,7 +387,7 @@ namespace Servers
 		public object ReactivateAssignment(Args a) => ChangeStatus(a, "pobjReactivateAssignmentRequest", "ReactivateNote", "Reactivate",
 			s => s == "4" || s == "7" || s == "9" ? null : "Only held, closed or rejected assignments can be reactivated", 2, "Assignment Reactivated");
 
-		// Dispatch / transfer (C7)
+		// Dispatch / transfer
 
 		/// <summary>The company's account balance (Balances), lowered by its ServiceFee on each dispatch.</summary>
 		public object GetCurrentBalance(Args a)
@@ -446,7 +446,7 @@ namespace Servers
 			return Status(0, "Assignment Rejected");
 		}
 
-		// Urgent note (C8)
+		// Urgent note
 
 		public object AddUrgentNote(Args a)
 		{

@@ -1,4 +1,4 @@
-// Stand-in for the backend's lot web methods: company locations, lots, lot units, disposition status changes, lot certification, recovered assets not yet in inventory (jobs E1–E5).
+// Stand-in for the backend's lot web methods: company locations, lots, lot units, disposition status changes, lot certification, recovered assets not yet in inventory.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -35,7 +35,7 @@ namespace Servers
 				A(b, "BranchLocationName"), A(b, "Address1"), A(b, "Address2"), A(b, "City"), StateIdOf(A(b, "StateCode")), A(b, "ZipCode")))));
 		}
 
-		/// <summary>The delivery / pickup places of E3: the locations of the company's clients.</summary>
+		/// <summary>The delivery / pickup places of a lot status change: the locations of the company's clients.</summary>
 		public object GetCompanyCompanyLocationInfo(Args a)
 		{
 			var user = User(a);

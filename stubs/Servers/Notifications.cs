@@ -1,4 +1,4 @@
-// Stand-in for the backend's notification web methods: new assignments, first updates due, client update requests, overdue assignments, urgent notes (jobs F1–F6).
+// Stand-in for the backend's notification web methods: new assignments, first updates due, client update requests, overdue assignments, urgent notes.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,4 @@
-// Stand-in for the backend's paycard web methods: paycards of an assignment, their line items and service fees (jobs C1, C9–C11).
+// Stand-in for the backend's paycard web methods: paycards of an assignment, their line items and service fees.
 using System;
 using System.Globalization;
 using System.Linq;

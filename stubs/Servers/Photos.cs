@@ -1,4 +1,4 @@
-// Stand-in for the backend's attachment archive web methods: attachment types, upload of photos, documents and signatures, the stored photos (jobs C12, C13, C25, C27).
+// Stand-in for the backend's attachment archive web methods: attachment types, upload of photos, documents and signatures, the stored photos.
 using System.Linq;
 using System.Xml.Linq;
 

@@ -1,4 +1,4 @@
-// Stand-in for the backend's report web methods: condition report, asset recovery, voluntary surrender, personal property, and the lookups their screens load (jobs C23–C28).
+// Stand-in for the backend's report web methods: condition report, asset recovery, voluntary surrender, personal property, and the lookups their screens load.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -33,7 +33,7 @@ namespace Servers
 			return Status(0, "Success", Arr(array, itemType, rows.Select(r => Members(r))));
 		}
 
-		// Lookups (C23, C24, C26)
+		// Lookups of the condition report and asset recovery screens
 
 		public object Get_ValidOdometerType(Args a) => ListOf(a, "OdometerTypes", "ValidOdometerTypes", "OdometerTypeItem");
 
@@ -77,7 +77,7 @@ namespace Servers
 				E("MainPhoneNumber", A(b, "PhoneNumber")), E("FaxAreaCode", A(b, "FaxAreaCode")), E("FaxPhoneNumber", A(b, "FaxNumber")) } }));
 		}
 
-		// Condition report (C23, C24). Flags are kept as 0 / 255.
+		// Condition report. Flags are kept as 0 / 255.
 
 		static bool CrFlag(string member) => member == "Keys" || member == "FlatBed" || member == "CRDamage" || member == "Driveable" || member == "Towable"
 			|| member.StartsWith("CREquipment") && member != "CREquipmentFloorMats";
@@ -122,7 +122,7 @@ namespace Servers
 			return Status(0, string.IsNullOrEmpty(q["CRFormComplete"]) ? "Condition Report Saved" : "Condition Report Completed");
 		}
 
-		// Asset recovery (C26)
+		// Asset recovery
 
 		/// <summary>The stored report, else ("Asset Recovery Not Found") one started from the asset, keys and runs not set.</summary>
 		public object GetAssetRecoveryInformation(Args a)
@@ -186,7 +186,7 @@ namespace Servers
 			return Status(0, complete ? "Asset Recovery Complete" : "Asset Recovery Pending");
 		}
 
-		// Voluntary surrender (C27): the form; the signature follows as attachment type 1009.
+		// Voluntary surrender: the form; the signature follows as attachment type 1009.
 
 		public object SaveVoluntarySurrenderForm(Args a)
 		{
@@ -203,7 +203,7 @@ namespace Servers
 			return Status(0, "Voluntary Surrender Form Saved");
 		}
 
-		// Personal property (C28)
+		// Personal property
 
 		public object GetValidPersonalPropertyStatuses(Args a)
 		{

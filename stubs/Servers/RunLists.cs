@@ -1,4 +1,4 @@
-// Stand-in for the backend's run-list, address-list and LPR web methods: run lists and custom run lists, the address search and its lookups, LPR cloud submissions (jobs D1–D3).
+// Stand-in for the backend's run-list, address-list and LPR web methods: run lists and custom run lists, the address search and its lookups, LPR cloud submissions.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -34,7 +34,7 @@ namespace Servers
 			return Status(cut ? 2 : 0, message, Arr(array, itemType, cut ? rows.Take(max) : rows));
 		}
 
-		// Lookups (D2, D3, E3)
+		// Lookups of the address list search, LPR cloud submission and lot status change screens
 
 		public object GetValidStates(Args a)
 		{
@@ -52,7 +52,7 @@ namespace Servers
 			return Status(0, "Success", Arr("RPMValidAddressTypeItems", "ValidAddressTypeItem", types.Select(t => Members(t, "AddressTypeID", "AddressTypeName"))));
 		}
 
-		// Run lists (D1, D2): RunListItems rows; CustomRunListID "" is the user's default run list.
+		// Run lists, of the run list screen and the address list: RunListItems rows; CustomRunListID "" is the user's default run list.
 
 		XElement CustomRunList(XElement user, string id) =>
 			store.Rows("CustomRunLists").FirstOrDefault(l => A(l, "CustomRunListID") == id && A(l, "UsersID") == A(user, "UserID"));
@@ -153,7 +153,7 @@ namespace Servers
 			return Status(0, "Address removed from " + RunListName(user, id));
 		}
 
-		// Address list search (D2)
+		// Address list search
 
 		public object GetAddressList(Args a)
 		{
@@ -186,7 +186,7 @@ namespace Servers
 				updates.Count == 0 ? null : Arr("AssignmentUpdates", "AssignmentUpdateItem", updates.Take(2).Select(UpdateItem)) };
 		}
 
-		// LPR cloud submission (D3)
+		// LPR cloud submission
 
 		public object AddLPRCloudSubmission(Args a)
 		{

@@ -1,4 +1,4 @@
-// Stand-in for the backend's session web methods: sign-in, password reset, menu, agreements, PIN, push registration, location (jobs A1–A8, background jobs).
+// Stand-in for the backend's session web methods: sign-in, password reset, menu, agreements, PIN and lock screen, and the push registration, session check and location reports of the app's background services.
 using System;
 using System.Collections.Generic;
 using System.Linq;

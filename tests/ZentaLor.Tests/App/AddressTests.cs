@@ -9,7 +9,7 @@ using static ZentaLor.Tests.App.AppFixture;
 
 namespace ZentaLor.Tests.App
 {
-	// C16 debtor address list, C17 add a debtor address, C18 invalidate, C19 add to a run list, C20 map, C21 proximity update.
+	// The debtor address list, add a debtor address, invalidate one, add one to a run list, the map, the proximity update.
 	[Collection("Host")]
 	public class AddressTests
 	{
@@ -31,7 +31,7 @@ namespace ZentaLor.Tests.App
 		}
 
 		[Fact]
-		public void C16_C18_C19_DebtorAddressListAndItsActions()
+		public void DebtorAddressListAndItsActions()
 		{
 			using (var app = new AppFixture())
 			{
@@ -43,7 +43,7 @@ namespace ZentaLor.Tests.App
 				Assert.Equal("Debtor Address Actions", LastDialog.Title);
 				Assert.Equal(4, LastDialog.ListView.Count);
 
-				// C19: the run lists to pick from, the default one first.
+				// Add to a run list: the run lists to pick from, the default one first.
 				Assignment.Action(900027);
 				Assert.Equal(3, LastDialog.ListView.Count);
 				PickDialogRow(2);
@@ -52,7 +52,7 @@ namespace ZentaLor.Tests.App
 				PickDialogRow(2);
 				Assert.Equal("The address is already on Night Runs", LastToast);
 
-				// C18: a reason is required; the address becomes invalid; a second time the server refuses (code 1).
+				// Invalidate: a reason is required; the address becomes invalid; a second time the server refuses (code 1).
 				Assignment.Action(list.Id, 1, 900060);
 				Invalidate(Resource.Id.username, "");
 				Assert.Equal("Invaldate reason required", LastToast);
@@ -79,7 +79,7 @@ namespace ZentaLor.Tests.App
 		}
 
 		[Fact]
-		public void C18_C19_FromTheAssignmentsAddressTab()
+		public void AddToARunListAndInvalidateFromTheAssignmentsAddressTab()
 		{
 			using (var app = new AppFixture())
 			{
@@ -106,7 +106,7 @@ namespace ZentaLor.Tests.App
 		}
 
 		[Fact]
-		public void C17_AddDebtorAddressChecksItsFieldsThenAddsIt()
+		public void AddDebtorAddressChecksItsFieldsThenAddsIt()
 		{
 			using (var app = new AppFixture())
 			{
@@ -154,7 +154,7 @@ namespace ZentaLor.Tests.App
 		static string Markers() => Host.Run(() => string.Join(" ", Map().Markers.Select(m => m.Position.Latitude.ToString("0.0000") + "," + m.Position.Longitude.ToString("0.0000"))));
 
 		[Fact]
-		public void C20_MapAnAddressFromItsCoordinatesTheGeocoderOrTheGeocodeRequest()
+		public void MapAnAddressFromItsCoordinatesTheGeocoderOrTheGeocodeRequest()
 		{
 			using (var app = new AppFixture())
 			{
@@ -193,7 +193,7 @@ namespace ZentaLor.Tests.App
 		}
 
 		[Fact]
-		public void C20_MapAllNumbersTheRunListsAddresses()
+		public void MapAllNumbersTheRunListsAddresses()
 		{
 			using (var app = new AppFixture())
 			{
@@ -210,7 +210,7 @@ namespace ZentaLor.Tests.App
 		}
 
 		[Fact]
-		public void C21_ProximityUpdateFromTheAddressTab()
+		public void ProximityUpdateFromTheAddressTab()
 		{
 			using (var app = new AppFixture())
 			{

@@ -11,7 +11,7 @@ using static ZentaLor.Tests.App.AppFixture;
 
 namespace ZentaLor.Tests.App
 {
-	// Jobs C1–C11: the assignment detail screen and the screens its actions open.
+	// The assignment detail screen and the screens its actions open.
 	[Collection("Host")]
 	public class AssignmentDetailTests
 	{
@@ -198,7 +198,7 @@ namespace ZentaLor.Tests.App
 			}
 		}
 
-		// C4 close, C5 hold, C6 reactivate: the reason check, the change, the server's refusal of a repeat, a transport fault.
+		// Close, hold, reactivate: the reason check, the change, the server's refusal of a repeat, a transport fault.
 		[Theory]
 		[InlineData("1002", 3, "txtCloseReasonNote", "btnCloseAssignment_imgview", "Close", "Assignment Closed", "Closed", "Assignment is already closed")]
 		[InlineData("1001", 4, "txtHoldReasonNote", "btnHoldAssign", "Hold", "Assignment Placed on Hold", "Hold", "Assignment is already on hold")]

@@ -10,7 +10,7 @@ using static ZentaLor.Tests.App.Assignment;
 
 namespace ZentaLor.Tests.App
 {
-	// Jobs B1–B4: search, QR scan, dispatch list, priority list.
+	// Search, QR scan, dispatch list, priority list.
 	[Collection("Host")]
 	public class FindAssignmentTests
 	{

@@ -35,7 +35,7 @@ namespace ZentaLor.Tests.App
 		static Activity Unit(int row) => PickRow(Units, row);
 
 		[Fact]
-		public void E1_LotOverviewFiltersByLocationLotAndStatus()
+		public void LotOverviewFiltersByLocationLotAndStatus()
 		{
 			using (var app = new AppFixture())
 			{
@@ -69,7 +69,7 @@ namespace ZentaLor.Tests.App
 		}
 
 		[Fact]
-		public void E2_UnitDetailsPagesAndButtons()
+		public void UnitDetailsPagesAndButtons()
 		{
 			using (var app = new AppFixture())
 			{
@@ -110,7 +110,7 @@ namespace ZentaLor.Tests.App
 		}
 
 		[Fact]
-		public void E3_ChangeLotStatusChecksAndSchedulesPickup()
+		public void ChangeLotStatusChecksAndSchedulesPickup()
 		{
 			using (var app = new AppFixture())
 			{
@@ -167,7 +167,7 @@ namespace ZentaLor.Tests.App
 		}
 
 		[Fact]
-		public void E3_ClosedUnitAndTransportFaultCloseTheScreen()
+		public void ChangeLotStatusOfAClosedUnitOrOnATransportFaultClosesTheScreen()
 		{
 			using (var app = new AppFixture())
 			{
@@ -188,7 +188,7 @@ namespace ZentaLor.Tests.App
 		}
 
 		[Fact]
-		public void E4_LotCertification()
+		public void LotCertification()
 		{
 			using (var app = new AppFixture())
 			{
@@ -216,7 +216,7 @@ namespace ZentaLor.Tests.App
 		}
 
 		[Fact]
-		public void E5_RecoveredNotInInventorySentToNewInventory()
+		public void RecoveredNotInInventorySentToNewInventory()
 		{
 			using (var app = new AppFixture())
 			{
@@ -244,7 +244,7 @@ namespace ZentaLor.Tests.App
 		}
 
 		[Fact]
-		public void E5_SendToInventoryWithAnExpiredSessionClosesTheApp()
+		public void SendToInventoryWithAnExpiredSessionClosesTheApp()
 		{
 			using (var app = new AppFixture())
 			{

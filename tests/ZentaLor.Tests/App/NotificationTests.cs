@@ -39,7 +39,7 @@ namespace ZentaLor.Tests.App
 		static string[] CountTexts() => Counts.Select(Text).ToArray();
 
 		[Fact]
-		public void F1_CountsHideButtonsWithoutPermissionAndRefresh()
+		public void CountsHideButtonsWithoutPermissionAndRefresh()
 		{
 			using (var app = new AppFixture())
 			{
@@ -59,7 +59,7 @@ namespace ZentaLor.Tests.App
 		}
 
 		[Fact]
-		public void F1_AllFiveCountsAndTransportFault()
+		public void AllFiveCountsAndTransportFault()
 		{
 			using (var app = new AppFixture())
 			{
@@ -72,7 +72,7 @@ namespace ZentaLor.Tests.App
 		}
 
 		[Fact]
-		public void F1_NoNotificationPermissionsClosesTheMenu()
+		public void NoNotificationPermissionsClosesTheMenu()
 		{
 			using (var app = new AppFixture())
 			{
@@ -83,7 +83,7 @@ namespace ZentaLor.Tests.App
 
 		// The seeds' dates follow the day the servers start: each period (today, 24 h, week, month) lists the agent's new assignments.
 		[Fact]
-		public void F2_NewAssignmentsByPeriodOpenTheDetail()
+		public void NewAssignmentsByPeriodOpenTheDetail()
 		{
 			using (var app = new AppFixture())
 			{
@@ -109,7 +109,7 @@ namespace ZentaLor.Tests.App
 		[InlineData(1, "3(First Updates)")]
 		[InlineData(2, "2(Update Requests)")]
 		[InlineData(3, "2(Overdue Assign)")]
-		public void F3_F4_F5_ListOpensTheAssignmentDetail(int screen, string title)
+		public void UpdateAndOverdueListsOpenTheAssignmentDetail(int screen, string title)
 		{
 			using (var app = new AppFixture())
 			{
@@ -123,7 +123,7 @@ namespace ZentaLor.Tests.App
 		}
 
 		[Fact]
-		public void F6_UrgentNoteMarkedRead()
+		public void UrgentNoteMarkedRead()
 		{
 			using (var app = new AppFixture())
 			{
@@ -160,7 +160,7 @@ namespace ZentaLor.Tests.App
 		}
 
 		[Fact]
-		public void F2_F6_ListsTruncated()
+		public void ListsTruncated()
 		{
 			using (var app = new AppFixture())
 			{
@@ -197,7 +197,7 @@ namespace ZentaLor.Tests.App
 		}
 
 		[Fact]
-		public void F2_F6_EmptyListsShowZero()
+		public void EmptyListsShowZero()
 		{
 			using (var app = new AppFixture())
 			{
@@ -213,7 +213,7 @@ namespace ZentaLor.Tests.App
 		}
 
 		[Fact]
-		public void F2_F6_TransportFaultClosesTheList()
+		public void TransportFaultClosesTheList()
 		{
 			using (var app = new AppFixture())
 			{
@@ -234,7 +234,7 @@ namespace ZentaLor.Tests.App
 		[InlineData(2)]
 		[InlineData(3)]
 		[InlineData(4)]
-		public void F2_F6_ExpiredSessionClosesTheApp(int screen)
+		public void ExpiredSessionClosesTheApp(int screen)
 		{
 			using (var app = new AppFixture())
 			{

@@ -8,7 +8,7 @@ using static ZentaLor.Tests.App.AppFixture;
 
 namespace ZentaLor.Tests.App
 {
-	// C12 upload a photo or document, C13 view the asset photos, C14 call a debtor, C15 call an adjuster or client rep, C22 asset info.
+	// Upload a photo or document, view the asset photos, call a debtor, call an adjuster or client rep, asset info.
 	[Collection("Host")]
 	public class PhotoAndCallTests
 	{
@@ -26,7 +26,7 @@ namespace ZentaLor.Tests.App
 		}
 
 		[Fact]
-		public void C12_PhotoCaptureUploadsTheCameraAndGalleryPictures()
+		public void PhotoCaptureUploadsTheCameraAndGalleryPictures()
 		{
 			using (var app = new AppFixture())
 			{
@@ -59,7 +59,7 @@ namespace ZentaLor.Tests.App
 		}
 
 		[Fact]
-		public void C13_ViewAssetPhotosShowsTheStoredAssetPhotos()
+		public void ViewAssetPhotosShowsTheStoredAssetPhotos()
 		{
 			using (var app = new AppFixture())
 			{
@@ -91,7 +91,7 @@ namespace ZentaLor.Tests.App
 		}
 
 		[Fact]
-		public void C14_CallADebtorFromThePhoneNumberList()
+		public void CallADebtorFromThePhoneNumberList()
 		{
 			using (var app = new AppFixture())
 			{
@@ -114,7 +114,7 @@ namespace ZentaLor.Tests.App
 		}
 
 		[Fact]
-		public void C15_CallTheAdjusterAndTheClientRep()
+		public void CallTheAdjusterAndTheClientRep()
 		{
 			using (var app = new AppFixture())
 			{
@@ -148,7 +148,7 @@ namespace ZentaLor.Tests.App
 
 		// The seeded user limited: its role lacks 900014 and 900015; 1011 is its own assignment.
 		[Fact]
-		public void C15_WithoutTheCallPermissionsTheRowsSayDenied()
+		public void WithoutTheCallPermissionsTheRowsSayDenied()
 		{
 			using (var app = new AppFixture())
 			{
@@ -162,7 +162,7 @@ namespace ZentaLor.Tests.App
 		}
 
 		[Fact]
-		public void C22_AssetInfoShowsTheAsset()
+		public void AssetInfoShowsTheAsset()
 		{
 			using (var app = new AppFixture())
 			{

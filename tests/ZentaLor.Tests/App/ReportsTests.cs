@@ -10,7 +10,7 @@ using static ZentaLor.Tests.App.AppFixture;
 
 namespace ZentaLor.Tests.App
 {
-	// Jobs C23–C29: condition reports, vehicle photos, asset recovery, voluntary surrender, personal property, send to inventory.
+	// Condition reports, vehicle photos, asset recovery, voluntary surrender, personal property, send to inventory.
 	[Collection("Host")]
 	public class ReportsTests
 	{
@@ -41,7 +41,7 @@ namespace ZentaLor.Tests.App
 			return PickRow(Resource.Id.Main_ListView, 0);
 		}
 
-		// C26
+		// Asset recovery
 
 		static string Submit(string expected)
 		{
@@ -157,7 +157,7 @@ namespace ZentaLor.Tests.App
 			}
 		}
 
-		// C27
+		// Voluntary surrender
 
 		static void Sign() => Host.Run(() => View<Xamarin.Controls.SignaturePadView>(Resource.Id.draw_signature).LoadPoints(new[] { new PointF(20, 40), new PointF(200, 90), PointF.Empty, new PointF(60, 100), new PointF(90, 20) }));
 
@@ -222,7 +222,7 @@ namespace ZentaLor.Tests.App
 			}
 		}
 
-		// C23, C24
+		// Condition reports (tablet and phone)
 
 		// Submits the condition report; on the tablet the dialog's button picks Complete or Save.
 		static string Submit(DialogButtonType? button = null)
@@ -338,7 +338,7 @@ namespace ZentaLor.Tests.App
 			}
 		}
 
-		// C25
+		// Vehicle photos
 
 		static readonly int[] Slots = { Resource.Id.imgExteriorFront, Resource.Id.imgExteriorRear, Resource.Id.imgExteriorLeft, Resource.Id.imgExteriorRight, Resource.Id.imgInterior, Resource.Id.imgAdditional };
 
@@ -380,7 +380,7 @@ namespace ZentaLor.Tests.App
 			}
 		}
 
-		// C28
+		// Personal property
 
 		static Activity RowButton(int list, int position, int button) => Tap(Host.Run(() => View<ListView>(list).GetRowView(position).FindViewById(button)));
 
@@ -493,7 +493,7 @@ namespace ZentaLor.Tests.App
 			}
 		}
 
-		// C29
+		// Send to inventory
 
 		[Fact]
 		public void SendToInventory()

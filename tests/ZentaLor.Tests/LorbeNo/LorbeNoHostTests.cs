@@ -10,7 +10,7 @@ using Xunit;
 
 namespace ZentaLor.Tests.LorbeNo
 {
-	// Jobs 3 and 9 on the device stand-in: its browser shows the login form, signs in and hands the redirect back.
+	// Signing in through a browser, and the choice of browser, on the device stand-in: its browser shows the login form, signs in and hands the redirect back.
 	[Collection("Host")]
 	public class LorbeNoHostTests : IClassFixture<SignInServer>
 	{
@@ -50,7 +50,7 @@ namespace ZentaLor.Tests.LorbeNo
 				DeviceSettings.SignInPassword = "secret";
 				var activity = Host.Top;
 				Assert.Equal(4, BrowserSelector.GetAllBrowsers(activity).Count);
-				var chrome = new AppAuthConfiguration.Builder().SetBrowserMatcher(new BrowserWhitelist(new LorbeNoJobTests.ChromeOnly())).Build();
+				var chrome = new AppAuthConfiguration.Builder().SetBrowserMatcher(new BrowserWhitelist(new LorbeNoSignInTests.ChromeOnly())).Build();
 				Assert.Equal("com.android.chrome", BrowserSelector.Select(activity, chrome.BrowserMatcher).PackageName);
 
 				var service = new AuthorizationService(activity, chrome);
@@ -76,7 +76,7 @@ namespace ZentaLor.Tests.LorbeNo
 			}
 		}
 
-		[Fact] // jobs 3 and 9: the user leaves the browser; no browser the matcher allows
+		[Fact] // the user leaves the browser; no browser the matcher allows
 		public async Task CancelsWhenTheBrowserIsLeftAndFindsNoneExcluded()
 		{
 			var config = await server.Configuration();

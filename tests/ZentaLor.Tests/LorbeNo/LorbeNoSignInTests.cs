@@ -14,10 +14,10 @@ using Uri = Android.Net.Uri;
 
 namespace ZentaLor.Tests.LorbeNo
 {
-	public class LorbeNoJobTests : IClassFixture<SignInServer>
+	public class LorbeNoSignInTests : IClassFixture<SignInServer>
 	{
 		readonly SignInServer server;
-		public LorbeNoJobTests(SignInServer server) { this.server = server; }
+		public LorbeNoSignInTests(SignInServer server) { this.server = server; }
 
 		static AuthorizationService Service() => new AuthorizationService(new Android.App.Application());
 
@@ -27,7 +27,7 @@ namespace ZentaLor.Tests.LorbeNo
 			return new AuthorizationResponse.Builder(request).FromUri(SignInServer.SignIn(request)).Build();
 		}
 
-		[Fact] // job 1
+		[Fact]
 		public async Task DiscoversTheConfiguration()
 		{
 			var config = await server.Configuration();
@@ -40,14 +40,14 @@ namespace ZentaLor.Tests.LorbeNo
 			Assert.Equal(server.Issuer, copy.DiscoveryDoc.Issuer);
 		}
 
-		[Fact] // job 1: a document without a mandatory field
+		[Fact] // a discovery document without a mandatory field
 		public void DiscoveryNamesTheMissingField()
 		{
 			var e = Assert.Throws<AuthorizationServiceDiscovery.MissingArgumentException>(() => new AuthorizationServiceDiscovery(new JSONObject("{\"issuer\":\"x\"}")));
 			Assert.Equal("authorization_endpoint", e.MissingField);
 		}
 
-		[Fact] // job 2
+		[Fact]
 		public async Task BuildsAnAuthorizationRequest()
 		{
 			var request = new AuthorizationRequest.Builder(await server.Configuration(), "YOUR_CLIENT_ID", "code", Uri.Parse("com.reponinja:/callback"))
@@ -58,7 +58,7 @@ namespace ZentaLor.Tests.LorbeNo
 			Assert.Equal("com.reponinja:/callback", request.RedirectUri.ToString());
 		}
 
-		[Fact] // job 4
+		[Fact]
 		public async Task ReadsTheResponseFromTheRedirect()
 		{
 			var request = SignInServer.Request(await server.Configuration());
@@ -71,7 +71,7 @@ namespace ZentaLor.Tests.LorbeNo
 			Assert.Null(AuthorizationResponse.FromIntent(new Android.Content.Intent()));
 		}
 
-		[Fact] // job 5, and an error reply: a code is good once
+		[Fact] // also an error reply: a code is good once
 		public async Task ExchangesTheCodeForTokens()
 		{
 			var exchange = (await Authorize()).CreateTokenExchangeRequest();
@@ -84,7 +84,7 @@ namespace ZentaLor.Tests.LorbeNo
 			Assert.Equal(AuthorizationException.TypeOauthTokenError, e.Type);
 		}
 
-		[Fact] // job 6
+		[Fact]
 		public async Task RefreshesOnlyWhenNeeded()
 		{
 			var authorization = await Authorize();
@@ -104,7 +104,7 @@ namespace ZentaLor.Tests.LorbeNo
 			Assert.Equal(seen, state.AccessToken);
 		}
 
-		[Fact] // job 6: a token expiring within ExpiryTimeToleranceMs counts as expired
+		[Fact] // a token expiring within ExpiryTimeToleranceMs counts as expired
 		public async Task ExpiryTolerance()
 		{
 			var request = SignInServer.Request(await server.Configuration());
@@ -114,7 +114,7 @@ namespace ZentaLor.Tests.LorbeNo
 			Assert.False(StateExpiringIn(AuthState.ExpiryTimeToleranceMs + 5000).NeedsTokenRefresh);
 		}
 
-		[Fact] // job 7
+		[Fact]
 		public async Task KeepsAndRestoresTheState()
 		{
 			var authorization = await Authorize();
@@ -129,7 +129,7 @@ namespace ZentaLor.Tests.LorbeNo
 			Assert.False(new AuthState().IsAuthorized);
 		}
 
-		[Fact] // job 8
+		[Fact]
 		public async Task RegistersAClient()
 		{
 			var request = new RegistrationRequest.Builder(await server.Configuration(), new List<Uri> { Uri.Parse("com.reponinja:/callback") }).SetTokenEndpointAuthenticationMethod("client_secret_basic").Build();
@@ -149,7 +149,7 @@ namespace ZentaLor.Tests.LorbeNo
 			public bool Matches(BrowserDescriptor d) => d.PackageName == Browsers.Chrome.PackageName;
 		}
 
-		[Fact] // job 9: matchers, including one written in C#
+		[Fact] // matchers, including one written in C#
 		public void MatchesBrowsers()
 		{
 			var chrome = Browsers.Chrome.CustomTab("60");
@@ -163,7 +163,7 @@ namespace ZentaLor.Tests.LorbeNo
 			Assert.False(chrome.ChangeUseCustomTab(false).UseCustomTab.BooleanValue());
 		}
 
-		[Fact] // job 9: a signature's hash in the form of the Browsers.* constants (URL-safe Base64 of SHA-512, padded)
+		[Fact] // a signature's hash in the form of the Browsers.* constants (URL-safe Base64 of SHA-512, padded)
 		public void HashesSignaturesAsTheBrowsersConstants()
 		{
 			var bytes = System.Text.Encoding.UTF8.GetBytes("CN=com.android.chrome");
@@ -176,7 +176,7 @@ namespace ZentaLor.Tests.LorbeNo
 			Assert.EndsWith("==", generated);
 		}
 
-		[Fact] // job 10: through the device's host map
+		[Fact] // through the device's host map
 		public async Task OpensConnectionsThroughTheHostMap()
 		{
 			var port = new System.Uri(server.Issuer).Port;
@@ -201,7 +201,7 @@ namespace ZentaLor.Tests.LorbeNo
 			public void OnFetchConfigurationCompleted(AuthorizationServiceConfiguration c, AuthorizationException e) { if (e != null) done.SetException(e); else done.SetResult(c); }
 		}
 
-		[Fact] // job 11
+		[Fact]
 		public void FormAndQueryHelpers()
 		{
 			Assert.Equal("a=1&b=x%20y", UriUtil.FormUrlEncode(new Dictionary<string, string> { ["a"] = "1", ["b"] = "x y" }));
