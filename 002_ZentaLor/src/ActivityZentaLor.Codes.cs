@@ -92,7 +92,7 @@ namespace ZentaLor
 
         public static class ConditionReportGlassType
         {
-            public const int CanNotTell = 1, Shattered = 2, Cracked = 4, GoodCondition = 8, None = -1;
+            public const int CanNotTell = 8, Shattered = 4, Cracked = 2, GoodCondition = 1, None = -1;
         }
     }
 }

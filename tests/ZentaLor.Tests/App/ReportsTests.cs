@@ -245,11 +245,13 @@ namespace ZentaLor.Tests.App
 				Assert.Equal(2, View<ViewFlipper>(Resource.Id.conditionReportFliper).DisplayedChild);
 				Type(Resource.Id.crColor, "Dark Blue");
 				Host.Run(() => View<CheckBox>(Resource.Id.chkbCrExteriorHoodScratch).Checked = true);
+				Host.Run(() => View<RadioButton>(Resource.Id.rbCrGlassLFrontGood).Checked = true);
 				Assert.Equal("Condition Report Completed", Submit(DialogButtonType.Positive));
 				var cr = Row(app, "ConditionReports", "AssetID", "as1002");
 				Assert.Equal("Dark Blue|2", (string)cr.Attribute("Color") + "|" + (string)cr.Attribute("CRBodyConditionHoodMID"));
 				Assert.NotEmpty((string)cr.Attribute("CRFormComplete"));
 				Action(900044);
+				Assert.True(View<RadioButton>(Resource.Id.rbCrGlassLFrontGood).Checked);
 				Assert.Equal("Condition report already completed - Cannot be Modified", Submit(DialogButtonType.Negative));
 				Assert.Equal("ActivityConditionReportFull", Host.Top.GetType().Name);
 				Assert.Empty(Host.Errors);
