@@ -97,13 +97,6 @@ namespace ZentaLor
                 loadArchivedAttachment(PHOTO_TYPE_ADDITIONAL);
         }
 
-        protected override void OnDestroy()
-        {
-            ZentaLorWebService.Save_Attachment_To_ArchiveCompleted -= new RepoMobileWS.Save_Attachment_To_ArchiveCompletedEventHandler(saveAttachmentToArchive_Completed);
-            ZentaLorWebService.Get_Attachment_From_ArchiveCompleted -= new RepoMobileWS.Get_Attachment_From_ArchiveCompletedEventHandler(Get_Attachment_From_Archive_Completed);
-            base.OnDestroy();
-        }
-
         private void loadArchivedAttachment(int archiveTypeID)
         {
             ZentaLorWebService.Get_Attachment_From_ArchiveAsync(SharedLibrary.strUserToken, strAssignmentID, archiveTypeID.ToString());

@@ -66,12 +66,6 @@ namespace ZentaLor
 		    txtMenuTitle.Text = "";
 		}
 
-		protected override void OnDestroy()
-        {
-		    ZentaLorWebService.GetRequestedUpdateNotificationsListCompleted -= new RepoMobileWS.GetRequestedUpdateNotificationsListCompletedEventHandler(GetRequestedUpdateNotificationsList_Completed);
-			base.OnDestroy();
-		}
-
         /// <summary>
         /// The busy dialog is dismissed before parsing so it closes even when the reply throws.
         /// </summary>

@@ -55,11 +55,6 @@ namespace ZentaLor
 			base.OnPause();
         }
 
-		protected override void OnDestroy()		{
-			ZentaLorWebService.CloseAssignmentCompleted -= new RepoMobileWS.CloseAssignmentCompletedEventHandler(CloseAssignment_Completed);
-			base.OnDestroy();
-        }
-
 		private void btnCloseAssignment_Click(object sender, EventArgs e)
 		{
 			// Nothing is sent unless the note passes the length check.

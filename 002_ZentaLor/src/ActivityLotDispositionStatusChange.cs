@@ -137,16 +137,6 @@ namespace ZentaLor
 
         }
 
-        protected override void OnDestroy()
-        {
-            ZentaLorWebService.Get_LotDispositionStatusesCompleted -= Get_LotDispositionStatusesCompleted;
-            ZentaLorWebService.ChangeLotStatusCompleted -= ChangeLotStatusCompleted;
-            ZentaLorWebService.GetValidStatesCompleted -= Get_ValidStatesCompleted;
-            ZentaLorWebService.GetCompanyCompanyLocationInfoCompleted -= ZentaLorWebService_GetCompanyCompanyLocationInfoCompleted;
-
-            base.OnDestroy();
-        }
-
         protected override void OnResume()
         {
             base.OnResume();

@@ -92,13 +92,6 @@ namespace ZentaLor
             txtMenuTitle.Text = "";
         }
 
-        protected override void OnDestroy()
-        {
-            ZentaLorWebService.GetNewAssignmentNotificaitonsListCompleted -=
-                new ZentaLor.RepoMobileWS.GetNewAssignmentNotificaitonsListCompletedEventHandler(GetNewAssignmentNotificationsList_Completed);
-            base.OnDestroy();
-        }
-
         /// <summary>
         /// Handles every GetNewAssignmentNotificaitonsList response, including count-only ones that
         /// other screens request on the shared service object.

@@ -89,7 +89,6 @@ namespace ZentaLor
 
         protected override void OnDestroy()
         {
-            ZentaLorWebService.GetSearchResultsCompleted -= new RepoMobileWS.GetSearchResultsCompletedEventHandler(GetSearchResultsAsync_Complete);
             base.OnDestroy();
 
             if (searchListAdapter != null)
