@@ -89,6 +89,8 @@ namespace ZentaLor
 					txtMenuTitle.Text = "LOCK SCREEN";			
 
 					btnLogin = FindViewById<Button> (Resource.Id.lockscreen_btnLogin);				
+					txtLoginID = FindViewById<EditText> (Resource.Id.editTextLockScreenLoginID);
+					txtPassword = FindViewById<EditText> (Resource.Id.editTextLockScreenPassword);
 					btnLogin.Click += btnLoginClick;
 					ZentaLorWebService.UserLoginCompleted += UserLogin_Completed;
 					ZentaLorWebService.ValidateUserPinCompleted += ValidateUserPin_Completed;

@@ -82,6 +82,10 @@ namespace ZentaLor
 
             txtMenuTitle = FindViewById<TextView>(Resource.Id.txtMenuTitle);
             txtMenuTitle.Text = "Login";
+            // The password form's controls, which the admin challenge's reply sets back.
+            btnLogin = FindViewById<Button>(Resource.Id.btnLogin);
+            txtLoginProcessing = FindViewById<TextView>(Resource.Id.txtLoginProcessing);
+            progBarLogin = FindViewById<ProgressBar>(Resource.Id.progBarLogin);
          
 
             PackageManager pm = this.PackageManager;
@@ -131,6 +135,8 @@ namespace ZentaLor
 
                             alertDialog = alertDialogBuilder.Create();
                             alertDialog.Show();
+                            // Replaces the button's closing listener: the dialog stays open until the login is sent.
+                            alertDialog.GetButton((int)DialogButtonType.Positive).Click += (s, a) => AdminChallenge_LOGIN(s, null);
                         }
                         else if (e.Result.RequireAgreement && e.Result.CalmetecAdmin == 0)
                         {
@@ -213,6 +219,8 @@ namespace ZentaLor
 
                         alertDialog = alertDialogBuilder.Create();
                         alertDialog.Show();        
+                        // Replaces the button's closing listener: the dialog stays open until the new password is sent.
+                        alertDialog.GetButton((int)DialogButtonType.Positive).Click += (s, a) => PasswordResetSubmit_CLICK(s, null);
                         break;
                 }
             }
@@ -347,6 +355,8 @@ namespace ZentaLor
 
                             alertDialog = alertDialogBuilder.Create();
                             alertDialog.Show();
+                            // Replaces the button's closing listener: the dialog stays open until the login is sent.
+                            alertDialog.GetButton((int)DialogButtonType.Positive).Click += (s, a) => AdminChallenge_LOGIN(s, null);
                         }
                         else if (e.Result.RequireAgreement && e.Result.CalmetecAdmin == 0)
                         {
@@ -444,6 +454,8 @@ namespace ZentaLor
 
                         alertDialog = alertDialogBuilder.Create();
                         alertDialog.Show();          
+                        // Replaces the button's closing listener: the dialog stays open until the new password is sent.
+                        alertDialog.GetButton((int)DialogButtonType.Positive).Click += (s, a) => PasswordResetSubmit_CLICK(s, null);
                         break;
                 }
             }

@@ -1026,6 +1026,8 @@ namespace ZentaLor
 			public const int username = 2131429601;
 			public const int viewPaycardView = 2131429602;
 			public const int viewflipper_assetrecovery = 2131429603;
+			public const int progBarLogin = 2131429604;
+			public const int txtLoginProcessing = 2131429605;
 		}
 		public partial class Layout
 		{

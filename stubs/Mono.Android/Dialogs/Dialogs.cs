@@ -74,7 +74,7 @@ namespace Android.App {
 		public void SetButton (int whichButton, string text, EventHandler<DialogClickEventArgs> handler)
 		{
 			var button = new Button (Context) { Text = text };
-			button.Click += (s, e) => {
+			button.listener = (s, e) => {
 				handler?.Invoke (this, new DialogClickEventArgs (whichButton));
 				Dismiss ();
 			};

@@ -59,6 +59,8 @@ namespace Android.Views {
 			remove { click -= value; }
 		}
 		EventHandler click;
+		// The listener Android itself sets (a dialog's button); a Click handler replaces it, as SetOnClickListener does.
+		internal EventHandler listener;
 		public event EventHandler<FocusChangeEventArgs> FocusChange;
 
 		public Java.Lang.Object GetTag (int key) => tags != null && tags.TryGetValue (key, out var v) ? v : null;
@@ -89,8 +91,9 @@ namespace Android.Views {
 		// Runs the click listener, as a tap does; true when one was set.
 		public virtual bool PerformClick ()
 		{
-			click?.Invoke (this, EventArgs.Empty);
-			return click != null;
+			var run = click ?? listener;
+			run?.Invoke (this, EventArgs.Empty);
+			return run != null;
 		}
 
 		public void SetOnTouchListener (IOnTouchListener l) { touchListener = l; }

@@ -105,6 +105,22 @@ namespace ZentaLor.Tests.App
 				var screen = Tap(DialogButtonType.Positive);
 				Assert.Equal(toast, LastToast);
 				Assert.Equal(toast == null, screen is ActivityMainMenu);
+				Assert.Equal(login == "", LastDialog?.Title == "Admin Challenge"); // left open to be filled in
+			}
+		}
+
+		// An administrator whose password has expired is asked for a new one once past the challenge.
+		[Fact]
+		public void AdminChallengeLeadsToAnExpiredPasswordReset()
+		{
+			using (var app = new AppFixture())
+			{
+				User(app, "support").SetAttributeValue("PasswordExpired", "true");
+				app.Start("support");
+				TypeInDialog(Resource.Id.txtAdminlogin, "support");
+				TypeInDialog(Resource.Id.txtAdminpassword, "support123");
+				Tap(DialogButtonType.Positive);
+				Assert.Equal("Password expired. Please enter a new password.", LastDialog?.Message);
 			}
 		}
 
@@ -125,6 +141,7 @@ namespace ZentaLor.Tests.App
 				var screen = Tap(DialogButtonType.Positive);
 				Assert.Equal(toast, LastToast);
 				Assert.IsType<ActivityLogin>(screen);
+				Assert.Equal(toast.StartsWith("Both") || toast.StartsWith("Password must"), LastDialog?.Title == "Password Reset"); // left open to be corrected
 				Assert.Equal(toast.StartsWith("Password changed"), (string)User(app, "expired").Attribute("PasswordSha1") == Servers.Store.Sha1("newpass1"));
 			}
 		}
@@ -204,6 +221,14 @@ namespace ZentaLor.Tests.App
 				Assert.IsType<ActivityMainMenu>(Tap(Resource.Id.lockscreen_btnLogin));
 				IdleSeconds(118);
 				Assert.True(Host.WaitFor(() => (bool)Shared("showLockScreen"), 5000)); // the idle lock is on again
+				// With the full credential check on, the login id and password unlock it instead.
+				Shared("isLockScreenFullCredentialCheck", true);
+				Host.UserInteraction();
+				Assert.IsType<ActivityLockScreen>(Idle());
+				Type(Resource.Id.editTextLockScreenLoginID, "agent");
+				Type(Resource.Id.editTextLockScreenPassword, "agent123");
+				Assert.IsType<ActivityMainMenu>(Tap(Resource.Id.lockscreen_btnLogin));
+				Assert.False((bool)Shared("isLockScreenFullCredentialCheck"));
 			}
 		}
 
