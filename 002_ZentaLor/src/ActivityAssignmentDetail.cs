@@ -1053,10 +1053,10 @@ namespace ZentaLor
                             break;
                         }
                     }
-                    // This reads the representative tab's adapter, so the representative load must
-                    // have finished. When several are primary, the last one's values stay in the
-                    // bundle.
-                    foreach(RepoMobileWS.AssignmentRepresentativeItem repItemObject in representativeListAdapter.assignmentRepresentativeResultItem)
+                    // This reads the representative tab's adapter: before the representative load
+                    // has filled it, the client fields stay empty. When several are primary, the
+                    // last one's values stay in the bundle.
+                    foreach(RepoMobileWS.AssignmentRepresentativeItem repItemObject in representativeListAdapter?.assignmentRepresentativeResultItem ?? new RepoMobileWS.AssignmentRepresentativeItem[0])
                     {
                         if(repItemObject.Primary == true)
                         {
@@ -1203,7 +1203,8 @@ namespace ZentaLor
                         }
                         else
                         {
-                            int newSize = addressArray.Length + e.Result.RPMDebtorAddressItem.Length;
+                            // Each reply holds all of the assignment's addresses, so they replace the old ones.
+                            int newSize = e.Result.RPMDebtorAddressItem.Length;
                             addressArray = new RepoMobileWS.DebtorAddressItem[newSize];
                         }
                         // The returned items are copied into the array starting at index 0.

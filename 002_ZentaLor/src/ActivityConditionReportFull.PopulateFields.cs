@@ -1623,19 +1623,19 @@ namespace ZentaLor
             {
                 case 1:
                     spinnerOdometerType.SetSelection(1, false);
-                    CurrentlySelectedOdometerType = overallConditionListAdapter.dropDownItems[1];
+                    CurrentlySelectedOdometerType = odometerTypeListAdapter.dropDownItems[1];
                     break;
                 case 2:
                     spinnerOdometerType.SetSelection(2, false);
-                    CurrentlySelectedOdometerType = overallConditionListAdapter.dropDownItems[2];
+                    CurrentlySelectedOdometerType = odometerTypeListAdapter.dropDownItems[2];
                     break;
                 case 3:
                     spinnerOdometerType.SetSelection(3, false);
-                    CurrentlySelectedOdometerType = overallConditionListAdapter.dropDownItems[3];
+                    CurrentlySelectedOdometerType = odometerTypeListAdapter.dropDownItems[3];
                     break;
                 default:
                     spinnerOdometerType.SetSelection(0, false);
-                    CurrentlySelectedOdometerType = overallConditionListAdapter.dropDownItems[0];
+                    CurrentlySelectedOdometerType = odometerTypeListAdapter.dropDownItems[0];
                     break;
             }
 

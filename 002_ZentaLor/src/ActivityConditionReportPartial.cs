@@ -872,8 +872,8 @@ namespace ZentaLor
 			// the spinner and the current selection stay on the placeholder.
 			int intIndex = 0;
 
-			// This relies on the state list already being loaded. The states request is sent
-			// before the report request in OnCreate, and the list is rebuilt from scratch in
+			// This relies on the state list already being loaded. The report is requested only
+			// from the states reply, and the list is rebuilt from scratch in
 			// populateValidStates.
 			foreach (DropDownItem item in licensePlateStateListAdapter.dropDownItems)
 			{

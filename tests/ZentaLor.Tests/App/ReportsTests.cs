@@ -193,17 +193,20 @@ namespace ZentaLor.Tests.App
 			}
 		}
 
-		// The form refused (1), the signature refused (1), the pad left with Back, session ended (3), no server.
+		// The form refused (1), the signature refused (1), the pad left with Back, session ended (3), no server, and no client
+		// representative loaded (the form is taken without the client's details).
 		[Theory]
 		[InlineData("form", "Error: Saving Vol Surrender Form")]
 		[InlineData("signature", "Error: Saving Vol Surrender Signature")]
 		[InlineData("back", "Error: Capturing Signature")]
 		[InlineData("session", null)]
 		[InlineData("transport", CommFailed)]
+		[InlineData("norep", "Succsess: Voluntary Surrender Complete")]
 		public void VoluntarySurrenderReplies(string fault, string toast)
 		{
 			using (var app = new AppFixture())
 			{
+				if (fault == "norep") lock (app.Server.Store) app.Server.Store.Find("Assignments", "AssignmentIdentity", "1003").SetAttributeValue("RepresentativeUsersID", null);
 				AssetAction(app, "agent", "1003", 900056);
 				Tap(Resource.Id.buttonSubmitVolSurrender);
 				Tap(DialogButtonType.Positive);
