@@ -103,9 +103,8 @@ namespace ZentaLor.Tests.App
 				Assert.Equal("Photo Capture / Add Update / View Photos / Add Urgent Note / Add Paycard", Host.Run(() => Text(LastDialog.ListView)));
 				// Back to the detail when idle too long: the lock screen opens over it, and after the PIN its addresses are listed once.
 				Assignment.Action(900012);
-				var shared = typeof(ActivityLogin).Assembly.GetType("ZentaLor.SharedLibrary");
-				shared.GetProperty("intSecondsSinceLastUserInteraction").SetValue(null, 120);
-				Assert.True(Host.WaitFor(() => (bool)shared.GetProperty("showLockScreen").GetValue(null), 3000));
+				SessionTests.Shared("intSecondsSinceLastUserInteraction", 120);
+				Assert.True(Host.WaitFor(() => (bool)SessionTests.Shared("showLockScreen"), 3000));
 				Assert.IsType<ActivityLockScreen>(Back());
 				Type(Resource.Id.lockscreen_txtNinjaUserPin, "1234");
 				Assert.IsType<ActivityAssignmentDetail>(Tap(Resource.Id.lockscreen_btnLogin));

@@ -30,8 +30,8 @@ namespace ZentaLor.Tests.App
 
 		static void TypeInDialog(int id, string text) => Host.Run(() => LastDialog.FindViewById<EditText>(id).Text = text);
 
-		// The app's SharedLibrary (internal): its statics are read and, for the idle count, set as the monitoring service does.
-		static object Shared(string name, object value = null)
+		// The app's SharedLibrary (internal): its statics are read, and set where a test stands in for the app (the idle count, the lock screen's check).
+		internal static object Shared(string name, object value = null)
 		{
 			var p = typeof(ActivityLogin).Assembly.GetType("ZentaLor.SharedLibrary").GetProperty(name);
 			if (value != null) p.SetValue(null, value);
